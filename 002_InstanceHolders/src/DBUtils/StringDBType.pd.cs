@@ -1,0 +1,8 @@
+namespace DBUtils
+{
+    public enum StringDBType
+    {
+        ANSI = 0,
+        Unicode = 1
+    }
+}

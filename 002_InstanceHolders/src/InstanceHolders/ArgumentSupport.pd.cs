@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class ArgumentSupport
+	{
+		internal static ArgumentSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class AsyncSupport
+	{
+		internal static AsyncSupport Instance;
+	}
+}

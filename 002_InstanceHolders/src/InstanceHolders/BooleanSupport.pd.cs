@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class BooleanSupport
+	{
+		internal static BooleanSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class BufferSupport
+	{
+		internal static BufferSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class ByteSupport
+	{
+		internal static ByteSupport Instance;
+	}
+}

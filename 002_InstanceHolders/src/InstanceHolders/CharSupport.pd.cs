@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class CharSupport
+	{
+		internal static CharSupport Instance;
+	}
+}

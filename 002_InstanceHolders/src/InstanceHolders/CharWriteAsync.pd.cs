@@ -1,0 +1,8 @@
+namespace InstanceHolders
+{	
+    internal sealed class CharWriteAsync
+	{
+		internal static CharWriteAsync WriteCharAction;
+		internal static CharWriteAsync WriteLineCharAction;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class ClosureSupport
+	{
+		internal static ClosureSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class CommandInvoker
+	{
+		internal static CommandInvoker Instance;
+	}
+}

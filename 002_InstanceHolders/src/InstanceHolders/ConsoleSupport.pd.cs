@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class ConsoleSupport
+	{
+		internal static ConsoleSupport Instance;
+	}
+}

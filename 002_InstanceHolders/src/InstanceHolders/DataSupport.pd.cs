@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class DataSupport
+	{
+		internal static DataSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class DecimalSupport
+	{
+		internal static DecimalSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class DelegateSupport
+	{
+		internal static DelegateSupport Instance;
+	}
+}

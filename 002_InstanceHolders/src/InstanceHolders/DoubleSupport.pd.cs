@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class DoubleSupport
+	{
+		internal static DoubleSupport Instance;
+	}
+}

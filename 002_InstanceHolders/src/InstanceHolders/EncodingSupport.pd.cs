@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class EncodingSupport
+	{
+		internal static EncodingSupport Instance;
+	}
+}

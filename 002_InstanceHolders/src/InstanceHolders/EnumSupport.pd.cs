@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class EnumSupport
+	{
+		internal static EnumSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class EventSupport
+	{
+		internal static EventSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class FileSupport
+	{
+		internal static FileSupport Instance;
+	}
+}

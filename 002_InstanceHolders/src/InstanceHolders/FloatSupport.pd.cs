@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class FloatSupport
+	{
+		internal static FloatSupport Instance;
+	}
+}

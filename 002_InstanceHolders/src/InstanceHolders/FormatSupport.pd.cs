@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class FormatSupport
+	{
+		internal static FormatSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class GuardSupport
+	{
+		internal static GuardSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class GuidSupport
+	{
+		internal static GuidSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class HashSupport
+	{
+		internal static HashSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class IndexSupport
+	{
+		internal static IndexSupport Instance;
+	}
+}

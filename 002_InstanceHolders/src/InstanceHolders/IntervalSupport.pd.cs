@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class IntervalSupport
+	{
+		internal static IntervalSupport Instance;
+	}
+}

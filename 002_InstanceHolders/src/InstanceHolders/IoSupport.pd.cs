@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class IoSupport
+	{
+		internal static IoSupport Instance;
+	}
+}

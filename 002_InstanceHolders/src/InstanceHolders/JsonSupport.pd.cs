@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class JsonSupport
+	{
+		internal static JsonSupport Instance;
+	}
+}

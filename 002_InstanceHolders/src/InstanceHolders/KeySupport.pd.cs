@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class KeySupport
+	{
+		internal static KeySupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class LineSupport
+	{
+		internal static LineSupport Instance;
+	}
+}

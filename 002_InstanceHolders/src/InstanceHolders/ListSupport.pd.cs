@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class ListSupport
+	{
+		internal static ListSupport Instance;
+	}
+}

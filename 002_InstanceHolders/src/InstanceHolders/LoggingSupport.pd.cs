@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class LoggingSupport
+	{
+		internal static LoggingSupport Instance;
+	}
+}

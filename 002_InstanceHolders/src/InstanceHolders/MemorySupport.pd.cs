@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class MemorySupport
+	{
+		internal static MemorySupport Instance;
+	}
+}

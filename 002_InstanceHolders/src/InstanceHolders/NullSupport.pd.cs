@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class NullSupport
+	{
+		internal static NullSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class NumberSupport
+	{
+		internal static NumberSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class ObjectSupport
+	{
+		internal static ObjectSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class PathSupport
+	{
+		internal static PathSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class QuerySupport
+	{
+		internal static QuerySupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class RangeSupport
+	{
+		internal static RangeSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class ResourceSupport
+	{
+		internal static ResourceSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class SchemaSupport
+	{
+		internal static SchemaSupport Instance;
+	}
+}

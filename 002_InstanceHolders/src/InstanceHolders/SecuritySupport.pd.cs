@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class SecuritySupport
+	{
+		internal static SecuritySupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class StreamSupport
+	{
+		internal static StreamSupport Instance;
+	}
+}

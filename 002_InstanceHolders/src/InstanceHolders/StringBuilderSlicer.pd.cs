@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class StringBuilderSlicer
+	{
+		internal static StringBuilderSlicer Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class StringCharReader
+	{
+		internal static StringCharReader Instance;
+	}
+}

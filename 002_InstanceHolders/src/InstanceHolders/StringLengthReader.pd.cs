@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class StringLengthReader
+	{
+		internal static StringLengthReader Instance;
+	}
+}

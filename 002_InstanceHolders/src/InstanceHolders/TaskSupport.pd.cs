@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class TaskSupport
+	{
+		internal static TaskSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class TextSupport
+	{
+		internal static TextSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class TimeSupport
+	{
+		internal static TimeSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class TypeSupport
+	{
+		internal static TypeSupport Instance;
+	}
+}

@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class UriSupport
+	{
+		internal static UriSupport Instance;
+	}
+}

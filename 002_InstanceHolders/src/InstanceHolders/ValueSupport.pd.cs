@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class ValueSupport
+	{
+		internal static ValueSupport Instance;
+	}
+}

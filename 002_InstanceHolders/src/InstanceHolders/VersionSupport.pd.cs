@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class VersionSupport
+	{
+		internal static VersionSupport Instance;
+	}
+}

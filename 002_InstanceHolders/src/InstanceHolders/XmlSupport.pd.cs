@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class XmlSupport
+	{
+		internal static XmlSupport Instance;
+	}
+}

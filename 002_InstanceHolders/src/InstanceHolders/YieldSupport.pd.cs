@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class YieldSupport
+	{
+		internal static YieldSupport Instance;
+	}
+}

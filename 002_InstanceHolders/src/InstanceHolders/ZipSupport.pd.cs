@@ -1,0 +1,7 @@
+namespace InstanceHolders
+{	
+    internal sealed class ZipSupport
+	{
+		internal static ZipSupport Instance;
+	}
+}

@@ -1,0 +1,11 @@
+using VCLib.Client;
+
+namespace App.BaseForms
+{
+    public class DataFormBase : VCLibDataForm
+    {
+        public DataFormBase()
+        {
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Runtime.Serialization;
+using Shared;
+using f4a6726fac67f45d7aeebe00e73cc7d71;
+using f657e4e2fa99b4b0e8b7b9d872920885f;
+using f8360565156dc45148abf028e3a4cec33;
+using f987eaa9b4803419b8586d83c4521d1fa;
+using fa500b36cbd594db6abde093fc7eb95c1;
+using fa8a236b5b20341f3bd0a71d4e9bd3307;
+namespace Actors {
+    [Serializable]
+    public class Actor : EntityBases.EntityBase {
+        public Actor() 
+                : base("ORG.ACTOR") {
+        }
+        protected Actor(string DataName) 
+                : base(DataName) {
+        }
+        protected Actor(Database od0, Partition apartment0, object pkValue0) 
+                : base(od0, apartment0, pkValue0) {
+        }
+        protected Actor(SerializationInfo info, StreamingContext context) 
+                : base(info, context) {
+        }
+        protected override fbf7659e1f62d46b4a798cc395411ec53.EntityBase CreateWith(Database database, Partition partition, object primaryKey) {
+            return new Actor(database, partition, primaryKey);
+        }
+        protected override fbf7659e1f62d46b4a798cc395411ec53.EntityBase CreateCopy() {
+            return new Actor(InstanceHolderThree.fc858d771939d407ea6df8080bfd1cdcd(this));
+        }
+        public ActorRelationIdType ActorIDEval {
+            get {
+                return (ActorRelationIdType)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "ActorID");
+            }
+        }
+        public DateValue DateBeginEval {
+            get {
+                return (DateValue)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "DateBegin");
+            }
+        }
+        public DateValue DateEndEval {
+            get {
+                return (DateValue)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "DateEnd");
+            }
+        }
+        public EntityCollection ActorCodes {
+            get {
+                return (EntityCollection)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "ActorCodes");
+            }
+        }
+        public EntityCollection ActorAddresses {
+            get {
+                return (EntityCollection)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "ActorAddresses");
+            }
+        }
+        public EntityCollection ActorContacts {
+            get {
+                return (EntityCollection)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "ActorContacts");
+            }
+        }
+        public EntityCollection ChildActorRelations {
+            get {
+                return (EntityCollection)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "ChildActorRelations");
+            }
+        }
+        public EntityCollection ParentActorRelations {
+            get {
+                return (EntityCollection)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "ParentActorRelations");
+            }
+        }
+        public readonly static ColumnDescriptor ActorIDColumn = new ColumnDescriptor("ActorID");
+        public readonly static ColumnDescriptor DateBeginColumn = new ColumnDescriptor("DateBegin");
+        public readonly static ColumnDescriptor DateEndColumn = new ColumnDescriptor("DateEnd");
+        public readonly static ColumnDescriptor ActorCodesColumn = new ColumnDescriptor("ActorCodes");
+        public readonly static ColumnDescriptor ActorAddressesColumn = new ColumnDescriptor("ActorAddresses");
+        public readonly static ColumnDescriptor ActorContactsColumn = new ColumnDescriptor("ActorContacts");
+        public readonly static ColumnDescriptor ChildActorRelationsColumn = new ColumnDescriptor("ChildActorRelations");
+        public readonly static ColumnDescriptor ParentActorRelationsColumn = new ColumnDescriptor("ParentActorRelations");
+    }
+}

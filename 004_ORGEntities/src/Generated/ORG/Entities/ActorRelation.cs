@@ -1,0 +1,121 @@
+#pragma warning disable
+
+using System;
+using Shared;
+
+namespace ActorRelations
+{
+    [Serializable()]
+    public  class ActorRelation : EntityBases.EntityBase
+    {
+        public ActorRelation():base("ORG.ACTOR_RELATION")
+        {}
+        
+
+        protected ActorRelation(string DataName):base(DataName)
+        {}
+        
+
+        protected ActorRelation(Database od, Partition apartment, object pkValue) : 
+                base(od, apartment, pkValue)
+        {
+
+        }
+
+        protected ActorRelation(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : 
+                base(info, context)
+        {
+
+        }
+
+        protected override EntityBase CreateWith(Database objectDefinition, Partition apartment, object pkValue)
+		{
+			return  new ActorRelation(objectDefinition, apartment, pkValue);
+		}
+
+		protected override EntityBase CreateCopy()
+		{
+			return  new ActorRelation( InstanceHolderThree.GetDataName(this));
+		}
+
+
+        #region Ids
+        
+		public static readonly ColumnDescriptor ActorRelationIdColumn = new ColumnDescriptor("ActorRelationID");
+		public static readonly ColumnDescriptor DateBeginColumn = new ColumnDescriptor("DateBegin");
+		public static readonly ColumnDescriptor DateEndColumn = new ColumnDescriptor("DateEnd");
+		public static readonly ColumnDescriptor ChildActorColumn = new ColumnDescriptor("ChildActor");
+		public static readonly ColumnDescriptor ParentActorColumn = new ColumnDescriptor("ParentActor");
+		public static readonly ColumnDescriptor ActorRelationTypeColumn = new ColumnDescriptor("ActorRelationType");
+		#endregion
+		
+        #region Attributes
+		
+		public    ActorRelationIdType ActorRelationId
+		{
+			get
+			{
+				return (ActorRelationIdType) SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "ActorRelationID");
+			}
+		}
+		
+		public    DateValue DateBegin
+		{
+			get
+			{
+				return (DateValue) SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "DateBegin");
+			}
+		}
+		
+		public    DateValue DateEnd
+		{
+			get
+			{
+				return (DateValue) SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "DateEnd");
+			}
+		}
+		
+        #endregion
+        
+        #region Roles
+        
+		public    Actors.Actor ChildActor
+		{
+			get
+			{
+				return (Actors.Actor) InstanceHolderSix.GetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "ChildActor"));
+			}
+			set
+			{
+				InstanceHolderTwo.SetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "ChildActor"), value);
+			}
+		}
+		
+		public    Actors.Actor ParentActor
+		{
+			get
+			{
+				return (Actors.Actor) InstanceHolderSix.GetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "ParentActor"));
+			}
+			set
+			{
+				InstanceHolderTwo.SetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "ParentActor"), value);
+			}
+		}
+		
+		public    ActorRelations2.ActorRelationType ActorRelationType
+		{
+			get
+			{
+				return (ActorRelations2.ActorRelationType) InstanceHolderSix.GetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "ActorRelationType"));
+			}
+			set
+			{
+				InstanceHolderTwo.SetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "ActorRelationType"), value);
+			}
+		}
+		
+        #endregion
+    }
+}
+#pragma warning restore

@@ -1,0 +1,59 @@
+using System;
+
+namespace ActorCodeTypes
+{
+    [Serializable]
+    public class ActorCodeType : Dictionaries.DictBase
+    {
+        public ActorCodeType() : base("ORG.ACTOR_CODE_TYPE")
+        {
+        }
+
+        protected ActorCodeType(string DataName) : base(DataName)
+        {
+        }
+
+        protected ActorCodeType(Database od, Partition apartment, object pkValue) : base(od, apartment, pkValue)
+        {
+        }
+
+        #region Deserialization constructor
+
+        protected ActorCodeType(System.Runtime.Serialization.SerializationInfo info,
+            System.Runtime.Serialization.StreamingContext context) : base(info, context)
+        {
+        }
+
+        #endregion
+
+        protected override EntityBase CreateInstance(Database od, Partition apartment, object pkValue)
+        {
+            return new ActorCodeType(od, apartment, pkValue);
+        }
+
+        protected override EntityBase Clone()
+        {
+            return new ActorCodeType(Shared.InstanceHolderThree.GetDataName(this));
+        }
+
+        public NameValue RegEx
+        {
+            get
+            {
+                return (NameValue) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "RegEx");
+            }
+        }
+
+        public static readonly ColumnDescriptor RegExProperty = new ColumnDescriptor("RegEx");
+
+        public NameValue Mask
+        {
+            get
+            {
+                return (NameValue) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Mask");
+            }
+        }
+
+        public static readonly ColumnDescriptor MaskProperty = new ColumnDescriptor("Mask");
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+
+namespace ActorDocumentTypes
+{
+    [Serializable]
+    public class ActorDocumentType : Dictionaries.DictBase
+    {
+        public ActorDocumentType() : base("ORG.ACTOR_DOCUMENT_TYPE")
+        {
+        }
+
+        protected ActorDocumentType(string DataName) : base(DataName)
+        {
+        }
+
+        protected ActorDocumentType(Database od, Partition apartment, object pkValue) : base(od, apartment, pkValue)
+        {
+        }
+
+        #region Deserialization constructor
+
+        protected ActorDocumentType(System.Runtime.Serialization.SerializationInfo info,
+            System.Runtime.Serialization.StreamingContext context) : base(info, context)
+        {
+        }
+
+        #endregion
+
+        protected override EntityBase CreateInstance(Database od, Partition apartment, object pkValue)
+        {
+            return new ActorDocumentType(od, apartment, pkValue);
+        }
+
+        protected override EntityBase Clone()
+        {
+            return new ActorDocumentType(Shared.InstanceHolderThree.GetDataName(this));
+        }
+    }
+}

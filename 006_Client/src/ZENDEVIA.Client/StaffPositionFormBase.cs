@@ -1,0 +1,11 @@
+using VCLib.Client;
+
+namespace App.Components
+{
+	public class StaffPositionFormBase : VCLibDataForm
+	{
+		public StaffPositionFormBase()
+		{
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace Defaults {
+
+  public class DefaultRecord : Records.RecordTemplate {
+
+    public DefaultRecord() {
+    }
+  }
+}

@@ -1,0 +1,102 @@
+namespace ExclusionReasons {
+    using System;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Xml.Serialization;
+    using System.Runtime.Serialization;
+    using System.Runtime.Serialization.Json;
+    
+    using VCLib;
+    using VCLib.svc;
+    using VCLib.ObjectData;
+    using VCLib.Expressions;
+    using VCLib.Data;
+    using VCLib.Entities;
+    using VCLib.Entities.EntityTypes;
+    using VCLib.Entities.Properties;
+    using VCLib.Entities.Apartment;
+    using VCLib.Entities.ObjectData;
+    using VCLib.ValueConverters;
+    using VCLib.ObjectData.ObjectDataPropertyValues;
+    using ORG.Entities;
+    
+    
+    /// <summary>
+    /// 原因
+    /// </summary>
+    [Serializable()]
+    public class ExclusionReason : DataModel.DataEntity {
+        
+        public static readonly FieldKey ExclusionReasonIdDef = new FieldKey("ExclusionReasonID");
+        
+        public static readonly FieldKey NameDef = new FieldKey("Name");
+        
+        public static readonly FieldKey DateBeginDef = new FieldKey("DateBegin");
+        
+        public static readonly FieldKey DateEndDef = new FieldKey("DateEnd");
+        
+        public static readonly FieldKey ActorRegistryDef = new FieldKey("ActorRegistry");
+        
+        public ExclusionReason() : 
+                base("ZENDEVIA.EXCLUSION_REASON") {
+        }
+
+        protected ExclusionReason(string DataName) : 
+                base(DataName) {
+        }
+
+        /// <summary>
+        /// Create a new object.
+        /// </summary>
+        protected ExclusionReason(ObjectDefinition od, SessionContext apartment, object pkValue) : 
+                base(od, apartment, pkValue) {
+        }
+
+        protected ExclusionReason(SerializationInfo info, StreamingContext context) : 
+                base(info, context) {
+        }
+
+        protected override DataRecord CreateFromKeys(ObjectDefinition f, SessionContext @as, object by) {
+            return new ExclusionReason(f, @as, by);
+        }
+
+        /// <summary>
+        /// clone
+        /// </summary>
+        protected override DataRecord Clone() {
+            return new ExclusionReason(App.Support.Wrapper.CopyData(this));
+        }
+
+        public IdField ExclusionReasonId {
+            get {
+                return ((IdField)(object)(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetObjectData(this), "ExclusionReasonID")));
+            }
+        }
+
+        public PropertyValue Name {
+            get {
+                return ((PropertyValue)(object)(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetObjectData(this), "Name")));
+            }
+        }
+
+        public DateTimeValue DateBegin {
+            get {
+                return ((DateTimeValue)(object)(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetObjectData(this), "DateBegin")));
+            }
+        }
+
+        public DateTimeValue DateEnd {
+            get {
+                return ((DateTimeValue)(object)(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetObjectData(this), "DateEnd")));
+            }
+        }
+
+        public ActorRegistryModel.ActorRegistry2 ActorRegistry {
+            get {
+                return ((ActorRegistryModel.ActorRegistry2)(App.Support.Finder.GetReference(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetObjectData(this), "ActorRegistry"))));
+            }
+            set {
+                App.Support.Recorder.SetReference(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetObjectData(this), "ActorRegistry"), value);
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace HolderDefaults
+{
+    public class DefaultHolder : HolderBase
+    {
+        public DefaultHolder() : base()
+        {
+            Priority = 1;
+        }
+    }
+}

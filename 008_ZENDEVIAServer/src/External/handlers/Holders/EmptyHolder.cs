@@ -1,0 +1,6 @@
+namespace EmptyHolders
+{
+    public class EmptyHolder : ProcessHolderBase
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using VCLib.Common;
+
+namespace Processes.Delete
+{
+    class DeleteProcess : ProcessFramework.ProcessHandlerBase
+    {
+        public override List<Entries.ProcessDescriptor> GetProcesses()
+        {
+            List<Entries.ProcessDescriptor> processes = Holders.SlotHolder138.GetBaseHandlerProcesses(this);
+            processes.Add(new Entries.ProcessDescriptor("Delete", null));
+            return processes;
+        }
+
+        public override void HandleDelete(ProcessStatus status, Process process, ProcessOutput output)
+        {
+            if (status == ProcessStatus.Before && Holders.SlotHolder055.GetValue(process) is ProcessItem)
+            {
+                _ = (ProcessItem)Holders.SlotHolder055.GetValue(process);
+                Holders.StaticHolder045.AreEqual(Holders.SlotHolder071.GetName(process), "Delete");
+            }
+        }
+    }
+}

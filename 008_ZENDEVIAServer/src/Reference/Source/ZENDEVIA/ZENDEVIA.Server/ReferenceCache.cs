@@ -1,0 +1,78 @@
+using VCLib.Entities;
+using VCLib.Expressions;
+using VCLib.SDProcessing;
+using IxbeVel.Server;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+
+namespace ReferenceDataCaching {
+
+    internal class ReferenceCache {
+
+        public static OrganizationForm CreateOrganizationForm(string label, string code, string prmt) {
+            OrganizationForm orgForm = null;
+            if (!orgFormCache.Value.ContainsKey(code)) {
+                orgForm = Create.New<OrganizationForm>("ORG.ORGANIZATION_FORM", true);
+                Set.Attr(orgForm.Code, code);
+                Set.Attr(orgForm.Prmt, prmt);
+                Set.Attr(orgForm.Label, label);
+                DictionaryRowsProcessor.AddCachedRow(orgForm);
+                orgFormCache.Value[code] = orgForm;
+            }
+            return orgForm;
+        }
+
+        public static ActorRelation GetActorRelation(string code) => actorRelationCache.Value[code]?.CloneEntity<ActorRelation>();
+
+        public static ActorAddress GetActorAddress(string code) => actorAddressCache.Value[code]?.CloneEntity<ActorAddress>();
+
+        public static ActorCode GetActorCode(string code) => actorCodeCache.Value[code]?.CloneEntity<ActorCode>();
+
+        public static ActorContact GetActorContact(string code) => actorContactCache.Value[code]?.CloneEntity<ActorContact>();
+
+        public static OrganizationForm FindOrganizationForm(string code) =>
+            orgFormCache.Value.ContainsKey(code) ? orgFormCache.Value[code].CloneEntity<OrganizationForm>() : null;
+
+        public static StaffPosition GetStaffPosition(string code) => staffPositionCache.Value[code]?.CloneEntity<StaffPosition>();
+
+        private static Lazy<Dictionary<string, ActorAddress>> actorAddressCache =
+            new Lazy<Dictionary<string, ActorAddress>>(() => CreateCacheFromTable<ActorAddress>("ORG.ACTOR_ADDRESS_TYPE", i => Get.Attr(i.Code), true),
+                LazyThreadSafetyMode.PublicationOnly);
+
+        private static Lazy<Dictionary<string, ActorCode>> actorCodeCache =
+            new Lazy<Dictionary<string, ActorCode>>(() => CreateCacheFromTable<ActorCode>("ORG.ACTOR_CODE_TYPE", i => Get.Attr(i.Code), true),
+                LazyThreadSafetyMode.PublicationOnly);
+
+        private static Lazy<Dictionary<string, ActorContact>> actorContactCache =
+            new Lazy<Dictionary<string, ActorContact>>(() => CreateCacheFromTable<ActorContact>("ORG.ACTOR_CONTACT_TYPE", i => Get.Attr(i.Code), true),
+                LazyThreadSafetyMode.PublicationOnly);
+
+        private static Lazy<Dictionary<string, OrganizationForm>> orgFormCache =
+            new Lazy<Dictionary<string, OrganizationForm>>(() => CreateCacheFromTable<OrganizationForm>("ORG.ORGANIZATION_FORM", i => Get.Attr(i.Code), true),
+                LazyThreadSafetyMode.PublicationOnly);
+
+        private static Lazy<Dictionary<string, ActorRelation>> actorRelationCache =
+            new Lazy<Dictionary<string, ActorRelation>>(() => CreateCacheFromTable<ActorRelation>("ORG.ACTOR_RELATION_TYPE", i => Get.Attr(i.Code), true),
+                LazyThreadSafetyMode.PublicationOnly);
+
+        private static Lazy<Dictionary<string, StaffPosition>> staffPositionCache =
+            new Lazy<Dictionary<string, StaffPosition>>(() => CreateCacheFromTable<StaffPosition>("ZENDEVIA.STAFF_POSITION_TYPE", i => Get.Attr(i.Code), false),
+                LazyThreadSafetyMode.PublicationOnly);
+
+        private static Dictionary<string, TEntity> CreateCacheFromTable<TEntity>(string entityName, Func<TEntity, string> getCode, bool filtered) where TEntity : ProcessItem {
+            var query = new CodeTypeId(entityName);
+            query.Add(new ProcessInfo(PropertyName.All));
+            if (filtered)
+                query.Filter = new ConstantNode(CommonFields.IsDeleted, new BooleanConstant((BooleanConstant)null), true);
+            var entities = SelectProcessor.Select(query);
+            var cache = new Dictionary<string, TEntity>();
+            foreach (TEntity entity in entities)
+                cache[getCode(entity)] = entity;
+            return cache;
+        }
+
+    }
+
+}

@@ -1,0 +1,18 @@
+namespace CalcModels
+{
+    internal class CalcParameters
+    {
+        public readonly string PrimaryKey;
+        public readonly string SecondaryKey;
+        public readonly string Label;
+        public readonly ParameterSet Mode;
+
+        public CalcParameters(ActualizableObject ate)
+        {
+            PrimaryKey = CalcKeys.Normalize(CalcKeys.GetPrimaryKey(ate));
+            SecondaryKey = CalcKeys.GetSecondaryKey(ate.Source).ToString();
+            Label = string.Concat("Calc", CalcKeys.GetSecondaryKey(ate.Source).ToString());
+            Mode = ParameterSet.Parse(ate.Parameters.ToString());
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System.Linq;
+
+namespace ActivityValuePlanProcesses {
+    
+    
+    internal class WebCreateObjectPlanProcess : ProcessFramework.ProcessHandlerBase {
+        
+        public override System.Collections.Generic.List<Entries.ProcessDescriptor> GetCreateObjectActions() {
+            System.Collections.Generic.List<Entries.ProcessDescriptor> actions = Holders.SlotHolder138.GetBaseCreateObjectActions(this);
+            actions.Add(new Entries.ProcessDescriptor("WebCreateObjectProcess", "ZENDEVIA.ACTIVITY_VALUE_PLAN"));
+            return actions;
+        }
+
+        public override void ExecuteCreateObject(ProcessStatus status, VCLib.Common.Process process, VCLib.Common.ProcessOutput eventArgs) {
+            if (((status == ProcessStatus.NewObjectPropertiesInserted) 
+                        && Holders.StaticHolder045.AreEqual(Holders.SlotHolder071.GetProcessName(process), "WebCreateObjectProcess"))) {
+                ZENDEVIA.Entities.ActivityValuePlan avp = Holders.SlotHolder055.GetTarget(process) as ZENDEVIA.Entities.ActivityValuePlan;
+                if ((avp != null)) {
+                    ProcessInfo sw = new ProcessInfo();
+                    Holders.SlotHolder129.AddPath(sw, new ParameterSet(new QueryNode[] {
+                                        ZENDEVIA.Entities.ActivityValueBase.ActivityProperty, ZENDEVIA.Entities.Activity.PlanItemsProperty, ZENDEVIA.Entities.ActivityPlanItem.StartDateProperty}));
+                    Holders.SlotHolder129.AddPath(sw, new ParameterSet(new QueryNode[] {
+                                        ZENDEVIA.Entities.ActivityValueBase.ActivityProperty, ZENDEVIA.Entities.Activity.PlanItemsProperty, ZENDEVIA.Entities.ActivityPlanItem.EndDateProperty}));
+                    Holders.SelfHolder176.Load(avp, sw);
+                    Holders.SlotHolder136.Refresh(avp, false);
+                    if ((Holders.SelfHolder093.GetActivity(avp) != null)) {
+                        System.Collections.Generic.IEnumerable<ZENDEVIA.Entities.ActivityPlanItem> plans = Holders.StaticHolder109.GetPlanItems(Holders.SelfHolder093.GetActivity(avp)).Cast<ZENDEVIA.Entities.ActivityPlanItem>().Where<ZENDEVIA.Entities.ActivityPlanItem>((planItem) => (Holders.SelfHolder168.IsNull(Holders.StaticHolder157.GetStartDate(planItem)) 
+                                        || Holders.SelfHolder070.IsOnOrBefore(Holders.SelfHolder046.GetDate(Holders.StaticHolder157.GetStartDate(planItem)), Holders.SelfHolder046.GetDate(Holders.StaticHolder119.GetPlanDate(avp)))) 
+                                        && (Holders.SelfHolder168.IsNull(Holders.StaticHolder157.GetEndDate(planItem)) 
+                                        || Holders.SelfHolder070.IsOnOrAfter(Holders.SelfHolder046.GetDate(Holders.StaticHolder157.GetEndDate(planItem)), Holders.SelfHolder046.GetDate(Holders.StaticHolder119.GetPlanDate(avp)))));
+                        if ((plans.Take(2).Count() == 1)) {
+                            Holders.SlotHolder089.SetPlanItem(avp, plans.FirstOrDefault());
+                        }
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,286 @@
+using System;
+using System.Data;
+using System.Collections.Generic;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.IO;
+using System.Threading.Tasks;
+using VCLib.Common;
+using VCLib.Common.ObjectEntity;
+using VCLib.Common.ExpressionEvaluation;
+using VCLib.Common.ObjectEntity.Filters;
+using ORG.Server;
+using IxbeVel.Server;
+using ORG.Security.Server;
+using ORG.Common.ObjectEntity;
+using VCLib.Server.API;
+using ZENDEVIA.Entities;
+using CalcModels;
+
+namespace Actualization
+{
+    internal class ActualizationSettingsHolder : ActualizationHolderBase
+    {
+        private ConcurrentDictionary<string, ConcurrentBag<CalcParameters>> _updateWithDependencies;
+
+        public static ActualizationSettingsHolder Instance;
+        
+        public  ActualizationSettingsHolder():base("Холдер настроек актуализации информации")
+        {
+            Instance = this;
+        }
+
+        protected override void LoadActualizationInfos()
+        {
+            ConcurrentDictionary<string, ConcurrentBag<CalcParameters>> dct = new ConcurrentDictionary<string, ConcurrentBag<CalcParameters>>();
+
+            CodeTypeId actHolderObjectsFlt = new CodeTypeId("ZENDEVIA.ACTUALIZATION_TRIGGER_ENTITY",
+                                                            new ConstantNode(new ParameterSet(new QueryNode[] { ActualizableObject.SettingsAttr, ActualizationSettings.IsActiveAttr }),
+                                                                             new BooleanConstant(true)));
+            actHolderObjectsFlt.SetObjectAttrsNames(new ProcessInfo(PropertyName.AllAttrs));
+            actHolderObjectsFlt.RelatedAttrs.Add(new ParameterSet(new QueryNode[] { ActualizableObject.SettingsAttr, PropertyName.AllAttrs }));
+
+            foreach (ActualizableObject act_holder in actHolderObjectsFlt.GetObjectList())
+            {
+                var info = new CalcParameters(act_holder);
+                dct.AddOrUpdate(info.PrimaryKey, new ConcurrentBag<CalcParameters> { info }, (f, x) =>
+                {
+                    x.Add(info);
+                    return x;
+                });
+            }
+            _updateWithDependencies = dct;
+        }
+
+        protected override void UnloadActualizationInfos()
+        {
+            _updateWithDependencies.Clear();
+        }
+        
+        public override List<ProcessDescriptor> GetProcessDefinitions()
+        {
+            List<ProcessDescriptor> list = base.GetProcessDefinitions();
+            list.Add(new ProcessDescriptor("ActualizeObjectProcess", (string)null));
+            list.Add(new ProcessDescriptor("ActualizeAllObjectsProcess", (string)null));
+            return list;
+        }
+
+        public override List<ProcessDescriptor> GetSaveDeleteProcesses()
+        {
+            List<ProcessDescriptor> list = base.GetSaveDeleteProcesses();
+            list.Add(new ProcessDescriptor("Save", "ZENDEVIA.ACTUALIZATION_TRIGGER_ENTITY"));
+            foreach (var key in _updateWithDependencies.Keys)
+            {
+                list.Add(new ProcessDescriptor("Save", key));
+                list.Add(new ProcessDescriptor("Delete", key));
+            }
+
+            return list;
+        }
+        
+        public override void RunProcess(Process p, ProcessOutput pOut)
+        {
+            string codeProcess = p.Code;
+            if (string.Equals(codeProcess, "ActualizeObjectProcess"))
+            {
+                if (p.Target is ProcessItem)
+                {
+                    ProcessQueue.Enqueue(p, true);
+                }
+                return;
+            }
+            if (!string.Equals(codeProcess, "ActualizeAllObjectsProcess")) return;
+
+            ProcessInfo attrs = new ProcessInfo();
+            attrs.Add(ActualizationSettings.TargetClassAttr);
+            attrs.Add(ActualizationSettings.SourceClassAttr);
+
+            var settings = p.Target as ActualizationSettings;
+            if (settings != null)
+            {
+                settings.LoadAttributes(attrs);
+                settings.SaveToLocalCache(false);
+                ProcessQueue.Enqueue(p, true);
+                return;
+            }
+
+            CodeTypeId fltAct = new CodeTypeId("ZENDEVIA.ACTUAL_INFORMATION_SETTING",
+                                               new ConstantNode(ActualizationSettings.IsActiveAttr, new BooleanConstant(true)));
+            fltAct.SetObjectAttrsNames(attrs);
+
+            var lst = new List<Process>();
+            foreach (ActualizationSettings act_obj in fltAct.GetObjectList())
+            {
+                var p1 = new Process("ActualizeAllObjectsProcess", act_obj);
+                lst.Add(p1);
+            }
+
+            Server.AddProcessesPackToProcessing(Server.CreatePack(lst, false, null), null, null,
+                                                new ErrorHandlingMethod(AddPackMainActOperErrorHandling), null);
+        }
+
+        public override void ExecuteActualization(Process p, ProcessOutput pOut)
+        {
+            string codeProcess = p.Code;
+            if (string.Equals(codeProcess, "ActualizeObjectProcess"))
+            {
+                var objectInfo = p.Target as ProcessItem;
+                if (objectInfo == null) return;
+
+                var bag = (HashSet<CalcParameters>)p.GetParam("ActualizationInfosParam");
+                var attrs = new ProcessInfo();
+                attrs.AddRange(new AttributeSet(bag.Select(foo => new ParameterSet(new AttributeRef(foo.SecondaryKey))).ToArray()));
+                attrs.AddRange(new AttributeSet(bag.Select(foo => new ParameterSet(new AttributeRef(foo.Label))).ToArray()));
+
+                objectInfo = objectInfo.GetCurrentVersion();
+                objectInfo.Refresh();
+                objectInfo.LoadAttributes(attrs);
+                objectInfo.SaveToLocalCache(false);
+
+                foreach (var inf in bag)
+                {
+                    objectInfo.AddAttrRelation(new AttributeRef(inf.SecondaryKey), objectInfo.GetValue(new AttributeRef(inf.Label)));
+                }
+                ProcessQueue.Enqueue(objectInfo.ToProcess());
+                return;
+            }
+            if (!string.Equals(codeProcess, "ActualizeAllObjectsProcess")) return;
+
+            var settings = p.Target as ActualizationSettings;
+            if (settings == null) return;
+
+            EntityClass targetClass = EntityClass.Get(settings.TargetClass.Value);
+            var condition = new TableCondition(targetClass.Code, null);
+            condition.IsolationLevel = IsolationLevel.ReadUncommitted;
+            condition.Columns = new ColumnList(new QueryNode[] { new AttributeRef(targetClass.KeyAttribute.Name), ProcessItem.ClassIdColumn });
+            condition.AddSort(new AttributeRef(targetClass.KeyAttribute.Name));
+
+            HashSet<CalcParameters> infs = new HashSet<CalcParameters>();
+            foreach (EntityClass act in EntityClass.Get(settings.SourceClass.Value).GetClassHierarchy())
+            {
+                ConcurrentBag<CalcParameters> inf;
+                if (_updateWithDependencies.TryGetValue(act.Code, out inf))
+                {
+                    foreach (var up in inf)
+                    {
+                        infs.Add(up);
+                    }
+                }
+            }
+
+            List<Process> pp = new List<Process>();
+            using (var query = new TableQuery(condition))
+            {
+                using (IDataReader reader = query.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        object[] values = new object[reader.FieldCount];
+                        reader.GetValues(values);
+                        var proc = new Process("ActualizeObjectProcess", ProcessItem.FromKey((int)values[1], values[0]));
+                        proc.SetParam("ActualizationInfosParam", infs);
+                        pp.Add(proc);
+                    }
+                }
+            }
+
+            Parallel.ForEach(pp, (el) => ProcessQueue.Enqueue(el));
+        }
+
+        public override void HandleObjectEvent(ProcessStatus status, Process p, ProcessOutput pOut)
+        {
+            object target = p.Target;
+            var actObj = target as ActualizableObject;
+            if (actObj != null)
+            {
+                if (status != ProcessStatus.Started
+                    || !string.Equals(p.Code, "Save")
+                    || !actObj.Changes.GetState(ActualizableObject.PathAttr).IsChanged && !actObj.Path.IsLoaded)
+                    return;
+
+                ProcessInfo attrs = new ProcessInfo();
+                attrs.Add(ActualizableObject.EnabledAttr);
+                attrs.Add(ActualizableObject.PathAttr);
+                attrs.Add(ActualizableObject.ObservedClassAttr);
+                attrs.Add(ActualizableObject.SettingsAttr);
+                actObj.LoadAttributes(attrs);
+                actObj.SaveToLocalCache(false);
+
+                if (!actObj.Enabled.IsSet) return;
+
+                ParameterSet path = ParameterSet.Parse(actObj.Path.Value);
+                EntityClass observedClass = EntityClass.Get(actObj.ObservedClass.Value);
+                EntityClass targetClass = path.ResolveClass(observedClass);
+
+                actObj.Settings.TargetClassCaption.SetValue(targetClass.Metadata.Caption.Text);
+                actObj.Settings.TargetClass.SetValue(targetClass.Code);
+                actObj.Settings.SourceClass.SetValue(actObj.ObservedClass.Value);
+                actObj.Settings.SourceClassCaption.SetValue(observedClass.Metadata.Caption.Text);
+                return;
+            }
+
+            var objectInfo = target as ProcessItem;
+            if (objectInfo == null) return;
+
+            string codeProcess;
+            switch (status)
+            {
+                case ProcessStatus.Started:
+                    codeProcess = p.Code;
+                    if (!string.Equals(codeProcess, "Save") && !string.Equals(codeProcess, "Delete")) return;
+
+                    HashSet<CalcParameters> infs = new HashSet<CalcParameters>();
+                    foreach (EntityClass act in objectInfo.Class.GetClassHierarchy())
+                    {
+                        ConcurrentBag<CalcParameters> inf;
+                        if (_updateWithDependencies.TryGetValue(act.Code, out inf))
+                        {
+                            foreach (var up in inf)
+                            {
+                                infs.Add(up);
+                            }
+                        }
+                    }
+                    p.SetParam("ActualizationInfosParam", infs);
+
+                    ProcessInfo attrs = new ProcessInfo();
+                    attrs.AddRange(new AttributeSet(infs.Select(foo => foo.Mode).ToArray()));
+                    objectInfo.LoadAttributes(attrs);
+                    objectInfo.SaveToLocalCache(false);
+                    return;
+
+                case ProcessStatus.Finished:
+                    codeProcess = p.Code;
+                    if (!string.Equals(codeProcess, "Save") && !string.Equals(codeProcess, "Delete")) return;
+
+                    Process nextProcess = p.GetSuccessorProcess(true);
+                    var bag = (HashSet<CalcParameters>)p.GetOutputParam("ActualizationInfosParam");
+                    foreach (var inf in bag)
+                    {
+                        var proc = new Process("ActualizeObjectProcess", objectInfo.GetReferencedItem(inf.Mode));
+                        if (string.Equals(p.Code, "Save") && objectInfo.IsNew)
+                        {
+                            proc.SetParam("KERNEL_INSERT", objectInfo);
+                        }
+                        else if (string.Equals(p.Code, "Save") && !objectInfo.IsNew)
+                        {
+                            proc.SetParam("KERNEL_UPDATE", objectInfo);
+                        }
+                        else
+                        {
+                            objectInfo.SetValue(new ParameterSet(new QueryNode[] { inf.Mode, new AttributeRef(inf.SecondaryKey) }), null);
+                            proc.SetParam("KERNEL_DELETE", objectInfo);
+                        }
+                        nextProcess.AddSubProcess(proc);
+                        proc.SetParam("ActualizationInfosParam", bag);
+                    }
+                    return;
+            }
+        }
+
+        private void AddPackMainActOperErrorHandling(Exception e)
+        {
+            App.SaveDefaultMessageProtocol(ErrorHandling.MessageProtocolAnalyzer.MessagePrefix(e), ErrorHandling.MessageProtocolAnalyzer.MessageCode(GetType()).Code);
+        }
+    }
+}

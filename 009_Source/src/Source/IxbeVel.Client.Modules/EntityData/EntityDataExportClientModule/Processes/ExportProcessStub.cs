@@ -1,0 +1,8 @@
+using VCLib.Common;
+
+namespace ProcessStubs
+{
+    public class ExportProcessStub : ProcessStub
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace UserRelations
+{
+    /// <summary>
+    /// Пара пользователей: отправитель и получатель
+    /// </summary>
+    public class UserPair
+    {
+        public readonly Guid UserIdFrom;
+        public readonly Guid UserIdTo;
+
+        public UserPair(Guid userIdFrom, Guid userIdTo)
+        {
+            UserIdFrom = userIdFrom;
+            UserIdTo = userIdTo;
+        }
+    }
+}
