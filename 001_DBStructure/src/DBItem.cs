@@ -1,4 +1,5 @@
 using System;
+using Metadata.Core;
 
 namespace Schema.XmlHelpers
 {

@@ -9,6 +9,7 @@ using Schema.Constraints;
 using Schema.Definitions;
 using Schema.ForeignKeys;
 using Schema.Indexes;
+using VCLib.Common;
 namespace SchemaModel {
     public class TableDefinition : SchemaObject {
         public PrimaryKeyDefinition PrimaryKey;
@@ -48,25 +49,25 @@ namespace SchemaModel {
             table.Schema = XmlHelper.GetAttribute(node, "Schema");
             table.Name2 = string.Format("{0}.{1}", table.Schema, table.Name);
             foreach (XmlNode child in node.SelectNodes("Columns/Column")) {
-                ColumnDefinition column = ColumnDefinition.FromXml(child);
+                ColumnDefinition column = ColumnDefinition.FromXmlNode(child);
                 if (column != null) {
                     table.Columns.Add(column);
                 }
             }
             foreach (XmlNode child in node.SelectNodes("AddColumns/Column")) {
-                ColumnDefinition column = ColumnDefinition.FromXml(child);
+                ColumnDefinition column = ColumnDefinition.FromXmlNode(child);
                 if (column != null) {
                     table.AddColumns.Add(column);
                 }
             }
             foreach (XmlNode child in node.SelectNodes("AlterColumns/Column")) {
-                ColumnDefinition column = ColumnDefinition.FromXml(child);
+                ColumnDefinition column = ColumnDefinition.FromXmlNode(child);
                 if (column != null) {
                     table.AlterColumns.Add(column);
                 }
             }
             foreach (XmlNode child in node.SelectNodes("DropColumns/Column")) {
-                ColumnDefinition column = ColumnDefinition.FromXml(child);
+                ColumnDefinition column = ColumnDefinition.FromXmlNode(child);
                 if (column != null) {
                     table.DropColumns.Add(column);
                 }
@@ -110,7 +111,7 @@ namespace SchemaModel {
         public ColumnDefinition FindColumn(string columnName) {
             if (!string.IsNullOrEmpty(columnName)) {
                 foreach (ColumnDefinition column in Columns) {
-                    if (column.IsNamed(columnName)) {
+                    if (column.HasName(columnName)) {
                         return column;
                     }
                 }
@@ -119,7 +120,7 @@ namespace SchemaModel {
         }
         public ForeignKeyDefinition FindForeignKey(string columnName, string refTableName, string refColumnName) {
             foreach (ForeignKeyDefinition foreignKey in ForeignKeys) {
-                if (foreignKey.Matches(columnName, refTableName, refColumnName)) {
+                if (foreignKey.MatchesColumns(columnName, refTableName, refColumnName)) {
                     return foreignKey;
                 }
             }
@@ -127,7 +128,7 @@ namespace SchemaModel {
         }
         public ForeignKeyDefinition FindDropForeignKey(string columnName, string refTableName, string refColumnName) {
             foreach (ForeignKeyDefinition foreignKey in DropForeignKeys) {
-                if (foreignKey.Matches(columnName, refTableName, refColumnName)) {
+                if (foreignKey.MatchesColumns(columnName, refTableName, refColumnName)) {
                     return foreignKey;
                 }
             }
@@ -135,7 +136,7 @@ namespace SchemaModel {
         }
         public UniqueConstraint FindUniqueConstraint(UniqueConstraint constraint) {
             foreach (UniqueConstraint uniqueConstraint in UniqueConstraints) {
-                if (uniqueConstraint.IsSameConstraint(constraint)) {
+                if (uniqueConstraint.MatchesSchemaObject(constraint)) {
                     return uniqueConstraint;
                 }
             }

@@ -40,7 +40,7 @@ namespace DataMapping
 			Database database = new Database();
 			registry.Items.Add(database);
 			AddForeignKeyColumn(database, ClassRepository.Instance.GetClass(className));
-			return registry.ToXmlDocument();
+			return registry.ToXml();
 		}
 
 		/// <summary>
@@ -115,7 +115,7 @@ namespace DataMapping
 			Database database = new Database(string.Empty);
 			registry.Items.Add(database);
 			AddFieldColumn(database, ClassRepository.Instance.GetClass(className).Members[memberName], level);
-			return registry.ToXmlDocument();
+			return registry.ToXml();
 		}
 
 		/// <summary>
@@ -134,7 +134,7 @@ namespace DataMapping
 			{
 				AddFieldColumn(database, ClassRepository.Instance.GetClass(className).Members[memberName], level);
 			}
-			return registry.ToXmlDocument();
+			return registry.ToXml();
 		}
 
 		/// <summary>
@@ -162,7 +162,7 @@ namespace DataMapping
 					{
 						if (level == Level.Lowest || level == Level.Low || level == Level.Medium)
 						{
-							TableDefinition refTable = database.FindTable(member.Mapping.RefTableName);
+							TableDefinition refTable = database.GetTable(member.Mapping.RefTableName);
 							ColumnDefinition valueColumn = new ColumnDefinition("Value", attribute.DataType, false, null, false);
 							SetColumnSize(valueColumn, attribute);
 							ColumnDefinition column;

@@ -40,7 +40,7 @@ namespace ColumnSchema
                 IsRowVersion = true;
                 return;
             }
-            else if (updType == default(Level))
+            else if (updType == default(Level) || updType == Level.High)
             {
                 ColumnType = columnType;
                 IsNullable = isNullable;
@@ -129,7 +129,7 @@ namespace ColumnSchema
 
             foreach (XmlNode item in node.Nodes("DefaultConstraint"))
             {
-                column.Default = DefaultConstraint.LoadXml(item);
+                column.Default = DefaultConstraint.ParseDefaultConstraint(item);
             }
             column.LoadAttributes(node);          //do the collection of all attributes
             return column;

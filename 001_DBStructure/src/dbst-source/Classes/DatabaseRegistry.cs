@@ -160,7 +160,7 @@ namespace Databases
 			{
 				foreach (Database t in Items)
 				{
-					if (t.CorresponderIsMe(str))
+					if (t.IsNamed(str))
 					{
 						return t;
 					}
@@ -175,7 +175,7 @@ namespace Databases
 			{
 				foreach (Database d in Items)
 				{
-					if (d.BothCorrespondersAreMe(name, db))
+					if (d.MatchesNames(name, db))
 					{
 						return d;
 					}
@@ -190,7 +190,7 @@ namespace Databases
 			{
 				foreach (Database d in Items)
 				{
-					SchemaModel.TableDefinition t = d.GetTableByName(name);
+					SchemaModel.TableDefinition t = d.FindTable(name);
 					if (t != null)
 					{
 						return t;
@@ -212,7 +212,7 @@ namespace Databases
 
 			foreach (Database d in Items)
 			{
-				xDatabases.AppendChild(d.GenerateXMLDatabase(xDoc));
+				xDatabases.AppendChild(d.ToXml(xDoc));
 			}
 			return xDoc;
 		}
@@ -251,7 +251,7 @@ namespace Databases
 
 			while (x.MoveNext())
 			{
-				Database d = Database.FromXml((XmlNode)x.Current);
+				Database d = Database.FromXmlNode((XmlNode)x.Current);
 				if (d != null)
 				{
 					coll.Items.Add(d);

@@ -11,6 +11,7 @@ namespace DatabaseModel {
 	using Schema.Functions;
 	using Schema.Views;
 	using SchemaModel;
+	using Schema.Names;
 
 	public class Database : SchemaObject {
 		public String DbType;
@@ -59,42 +60,42 @@ namespace DatabaseModel {
 
 			string sNodeName = "Types/Type";
 			foreach(XmlNode xmlNode in Tools.FilterXmlNodes(xml, sNodeName)) {
-				var dataType = DataType.FromXmlNode(xmlNode);
+				var dataType = DataType.FromXml(xmlNode);
 				if (dataType != null)
 					ret.Types.Add(dataType);
 			}
 
 			sNodeName = "StoredProcedures/StoredProcedure";
 			foreach(XmlNode xmlNode in Tools.FilterXmlNodes(xml, sNodeName)) {
-				var storedProcedure = StoredProcedureDefinition.FromXmlNode(xmlNode);
+				var storedProcedure = StoredProcedureDefinition.FromXml(xmlNode);
 				if (storedProcedure != null)
 					ret.StoredProcedures.Add(storedProcedure);
 			}
 
 			sNodeName = "Functions/Function";
 			foreach(XmlNode xmlNode in Tools.FilterXmlNodes(xml, sNodeName)) {
-				var function = FunctionDefinition.FromXmlNode(xmlNode);
+				var function = FunctionDefinition.FromXml(xmlNode);
 				if (function != null)
 					ret.Functions.Add(function);
 			}
 
 			sNodeName = "Views/View";
 			foreach(XmlNode xmlNode in Tools.FilterXmlNodes(xml, sNodeName)) {
-				var view = View.FromXmlNode(xmlNode);
+				var view = View.FromXml(xmlNode);
 				if (view != null)
 					ret.Views.Add(view);
 			}
 
 			sNodeName = "Tables/Table";
 			foreach(XmlNode xmlNode in Tools.FilterXmlNodes(xml, sNodeName)) {
-				var table = TableDefinition.FromXmlNode(xmlNode);
+				var table = TableDefinition.FromXml(xmlNode);
 				if (table != null)
 					ret.Tables.Add(table.Name2, table);
 			}
 
 			sNodeName = "Schemas/Schema";
 			foreach(XmlNode xmlNode in Tools.FilterXmlNodes(xml, sNodeName)) {
-				var schema = SchemaDefinition.FromXmlNode(xmlNode);
+				var schema = SchemaDefinition.FromXml(xmlNode);
 				if (schema != null)
 					ret.Schemas.Add(schema);
 			}
@@ -126,7 +127,7 @@ namespace DatabaseModel {
 			if (Tables.TryGetValue(name.FullName, out var table))
 				return table;
 
-			table = new TableDefinition(name.Schema, name.Name);
+			table = new TableDefinition(name.Name, name.Schema);
 			AddTable(table);
 			return table;
 		}
