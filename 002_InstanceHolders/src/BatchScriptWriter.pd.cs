@@ -76,7 +76,7 @@ namespace SqlBatchWriting
                 text = value
             }, 0, StringLengthReader.GetLength(value));
         }
-        private void WriteChars(ICharSource source, int index, int count)
+        internal void WriteChars(ICharSource source, int index, int count)
         {
             if((count > 0))
             {
@@ -95,7 +95,7 @@ namespace SqlBatchWriting
                             trailingWhitespaceStart = InstanceHolder18.GetLength(CurrentLine);
                         }
                     }
-                    else
+                    else if ((current != '\r') && (current != '\n'))
                     {
                         trailingWhitespaceStart = 0;
                     }

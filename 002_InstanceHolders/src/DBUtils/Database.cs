@@ -19,7 +19,7 @@ namespace Dialects
   /// 	- MS SQL Server 2000
   ///		- PostgreSQL
   /// </summary>
-  public abstract class SqlDialect
+  public abstract partial class SqlDialect
   {
     private StringDBType dbStringType;
     public StringDBType StringDbType

@@ -5,7 +5,7 @@ using Dialects;
 
 namespace SqlServer
 {
-  internal class SqlServer2000Dialect : SqlDialect
+  internal partial class SqlServer2000Dialect : SqlDialect
   {
     public override string DialectName
     {

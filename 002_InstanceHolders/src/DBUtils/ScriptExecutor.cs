@@ -144,7 +144,7 @@ namespace DbScripts
 			
 			System.Collections.Generic.HashSet<string> notHandledFolder = new System.Collections.Generic.HashSet<string>();
 
-			if(this.dbDialect.ToString() == "POSTGRE")
+			if(this.dbDialect.DialectName == "POSTGRE")
 			{
 				notHandledFolder.Add(System.IO.Path.Combine(scriptsFolder, "MSSQL2000"));
                 notHandledFolder.Add(System.IO.Path.Combine(scriptsFolder, "ORACLE"));
@@ -154,7 +154,7 @@ namespace DbScripts
 					notHandledFolder.Add(file);
 				}
 			}
-			else if(this.dbDialect.ToString() == "MSSQL2000")
+			else if(this.dbDialect.DialectName == "MSSQL2000")
 			{
 				notHandledFolder.Add(System.IO.Path.Combine(scriptsFolder, "POSTGRE"));
 				notHandledFolder.Add(System.IO.Path.Combine(scriptsFolder, "ORACLE"));
@@ -164,7 +164,7 @@ namespace DbScripts
 					notHandledFolder.Add(file);
 				}
 			} 
-			else if(this.dbDialect.ToString() == "ORACLE")
+			else if(this.dbDialect.DialectName == "ORACLE")
 			{
 				notHandledFolder.Add(System.IO.Path.Combine(scriptsFolder, "POSTGRE"));
 				notHandledFolder.Add(System.IO.Path.Combine(scriptsFolder, "MSSQL2000"));
@@ -176,7 +176,7 @@ namespace DbScripts
 			}
 			else
 			{
-				throw new Exception(String.Format("Not expected dialect {0}", this.dbDialect.ToString()));
+				throw new Exception(String.Format("Not expected dialect {0}", this.dbDialect.DialectName));
 			}
 
             System.Collections.Generic.SortedList<string, bool> files = new System.Collections.Generic.SortedList<string, bool>(new PathComparer());
@@ -279,12 +279,12 @@ namespace DbScripts
                 return;
             }
 
-            string xsltResource = string.Format("*.Data.{0}.xslt", this.dbDialect.ToString());
+            string xsltResource = string.Format("*.Data.{0}.xslt", this.dbDialect.DialectName);
             string[] xslts = System.IO.Directory.GetFiles(scriptsDestinationFolder, xsltResource);
 
             using(System.IO.FileStream stream = System.IO.File.OpenRead(recordsFile))
             {
-                ExecuteSqlStream(this.dbDialect.ToString(), stream, xslts, new BatchScriptWriter.CommandCallback(this.FailOutputCallback), true);
+                ExecuteSqlStream(this.dbDialect.DialectName, stream, xslts, new BatchScriptWriter.CommandCallback(this.FailOutputCallback), true);
             }
         }
 
@@ -360,13 +360,13 @@ namespace DbScripts
                 bool isRemovingStatement = false;
 				
 				if(string.Equals(currentStatement.Trim(), "go", StringComparison.InvariantCultureIgnoreCase)
-					&& string.Equals(this.dbDialect.ToString(), "MSSQL2000"))
+					&& string.Equals(this.dbDialect.DialectName, "MSSQL2000"))
 				{
 					// убрать 'go'
 					isRemovingStatement = true;
 				}
                 else if(string.Equals(currentStatement.Trim(), "--pgsql:go", StringComparison.InvariantCultureIgnoreCase)
-					&& string.Equals(this.dbDialect.ToString(), "POSTGRE"))
+					&& string.Equals(this.dbDialect.DialectName, "POSTGRE"))
 				{
 					isRemovingStatement = true;
 				}

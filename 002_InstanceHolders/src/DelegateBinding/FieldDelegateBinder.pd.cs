@@ -55,7 +55,7 @@ namespace DelegateBinding
             {
                 method = new DynamicMethod(string.Empty, returnType, parameterTypes, target.DeclaringType, true);
             }
-            DynamicILInfo il = method.GetDynamicILInfo();
+            dynamic il = typeof(DynamicMethod).GetMethod("GetDynamicILInfo").Invoke(method, null); // DynamicILInfo is not in netstandard2.0
             il.SetLocalSignature(new byte[] {7, 0});
             if((target is System.Reflection.ConstructorInfo))
             {

@@ -1,6 +1,6 @@
 namespace InstanceHolders
 {	
-    internal sealed class CharWriteAsync
+    internal sealed partial class CharWriteAsync
 	{
 		internal static CharWriteAsync WriteCharAction;
 		internal static CharWriteAsync WriteLineCharAction;

@@ -1,6 +1,6 @@
 namespace InstanceHolders
 {	
-    internal sealed class CommandInvoker
+    internal sealed partial class CommandInvoker
 	{
 		internal static CommandInvoker Instance;
 	}

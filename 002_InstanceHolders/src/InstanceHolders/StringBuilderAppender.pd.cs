@@ -1,6 +1,6 @@
 namespace InstanceHolders
 {	
-    internal sealed class StringBuilderAppender
+    internal sealed partial class StringBuilderAppender
 	{
 		internal static StringBuilderAppender Appender;
 		internal static StringBuilderAppender AltAppender;

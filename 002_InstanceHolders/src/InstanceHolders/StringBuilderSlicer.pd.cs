@@ -1,6 +1,6 @@
 namespace InstanceHolders
 {	
-    internal sealed class StringBuilderSlicer
+    internal sealed partial class StringBuilderSlicer
 	{
 		internal static StringBuilderSlicer Instance;
 	}

@@ -1,6 +1,6 @@
 namespace InstanceHolders
 {	
-    internal sealed class StringCharReader
+    internal sealed partial class StringCharReader
 	{
 		internal static StringCharReader Instance;
 	}

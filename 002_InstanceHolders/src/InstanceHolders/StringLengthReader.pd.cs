@@ -1,6 +1,6 @@
 namespace InstanceHolders
 {	
-    internal sealed class StringLengthReader
+    internal sealed partial class StringLengthReader
 	{
 		internal static StringLengthReader Instance;
 	}

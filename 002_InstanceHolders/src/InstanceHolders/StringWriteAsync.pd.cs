@@ -1,6 +1,6 @@
 namespace InstanceHolders
 {	
-    internal sealed class StringWriteAsync
+    internal sealed partial class StringWriteAsync
 	{
 		internal static StringWriteAsync WriteAction;
 		internal static StringWriteAsync WriteLineAction;

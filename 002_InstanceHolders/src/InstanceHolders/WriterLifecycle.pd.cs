@@ -1,6 +1,6 @@
 namespace InstanceHolders
 {	
-    internal sealed class WriterLifecycle
+    internal sealed partial class WriterLifecycle
 	{
 		internal static WriterLifecycle CloseAction;
 		internal static WriterLifecycle DisposeAction;

@@ -9,29 +9,29 @@ using Dialects;
 
 namespace Postgres.Provider
 {
-	internal class PostgresProvider : SqlDialect
+	internal partial class PostgresProvider : SqlDialect
 	{
-		public override string DialectName() => "POSTGRE";
+		public override string DialectName => "POSTGRE";
 
-		public override string ParameterPrefix() => ":";
+		public override string ParameterPrefix => ":";
 		
-		public override string DivisionExistsTemplate() => "do\r\n$$\r\nbegin\r\n\tif exists (select * from {0} where {1})\r\n\tthen\r\n\t\t{2};\r\n\telse\r\n\t\t{3};\r\n\tend if;\r\nend\r\n$$;\r\n";
+		public override string DivisionExistsTemplate => "do\r\n$$\r\nbegin\r\n\tif exists (select * from {0} where {1})\r\n\tthen\r\n\t\t{2};\r\n\telse\r\n\t\t{3};\r\n\tend if;\r\nend\r\n$$;\r\n";
 		
-		public override string DefaultDatabase() => "postgres";
+		public override string DefaultDatabase => "postgres";
 		
-		public override string DatabaseExistsQuery() => "SELECT count(*) FROM pg_catalog.pg_database WHERE datname='{0}'";
+		public override string DatabaseExistsQuery => "SELECT count(*) FROM pg_catalog.pg_database WHERE datname='{0}'";
 
-		public override string KillSessionsScript() =>
+		public override string KillSessionsScript =>
 			"SELECT pg_terminate_backend(pg_stat_activity.pid) FROM pg_stat_activity WHERE pg_stat_activity.datname = '{0}' AND pid <> pg_backend_pid();";
 		
-		public override string DropDatabaseFormat() => "DROP DATABASE \"{0}\";";
+		public override string DropDatabaseFormat => "DROP DATABASE \"{0}\";";
 
-		public override string CreateDatabaseFormat() =>
+		public override string CreateDatabaseFormat =>
 			"CREATE DATABASE \"{0}\"  WITH OWNER = postgres ENCODING = 'UTF-8' TABLESPACE = pg_default LC_COLLATE = '{1}' LC_CTYPE = '{1}' CONNECTION LIMIT = -1  TEMPLATE template0;";
 
-		public override string DefaultCollation() => "Russian_Russia";
+		public override string DefaultCollation => "Russian_Russia";
 
-		public override string OptionalSuffix() =>
+		public override string OptionalSuffix =>
 			"CREATE EXTENSION IF NOT EXISTS \"uuid-ossp\";CREATE EXTENSION IF NOT EXISTS \"pgcrypto\";CREATE EXTENSION IF NOT EXISTS \"xml2\";";
 
 

@@ -1,0 +1,1 @@
+INSERT INTO [dbo].[T_KIND] (code) VALUES (N'MS')

@@ -1,0 +1,1 @@
+INSERT INTO "ORG"."T_KIND" (code) VALUES ('PG');
