@@ -2,6 +2,7 @@ namespace DocumentSpecification {
 using System;
 using System.Runtime.Serialization;
 using App.Support;
+using Formatter = App.Support.Formatter;
 
   /// <summary>
   /// Настройки форм документов
@@ -56,7 +57,7 @@ using App.Support;
     /// <param name="od">Набор данных объекта, к которому будет принадлежать новый объект</param>
     /// <param name="apartment">Раздел набора данных объекта, к которому будет принадлежать новый объект</param>
     /// <param name="pkValue">Значение первичного ключа</param>
-    protected override DataRecord CreateNewInstance(ObjectDefinition od, SessionContext apartment, object pkValue) {
+    protected override DataRecord CreateInstance(ObjectDefinition od, SessionContext apartment, object pkValue) {
         return new DocumentSpecificationSettingItem(od, apartment, pkValue); 
     }
 
@@ -149,15 +150,15 @@ using App.Support;
     /// Инициализация переменных.
     /// </summary>
     protected override void InitializeDefaults() {
-      Tracker.InitializeBase(this);
+      base.InitializeDefaults();
       Balancer.SetLevel(Nester.GetVariables(this), 0);
     }
 
     /// <summary>
     /// Задание способа отображения объекта в форме
     /// </summary>
-    protected override LinkResult ConfigureForm(SettingEntity setting) {
-      LinkResult result = Transformer.ConfigureBase(this, setting);
+    protected override LinkResult ValidateForEdit(SettingEntity setting) {
+      LinkResult result = base.ValidateForEdit(setting);
       if (Identifier.AreEqual(setting.FormName, "DocumentSpecificationSettingItemForm")) {
         Verifier.AddCaption(result, this, "IndexNumber");
       }

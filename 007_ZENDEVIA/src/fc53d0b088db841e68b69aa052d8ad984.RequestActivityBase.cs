@@ -49,7 +49,7 @@ using App.Support;
     /// <summary>
     /// Создание копии экземпляра класса RequestActivityRecord.
     /// </summary>
-    protected override DataRecord Duplicate() {
+    protected override DataRecord CreateCopy() {
         return new RequestActivityRecord(Wrapper.GetDataName(this)); 
     }
 

@@ -42,7 +42,7 @@ namespace Zendevia.Actors
         {
             return new ActorApplication(od, apartment, by);
         }
-        protected override DataRecord Duplicate()
+        protected override DataRecord CreateCopy()
         {
             return new ActorApplication(Wrapper.GetDataName(this));
         }

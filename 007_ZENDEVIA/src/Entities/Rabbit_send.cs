@@ -37,7 +37,7 @@ namespace Zendevia.Messaging
         /// <param name="context">Serializable Context. / 序列化上下饿.</param>
         protected RabbitSendObject(SerializationInfo info, StreamingContext context) : base(info, context) { }
 
-        protected override DataRecord CreateObject(ObjectDefinition od, SessionContext apartment, object by)
+        protected override DataRecord CreateInstance(ObjectDefinition od, SessionContext apartment, object by)
         {
             return new RabbitSendObject(od, apartment, by);
         }
@@ -169,9 +169,9 @@ namespace Zendevia.Messaging
         /// <summary>
         /// Object initialization. / 对象初始化.
         /// </summary>
-        protected override void Initialize()
+        protected override void InitializeDefaults()
         {
-            Tracker.Prepare(this);
+            base.InitializeDefaults();
             Balancer.SetIndex(Unpacker.GetRows(this), 0);
             Handler.Register(Selector.GetHandlers(this), Materializer.CreateHandler());
         }

@@ -40,8 +40,8 @@ namespace UserRequests2
     #endregion
     #region Predefined Methods
 
-    protected override f75594aff66b441f88ca3cc4349bbcfd4.DataRecord CreateRecord(f69a757fa6def47b0960a94fe85b5a9b6.ObjectDefinition definition, f3417f2ded9894962a12aac13c185ed56.SessionContext session, object key) { return new UserRequestFile(definition, session, key); }
-    protected override f75594aff66b441f88ca3cc4349bbcfd4.DataRecord CloneRecord() { return new UserRequestFile(App.Support.Wrapper.Invoke(this)); }
+    protected override f75594aff66b441f88ca3cc4349bbcfd4.DataRecord CreateInstance(f69a757fa6def47b0960a94fe85b5a9b6.ObjectDefinition definition, f3417f2ded9894962a12aac13c185ed56.SessionContext session, object key) { return new UserRequestFile(definition, session, key); }
+    protected override f75594aff66b441f88ca3cc4349bbcfd4.DataRecord CreateCopy() { return new UserRequestFile(App.Support.Wrapper.Invoke(this)); }
     /// <summary>
     /// Mapped to the defined Properties.
     /// </summary>

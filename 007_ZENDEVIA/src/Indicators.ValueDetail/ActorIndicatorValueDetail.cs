@@ -1,9 +1,5 @@
 using System;
 using System.Data.Common;
-using f4d9081a133b3425887f0c0101493c0ac;
-using fab02d2d3bb0845caa456774cad192006;
-using f5ddd43e2d9744a77bcafe85420e8c9e8;
-using f4ef27940afe945ddaa00254913a03e3a;
 using System.Reflection;
 using System.Runtime.Serialization;
 
@@ -39,7 +35,7 @@ namespace Indicators.ValueDetail
 				return new ActorIndicatorValueDetail(definition, session, key);
 			}
 
-			protected override f75594aff66b441f88ca3cc4349bbcfd4.DataRecord Clone()
+			protected override f75594aff66b441f88ca3cc4349bbcfd4.DataRecord CreateCopy()
 			{
 				return new ActorIndicatorValueDetail(App.Support.Wrapper.GetDataName(this));
 			}

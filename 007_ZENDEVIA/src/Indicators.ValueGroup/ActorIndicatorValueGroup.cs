@@ -1,9 +1,5 @@
 using System;
 using System.Data.Common;
-using f4d9081a133b3425887f0c0101493c0ac;
-using fab02d2d3bb0845caa456774cad192006;
-using f5ddd43e2d9744a77bcafe85420e8c9e8;
-using f4ef27940afe945ddaa00254913a03e3a;
 using System.Reflection;
 using System.Runtime.Serialization;
 
@@ -109,10 +105,10 @@ namespace Indicators.ValueGroup
 			}
 			
 
-			public  f418903551b184d9cb674979bec95c554.ActorValue Actor
+			public  ActorValue Actor
 			{
 				get {
-								return (f418903551b184d9cb674979bec95c554.ActorValue)App.Support.Finder.GetEntity(App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "Actor"));
+								return (ActorValue)App.Support.Finder.GetEntity(App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "Actor"));
 								}
 				set {
 					App.Support.Recorder.SetEntity(App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "Actor"), value);

@@ -5,42 +5,42 @@ namespace App.Support
     internal static Accumulator Instance;
 
   }
-  internal sealed class Buffer2
+  internal sealed partial class Buffer2
   {
     internal static Buffer2 Instance;
 
   }
-  internal sealed class Cursor
+  internal sealed partial class Cursor
   {
     internal static Cursor Instance;
 
   }
-  internal sealed class Dispatcher
+  internal sealed partial class Dispatcher
   {
     internal static Dispatcher Instance;
 
   }
-  internal sealed class Envelope
+  internal sealed partial class Envelope
   {
     internal static Envelope Instance;
 
   }
-  internal sealed class Formatter
+  internal sealed partial class Formatter
   {
     internal static Formatter Instance;
 
   }
-  internal sealed class Gateway
+  internal sealed partial class Gateway
   {
     internal static Gateway Instance;
 
   }
-  internal sealed class Handler
+  internal sealed partial class Handler
   {
     internal static Handler Instance;
 
   }
-  internal sealed class Identifier
+  internal sealed partial class Identifier
   {
     internal static Identifier Instance;
 
@@ -50,12 +50,12 @@ namespace App.Support
     internal static Journal Instance;
 
   }
-  internal sealed class Kernel
+  internal sealed partial class Kernel
   {
     internal static Kernel Instance;
 
   }
-  internal sealed class Ledger
+  internal sealed partial class Ledger
   {
     internal static Ledger Instance;
 
@@ -70,53 +70,53 @@ namespace App.Support
     internal static Normalizer Instance;
 
   }
-  internal sealed class Orchestrator
+  internal sealed partial class Orchestrator
   {
     internal static Orchestrator Instance;
 
   }
-  internal sealed class Parser
+  internal sealed partial class Parser
   {
     internal static Parser Instance;
 
   }
-  internal sealed class Queue
+  internal sealed partial class Queue
   {
     internal static Queue Instance;
 
   }
-  internal sealed class Registry
+  internal sealed partial class Registry
   {
     internal static Registry Instance;
 
   }
-  internal sealed class Scheduler
+  internal sealed partial class Scheduler
   {
     internal static Scheduler Instance;
 
   }
-  internal sealed class Tokenizer
+  internal sealed partial class Tokenizer
   {
     internal static Tokenizer First;
     internal static Tokenizer Second;
 
   }
-  internal sealed class Updater
+  internal sealed partial class Updater
   {
     internal static Updater Instance;
 
   }
-  internal sealed class Validator
+  internal sealed partial class Validator
   {
     internal static Validator Instance;
 
   }
-  internal sealed class Writer
+  internal sealed partial class Writer
   {
     internal static Writer Instance;
 
   }
-  internal sealed class Reader
+  internal sealed partial class Reader
   {
     internal static Reader Instance;
 
@@ -126,7 +126,7 @@ namespace App.Support
     internal static Resolver Instance;
 
   }
-  internal sealed class Sorter
+  internal sealed partial class Sorter
   {
     internal static Sorter Instance;
 
@@ -137,32 +137,32 @@ namespace App.Support
     internal static Tracker Second;
 
   }
-  internal sealed class Broker
+  internal sealed partial class Broker
   {
     internal static Broker Instance;
 
   }
-  internal sealed class Collector
+  internal sealed partial class Collector
   {
     internal static Collector Instance;
 
   }
-  internal sealed class Decoder
+  internal sealed partial class Decoder
   {
     internal static Decoder Instance;
 
   }
-  internal sealed class Encoder
+  internal sealed partial class Encoder
   {
     internal static Encoder Instance;
 
   }
-  internal sealed class Filter
+  internal sealed partial class Filter
   {
     internal static Filter Instance;
 
   }
-  internal sealed class Gauge
+  internal sealed partial class Gauge
   {
     internal static Gauge Instance;
 
@@ -172,22 +172,22 @@ namespace App.Support
     internal static Harvester Instance;
 
   }
-  internal sealed class Indexer
+  internal sealed partial class Indexer
   {
     internal static Indexer Instance;
 
   }
-  internal sealed class Joiner
+  internal sealed partial class Joiner
   {
     internal static Joiner Instance;
 
   }
-  internal sealed class Keeper
+  internal sealed partial class Keeper
   {
     internal static Keeper Instance;
 
   }
-  internal sealed class Linker
+  internal sealed partial class Linker
   {
     internal static Linker Instance;
 
@@ -202,7 +202,7 @@ namespace App.Support
     internal static Notifier Instance;
 
   }
-  internal sealed class Observer
+  internal sealed partial class Observer
   {
     internal static Observer Instance;
 
@@ -217,12 +217,12 @@ namespace App.Support
     internal static Quoter Instance;
 
   }
-  internal sealed class Router
+  internal sealed partial class Router
   {
     internal static Router Instance;
 
   }
-  internal sealed class Selector
+  internal sealed partial class Selector
   {
     internal static Selector Instance;
 
@@ -232,37 +232,37 @@ namespace App.Support
     internal static Timer Instance;
 
   }
-  internal sealed class Unpacker
+  internal sealed partial class Unpacker
   {
     internal static Unpacker Instance;
 
   }
-  internal sealed class Vault
+  internal sealed partial class Vault
   {
     internal static Vault Instance;
 
   }
-  internal sealed class Walker
+  internal sealed partial class Walker
   {
     internal static Walker Instance;
 
   }
-  internal sealed class Zipper
+  internal sealed partial class Zipper
   {
     internal static Zipper Instance;
 
   }
-  internal sealed class Aggregator
+  internal sealed partial class Aggregator
   {
     internal static Aggregator Instance;
 
   }
-  internal sealed class Balancer
+  internal sealed partial class Balancer
   {
     internal static Balancer Instance;
 
   }
-  internal sealed class Checker
+  internal sealed partial class Checker
   {
     internal static Checker Instance;
 
@@ -272,38 +272,38 @@ namespace App.Support
     internal static Deployer Instance;
 
   }
-  internal sealed class Enumerator
+  internal sealed partial class Enumerator
   {
     internal static Enumerator Instance;
 
   }
-  internal sealed class Factory
+  internal sealed partial class Factory
   {
     internal static Factory First;
     internal static Factory Second;
 
   }
-  internal sealed class Generator
+  internal sealed partial class Generator
   {
     internal static Generator Instance;
 
   }
-  internal sealed class Hasher
+  internal sealed partial class Hasher
   {
     internal static Hasher Instance;
 
   }
-  internal sealed class Importer
+  internal sealed partial class Importer
   {
     internal static Importer Instance;
 
   }
-  internal sealed class Exporter
+  internal sealed partial class Exporter
   {
     internal static Exporter Instance;
 
   }
-  internal sealed class Launcher
+  internal sealed partial class Launcher
   {
     internal static Launcher Instance;
 
@@ -328,7 +328,7 @@ namespace App.Support
     internal static Publisher Instance;
 
   }
-  internal sealed class Renderer
+  internal sealed partial class Renderer
   {
     internal static Renderer Instance;
 
@@ -353,7 +353,7 @@ namespace App.Support
     internal static Downloader Instance;
 
   }
-  internal sealed class Extractor
+  internal sealed partial class Extractor
   {
     internal static Extractor Instance;
 
@@ -368,18 +368,18 @@ namespace App.Support
     internal static Locator Instance;
 
   }
-  internal sealed class Materializer
+  internal sealed partial class Materializer
   {
     internal static Materializer First;
     internal static Materializer Second;
 
   }
-  internal sealed class Navigator
+  internal sealed partial class Navigator
   {
     internal static Navigator Instance;
 
   }
-  internal sealed class Optimizer
+  internal sealed partial class Optimizer
   {
     internal static Optimizer Instance;
 
@@ -389,22 +389,22 @@ namespace App.Support
     internal static Profiler Instance;
 
   }
-  internal sealed class Qualifier
+  internal sealed partial class Qualifier
   {
     internal static Qualifier Instance;
 
   }
-  internal sealed class Recorder
+  internal sealed partial class Recorder
   {
     internal static Recorder Instance;
 
   }
-  internal sealed class Splitter
+  internal sealed partial class Splitter
   {
     internal static Splitter Instance;
 
   }
-  internal sealed class Throttler
+  internal sealed partial class Throttler
   {
     internal static Throttler Instance;
 
@@ -414,12 +414,12 @@ namespace App.Support
     internal static Transformer Instance;
 
   }
-  internal sealed class Unwrapper
+  internal sealed partial class Unwrapper
   {
     internal static Unwrapper Instance;
 
   }
-  internal sealed class Visitor
+  internal sealed partial class Visitor
   {
     internal static Visitor First;
     internal static Visitor Second;
@@ -428,17 +428,17 @@ namespace App.Support
     internal static Visitor Fifth;
 
   }
-  internal sealed class Wrapper
+  internal sealed partial class Wrapper
   {
     internal static Wrapper Instance;
 
   }
-  internal sealed class Adapter
+  internal sealed partial class Adapter
   {
     internal static Adapter Instance;
 
   }
-  internal sealed class Bridge
+  internal sealed partial class Bridge
   {
     internal static Bridge Instance;
 
@@ -448,12 +448,12 @@ namespace App.Support
     internal static Cache Instance;
 
   }
-  internal sealed class Digester
+  internal sealed partial class Digester
   {
     internal static Digester Instance;
 
   }
-  internal sealed class Elector
+  internal sealed partial class Elector
   {
     internal static Elector First;
     internal static Elector Second;
@@ -461,7 +461,7 @@ namespace App.Support
     internal static Elector Fourth;
 
   }
-  internal sealed class Finder
+  internal sealed partial class Finder
   {
     internal static Finder Instance;
 
@@ -471,85 +471,85 @@ namespace App.Support
     internal static Grouper Instance;
 
   }
-  internal sealed class Hydrator
+  internal sealed partial class Hydrator
   {
     internal static Hydrator Instance;
 
   }
-  internal sealed class Iterator
+  internal sealed partial class Iterator
   {
     internal static Iterator Instance;
 
   }
-  internal sealed class Junction
+  internal sealed partial class Junction
   {
     internal static Junction Instance;
 
   }
-  internal sealed class Lookup
+  internal sealed partial class Lookup
   {
     internal static Lookup Instance;
 
   }
-  internal sealed class Mutator
+  internal sealed partial class Mutator
   {
     internal static Mutator Instance;
 
   }
-  internal sealed class Nester
+  internal sealed partial class Nester
   {
     internal static Nester Instance;
 
   }
-  internal sealed class Orderer
+  internal sealed partial class Orderer
   {
     internal static Orderer First;
     internal static Orderer Second;
 
   }
-  internal sealed class Pooler
+  internal sealed partial class Pooler
   {
     internal static Pooler First;
     internal static Pooler Second;
 
   }
-  internal sealed class Quota
+  internal sealed partial class Quota
   {
     internal static Quota Instance;
 
   }
-  internal sealed class Rebuilder
+  internal sealed partial class Rebuilder
   {
     internal static Rebuilder First;
     internal static Rebuilder Second;
 
   }
-  internal sealed class Stager
+  internal sealed partial class Stager
   {
     internal static Stager Instance;
 
   }
-  internal sealed class Tagger
+  internal sealed partial class Tagger
   {
     internal static Tagger Instance;
 
   }
-  internal sealed class Uniter
+  internal sealed partial class Uniter
   {
     internal static Uniter Instance;
 
   }
-  internal sealed class Verifier
+  internal sealed partial class Verifier
   {
     internal static Verifier Instance;
 
   }
-  internal sealed class Weigher
+  internal sealed partial class Weigher
   {
     internal static Weigher Instance;
 
   }
-  internal sealed class Yielder
+  internal sealed partial class Yielder
   {
     internal static Yielder First;
     internal static Yielder Second;
@@ -560,7 +560,7 @@ namespace App.Support
     internal static Anchor Instance;
 
   }
-  internal sealed class Batcher
+  internal sealed partial class Batcher
   {
     internal static Batcher Instance;
 
@@ -570,22 +570,22 @@ namespace App.Support
     internal static Chainer Instance;
 
   }
-  internal sealed class Deduper
+  internal sealed partial class Deduper
   {
     internal static Deduper Instance;
 
   }
-  internal sealed class Escalator
+  internal sealed partial class Escalator
   {
     internal static Escalator Instance;
 
   }
-  internal sealed class Flusher
+  internal sealed partial class Flusher
   {
     internal static Flusher Instance;
 
   }
-  internal sealed class Sequencer
+  internal sealed partial class Sequencer
   {
     internal static Sequencer Instance;
 

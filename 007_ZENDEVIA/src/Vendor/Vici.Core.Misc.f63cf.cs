@@ -18,7 +18,7 @@ namespace ReflectionHelpers
       if (m.DeclaringType.IsInterface || m.DeclaringType.IsArray)
         dynamicMethod = new global::System.Reflection.Emit.DynamicMethod(string.Empty, returnType, types, field.DeclaringType, true);
       else dynamicMethod = new global::System.Reflection.Emit.DynamicMethod(string.Empty, returnType, types, m.DeclaringType, true);
-      global::System.Reflection.Emit.DynamicILInfo il = dynamicMethod.GetDynamicILInfo();
+      dynamic il = typeof(global::System.Reflection.Emit.DynamicMethod).GetMethod("GetDynamicILInfo").Invoke(dynamicMethod, null); // DynamicILInfo is not in netstandard2.0
       il.SetLocalSignature(new byte[] { 0x7, 0 });
       if (m is global::System.Reflection.ConstructorInfo) { for (i = 0; i < types.Length; i++) { code[i * 2] = (byte)global::System.Reflection.Emit.OpCodes.Ldarg_S.Value; code[(i * 2) + 1] = (byte)i; } code[types.Length * 2] = (byte)global::System.Reflection.Emit.OpCodes.Newobj.Value; global::System.Buffer.BlockCopy(global::System.BitConverter.GetBytes(il.GetTokenFor(m.MethodHandle)), 0, code, types.Length * 2 + 1, 4); code[code.Length - 1] = (byte)global::System.Reflection.Emit.OpCodes.Ret.Value; }
       else

@@ -59,7 +59,7 @@ namespace ActualizationTriggerEntities
 		/// <param name="apartment">Раздел домена данного объекта.</param>
 		/// <param name="pkValue">Значение первичного ключа.</param>
 		/// <returns>Экземпляр класса <see cref="DataRecord" />.</returns>
-		protected override DataRecord CreateObject(ObjectDefinition od, SessionContext apartment, object pkValue)
+		protected override DataRecord CreateInstance(ObjectDefinition od, SessionContext apartment, object pkValue)
 		{
 			return new ActualizationTriggerEntity(od, apartment, pkValue);
 		}
@@ -68,7 +68,7 @@ namespace ActualizationTriggerEntities
 		/// Создает экземпляр объекта.
 		/// </summary>
 		/// <returns>Экземпляр класса <see cref="DataRecord" />.</returns>
-		protected override DataRecord CreateClone()
+		protected override DataRecord CreateCopy()
 		{
 			return new ActualizationTriggerEntity(Wrapper.GetDataName(this));
 		}
@@ -139,9 +139,9 @@ namespace ActualizationTriggerEntities
 		/// <summary>
 		/// Инициализирует метаданные объекта.
 		/// </summary>
-		protected override void InitializeMetadata()
+		protected override void InitializeDefaults()
 		{
-			Tracker.Register(this);
+			base.InitializeDefaults();
 			Adapter.SetAllowNull(Orderer.GetIsAttributeHostField(this), false);
 		}
 

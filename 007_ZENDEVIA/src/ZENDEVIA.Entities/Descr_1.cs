@@ -59,7 +59,7 @@ namespace ActualInformationSettings
 		/// <param name="apartment">Раздел домена данного объекта.</param>
 		/// <param name="pkValue">Значение первичного ключа.</param>
 		/// <returns>Экземпляр класса <see cref="DataRecord" />.</returns>
-		protected override DataRecord CreateObject(ObjectDefinition od, SessionContext apartment, object pkValue)
+		protected override DataRecord CreateInstance(ObjectDefinition od, SessionContext apartment, object pkValue)
 		{
 			return new ActualInformationSetting(od, apartment, pkValue);
 		}
@@ -68,7 +68,7 @@ namespace ActualInformationSettings
 		/// Создает экземпляр объекта.
 		/// </summary>
 		/// <returns>Экземпляр класса <see cref="DataRecord" />.</returns>
-		protected override DataRecord CreateClone()
+		protected override DataRecord CreateCopy()
 		{
 			return new ActualInformationSetting(Wrapper.GetDataName(this));
 		}
@@ -186,9 +186,9 @@ namespace ActualInformationSettings
 		/// <summary>
 		/// Инициализирует метаданные объекта.
 		/// </summary>
-		protected override void InitializeMetadata()
+		protected override void InitializeDefaults()
 		{
-			Tracker.Register(this);
+			base.InitializeDefaults();
 			Adapter.SetAllowNull(Batcher.GetTriggersField(this), true);
 			Adapter.SetAllowNull(Orderer.GetLinkField((ActualizationTriggerEntity)(object)Gateway.GetFirst(Deduper.GetTriggers(this))), true);
 		}
@@ -198,9 +198,9 @@ namespace ActualInformationSettings
 		/// </summary>
 		/// <param name="setting">Настройка.</param>
 		/// <returns>Результат связывания.</returns>
-		protected override LinkResult BuildMappings(SettingEntity setting)
+		protected override LinkResult ValidateForEdit(SettingEntity setting)
 		{
-			LinkResult res = Transformer.CreateLinkResult(this, setting);
+			LinkResult res = base.ValidateForEdit(setting);
 			Verifier.CheckField(res, this, "MappingTable");
 			Verifier.CheckField(res, this, "MainEntity");
 			Verifier.CheckField(res, this, "ReferenceTable");

@@ -1,3 +1,4 @@
+using ModelBuilder = VCLib.Entities.SysEntityManager.ManagerEntity;
 namespace EntityMappings
 {
 	/// <summary>

@@ -20,7 +20,7 @@ namespace StaffPositions
 		}
 	
 		#region Object Creation & Cloning
-		protected override DataRecord CreateRecord(ObjectDefinition od, SessionContext apartment, object pkValue)
+		protected override DataRecord CreateInstance(ObjectDefinition od, SessionContext apartment, object pkValue)
 		{
 			return new StaffPosition(od, apartment, pkValue);
 		}
@@ -82,7 +82,7 @@ namespace StaffPositionTypes
 		}
 	
 		#region Object Creation & Cloning
-		protected override DataRecord CreateRecord(ObjectDefinition od, SessionContext apartment, object pkValue)
+		protected override DataRecord CreateInstance(ObjectDefinition od, SessionContext apartment, object pkValue)
 		{
 			return new StaffPositionType(od, apartment, pkValue);
 		}

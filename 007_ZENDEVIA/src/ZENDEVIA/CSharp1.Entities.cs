@@ -35,7 +35,7 @@ namespace ActorRegistryApplicationModel
 			return new ActorRegistryApplication(definition, session, key);
 		}
 		
-		protected override DataRecord Duplicate()
+		protected override DataRecord CreateCopy()
 		{
 			return new ActorRegistryApplication(App.Support.Wrapper.GetDataName(this));
 		}

@@ -32,7 +32,7 @@ namespace ActorMoRegistryModel
 			return new ActorMoRegistryRecord(definition, session, key);
 		}
 		
-		protected override DataRecord Clone()
+		protected override DataRecord CreateCopy()
 		{
 			return new ActorMoRegistryRecord(App.Support.Wrapper.GetDataName(this));
 		}

@@ -36,7 +36,7 @@ namespace ActorRegistryModel
 			return new ActorRegistry2(definition, session, key);
 		}
 		
-		protected override DataRecord Clone()
+		protected override DataRecord CreateCopy()
 		{
 			return new ActorRegistry2(App.Support.Wrapper.GetDataName(this));
 		}
@@ -113,13 +113,13 @@ namespace ActorRegistryModel
 			App.Support.Recorder.SetReference(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this), "ActorOwner"), value);
 		}
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public Lansaren.Territory.Territory2 Territory()
+		public Medcare.Territory.Territory2 Territory()
 		{
-			return (Lansaren.Territory.Territory2) App.Support.Finder.GetReference(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this), "Territory"));
+			return (Medcare.Territory.Territory2) App.Support.Finder.GetReference(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this), "Territory"));
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public void SetTerritory(Lansaren.Territory.Territory2 value)
+		public void SetTerritory(Medcare.Territory.Territory2 value)
 		{
 			App.Support.Recorder.SetReference(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this), "Territory"), value);
 		}
@@ -143,7 +143,7 @@ namespace ActorRegistryModel
 		
 		protected override void InitializeDefaults()
 		{
-		            App.Support.Tracker.InitializeBase(this);
+		            base.InitializeDefaults();
 		            App.Support.Adapter.SetValue(App.Support.Elector.GetActorApplicationRequired(this), false);
 			App.Support.Adapter.SetValue(App.Support.Elector.GetInclusionReasonRequired(this), false);
 			App.Support.Adapter.SetValue(App.Support.Elector.GetExclusionReasonRequired(this), false);

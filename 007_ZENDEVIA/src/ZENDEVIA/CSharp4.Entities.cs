@@ -27,7 +27,7 @@ namespace ActorIndicatorModel
 		{
 		}
 		
-		protected override DataRecord CreateWithKey(
+		protected override DataRecord CreateInstance(
 					ObjectDefinition definition, 
 					SessionContext session, 
 					object key)
@@ -54,7 +54,7 @@ namespace ActorIndicatorModel
 		
 		public override VisitResult ValidateForSave(Visitor visitor)
 		{
-			VisitResult result = App.Support.Downloader.Validate(this, visitor);
+			VisitResult result = base.ValidateForSave(visitor);
 
 			if (visitor is SettingEntity)
 				App.Support.Unwrapper.AddField(result, ValueKey);
@@ -64,7 +64,7 @@ namespace ActorIndicatorModel
 
 		protected override LinkResult ValidateForEdit(SettingEntity setting)
 		{
-			LinkResult result = App.Support.Serializer.Validate(this, setting);
+			LinkResult result = base.ValidateForEdit(setting);
 
 			if (App.Support.Collector.IsEmpty(App.Support.Lookup.GetValue(this)))
 				App.Support.Cursor.AddError(result, this, ValueKey, "Обязательное поле");

@@ -13,14 +13,14 @@ namespace ActorDocuments
 	/// Документ, который может перемещаться между участниками системы.
 	/// </summary>
 	[Serializable]
-	public class ActorMovableDocument : Lansaren.ActorDocumentBase.ActorDocumentBase2
+	public class ActorMovableDocument : Medcare.ActorDocumentBase.ActorDocumentBase2
 	{
 		public ActorMovableDocument() : base("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT") {}
 		protected ActorMovableDocument(string DataName) : base(DataName) {}
 		protected ActorMovableDocument(ObjectDefinition od, SessionContext apartment, object pkValue) : base(od, apartment, pkValue) { }
 		protected ActorMovableDocument(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context) {}
 		protected override DataRecord CreateInstance(ObjectDefinition od, SessionContext apartment, object key) { return new ActorMovableDocument(od, apartment, key); }
-		protected override DataRecord Duplicate() { return new ActorMovableDocument(Wrapper.GetDataName(this)); }
+		protected override DataRecord CreateCopy() { return new ActorMovableDocument(Wrapper.GetDataName(this)); }
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public PropertyValue RejectReason() { return (PropertyValue)Registry.GetProperty(Dispatcher.GetRecord(this), "RejectReason"); }
@@ -28,23 +28,23 @@ namespace ActorDocuments
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public CodeValue Status() { return (CodeValue)Registry.GetProperty(Dispatcher.GetRecord(this), "Status"); }
 		
-		protected override void RegisterProperties() { Tracker.RegisterProperties(this); Balancer.SetDefault(Renderer.GetStatus(this), 0); }
+		protected override void InitializeDefaults() { base.InitializeDefaults(); Balancer.SetDefault(Renderer.GetStatus(this), 0); }
 		
-		public override VisitResult ApplyStatusRules(Visitor visitor)
+		public override VisitResult ValidateForSave(VCLib.Entities.Visitor visitor)
 		{
-			VisitResult val = Timer.ApplyStatusRules(this, visitor);
+			VisitResult val = base.ValidateForSave(visitor);
 			if (visitor is SettingEntity)
 			{
 				Unwrapper.AddDependency(val, StatusProperty);
-				Importer.AddPath(val, new PropertyPath(new PropertyPathElement[] {Document.DocumentPreviewGroupsProperty, DocumentPreviewGroup.PreviewItemsKey, DocumentPreviewItem.ValueProperty}));
-				Importer.AddPath(val, new PropertyPath(new PropertyPathElement[] {Document.DocumentPreviewGroupsProperty, DocumentPreviewGroup.ValidationResultKey}));
+				Importer.AddPath(val, new FieldPath(new FieldKey[] {Document.DocumentPreviewGroupsProperty, DocumentPreviewGroup.PreviewItemsKey, DocumentPreviewItem.ValueProperty}));
+				Importer.AddPath(val, new FieldPath(new FieldKey[] {Document.DocumentPreviewGroupsProperty, DocumentPreviewGroup.ValidationResultKey}));
 			}
 			return val;
 		}
 		
-		protected override LinkResult ValidateStatusTransition(SettingEntity setting)
+		protected override LinkResult ValidateForEdit(SettingEntity setting)
 		{
-			LinkResult val = Transformer.ValidateStatusTransition(this, setting);
+			LinkResult val = base.ValidateForEdit(setting);
 			if (Tokenizer.IsChanged(Renderer.GetStatus(this)))
 			{
 				if (Aggregator.GetValue(Renderer.GetStatus(this)) == 2 || Aggregator.GetValue(Renderer.GetStatus(this)) == 3)

@@ -14,7 +14,7 @@ namespace Documents
 		protected Document(ObjectDefinition od, SessionContext apartment, object pkValue) : base(od, apartment, pkValue) { }
 		protected Document(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context) {}
 		protected override DataRecord CreateInstance(ObjectDefinition od, SessionContext apartment, object key) { return new Document(od, apartment, key); }
-		protected override DataRecord Duplicate() { return new Document(Wrapper.GetDataName(this)); }
+		protected override DataRecord CreateCopy() { return new Document(Wrapper.GetDataName(this)); }
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public IdField DocumentId() { return (IdField)Registry.GetProperty(Dispatcher.GetRecord(this), "DocumentID"); }
@@ -40,7 +40,7 @@ namespace Documents
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public AttachmentCollection DocumentPreviewGroups() { return (AttachmentCollection)Registry.GetProperty(Dispatcher.GetRecord(this), "DocumentPreviewGroups"); }
 		
-		protected override void InitializeFields() { Tracker.InitializeFields(this); Queue.SetDefault(Qualifier.GetRecalcPreview(this), true); }
+		protected override void InitializeDefaults() { base.InitializeDefaults(); Queue.SetDefault(Qualifier.GetRecalcPreview(this), true); }
 		
 		public static readonly FieldKey DocumentIdProperty = new FieldKey("DocumentID");
 		public static readonly FieldKey DocDateProperty = new FieldKey("DocDate");

@@ -15,7 +15,7 @@ namespace DocumentFiles
 		protected DocumentFile(ObjectDefinition od, SessionContext apartment, object pkValue) : base(od, apartment, pkValue) { }
 		protected DocumentFile(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context) {}
 		protected override DataRecord CreateInstance(ObjectDefinition od, SessionContext apartment, object key) { return new DocumentFile(od, apartment, key); }
-		protected override DataRecord Duplicate() { return new DocumentFile(Wrapper.GetDataName(this)); }
+		protected override DataRecord CreateCopy() { return new DocumentFile(Wrapper.GetDataName(this)); }
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public Document ParentDocument() { return (Document)Finder.Resolve(Registry.GetProperty(Dispatcher.GetRecord(this), "Document")); }

@@ -1,7 +1,6 @@
 using System;
 using VCLib.Entities;
 using VCLib.Common;
-using ORG.Entities;
 using DataModel;
 
 namespace App.ActorIndicatorValueDates
@@ -17,7 +16,7 @@ namespace App.ActorIndicatorValueDates
 		protected ActorIndicatorValueDate(ObjectDefinition od, SessionContext apartment, object pkValue) : base(od, apartment, pkValue) { }
 		protected ActorIndicatorValueDate(System.Runtime.Serialization.SerializationInfo info,	System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
 
-		protected override DataRecord CreateWithKey(ObjectDefinition od, SessionContext apartment, object pkValue)
+		protected override DataRecord CreateInstance(ObjectDefinition od, SessionContext apartment, object pkValue)
 		{
 			return new ActorIndicatorValueDate(od, apartment, pkValue);
 		}
@@ -50,7 +49,7 @@ namespace App.ActorIndicatorValueDates
 			LinkResult result = base.ValidateForEdit(details);
 			if (Checker.Empty(this.Value))
 			{
-				result.AddDetailMessage(this, ValueField, "Обязательное поле");
+				result.AddError(this, ValueField, "Обязательное поле");
 			}
 			return result;
 		}

@@ -1,7 +1,6 @@
 using System;
 using VCLib.Entities;
 using VCLib.Common;
-using ORG.Entities;
 using DataModel;
 
 namespace App.ActorIndicators2
@@ -17,7 +16,7 @@ namespace App.ActorIndicators2
 		protected ActorIndicatorValue(ObjectDefinition od, SessionContext apartment, object pkValue) : base(od, apartment, pkValue) { }
 		protected ActorIndicatorValue(System.Runtime.Serialization.SerializationInfo info,	System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
 
-		protected override DataRecord CreateWithKey(ObjectDefinition od, SessionContext apartment, object pkValue)
+		protected override DataRecord CreateInstance(ObjectDefinition od, SessionContext apartment, object pkValue)
 		{
 			return new ActorIndicatorValue(od, apartment, pkValue);
 		}
@@ -55,7 +54,7 @@ namespace App.ActorIndicators2
 
 		public static readonly FieldKey ActorIndicatorField = new FieldKey("ActorIndicator");
 
-		public ActorIndicators.ActorIndicator ActorIndicator { get { return (ActorIndicators.ActorIndicator)GetProperty(ActorIndicatorField); }  set { SetProperty(ActorIndicatorField, value); } }
+		public global::ActorIndicators.ActorIndicator ActorIndicator { get { return (global::ActorIndicators.ActorIndicator)GetProperty(ActorIndicatorField); }  set { SetProperty(ActorIndicatorField, value); } }
 
 		public static readonly FieldKey ActorField = new FieldKey("Actor");
 
@@ -67,9 +66,9 @@ namespace App.ActorIndicators2
 
 		#endregion
 
-		protected override void SetDefaultValues()
+		protected override void InitializeDefaults()
 		{
-			base.SetDefaultValues();
+			base.InitializeDefaults();
 			Initializer.InitDateTimeProperty(this.ActualDate, SystemParameters.ActualDate.Date);
 			Initializer.InitBooleanProperty(this.IsCalculated, false);
 		}
@@ -82,7 +81,7 @@ namespace App.ActorIndicators2
 				ex.AddRequiredField(DateBeginField);
 				ex.AddRequiredField(DateEndField);
 				ex.AddRequiredField(ActualDateField);
-				ex.AddRequiredPath(new FieldPath(new FieldReference[] { ActorIndicatorField, ActorIndicators.ActorIndicator.UnitProperty, Units.UnitRecord.UnitTypeColumn }));
+				ex.AddRequiredPath(new FieldPath(new FieldKey[] { ActorIndicatorField, global::ActorIndicators.ActorIndicator.UnitProperty, Units.UnitRecord.UnitTypeColumn }));
 			}
 			return ex;
 		}
@@ -90,13 +89,13 @@ namespace App.ActorIndicators2
 		protected override LinkResult ValidateForEdit(SettingEntity details)
 		{
 			LinkResult result = base.ValidateForEdit(details);
-			Object objReadOnly = Checker.CheckAllForBoolean(this, new FieldPath(new FieldReference[] { ActorIndicatorField, ActorIndicators.ActorIndicator.UnitProperty, Units.UnitRecord.UnitTypeColumn }));
+			Object objReadOnly = Checker.CheckAllForBoolean(this, new FieldPath(new FieldKey[] { ActorIndicatorField, global::ActorIndicators.ActorIndicator.UnitProperty, Units.UnitRecord.UnitTypeColumn }));
 			if (objReadOnly is Int32)
 			{
 				Int32 intReadOnly = (Int32)objReadOnly;
 				if (intReadOnly == 1 && Checker.Empty(this.ActualDate))
 				{
-					result.AddDetailMessage(this, ActualDateField, "Обязательное поле");
+					result.AddError(this, ActualDateField, "Обязательное поле");
 				}
 			}
 			return result;

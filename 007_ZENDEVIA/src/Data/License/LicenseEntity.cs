@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using App.Support;
-using Lansaren.ActorDocumentBase;
+using Medcare.ActorDocumentBase;
 
 namespace LicenseData {
 
@@ -25,7 +25,7 @@ namespace LicenseData {
     protected override DataRecord CreateInstance(ObjectDefinition od, SessionContext apartment, object pkValue) {
       return new LicenseEntity(od, apartment, pkValue);
     }
-    protected override DataRecord Duplicate() {
+    protected override DataRecord CreateCopy() {
       return new LicenseEntity(Wrapper.GetDataName(this));
     }
     public AttachmentCollection GetOrgLicenseServiceLocations() {

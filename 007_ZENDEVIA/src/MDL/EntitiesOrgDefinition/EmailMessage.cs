@@ -46,7 +46,7 @@ namespace EmailMessaging {
 		/// Creates a new instance of the class EmailMessage in its pristine state.
     /// </summary>
     /// <returns>A new Pristine instance of a EmailMessage</returns>
-		protected override DataRecord CloneInstance() {
+		protected override DataRecord CreateCopy() {
 			return new EmailMessage( Wrapper.GetDataName( this ) );
     }
 
@@ -115,7 +115,7 @@ namespace EmailMessaging {
 		/// Read underlying configuration info to initialize the table.
     /// </summary>
     protected override void InitializeDefaults() {
-      Tracker.Augment( this );
+      base.InitializeDefaults();
       Adapter.ReadExtendedConfiguration( Sorter.GetDefinition( this ), false );
     }
 

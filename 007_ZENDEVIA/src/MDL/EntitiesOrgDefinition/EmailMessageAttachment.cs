@@ -45,7 +45,7 @@ namespace EmailAttachments {
 		/// Creates a new instance of the class EmailMessageAttachment in its pristine state.
     /// </summary>
     /// <returns>A new Pristine instance of a EmailMessageAttachment</returns>
-		protected override DataRecord CloneInstance() {
+		protected override DataRecord CreateCopy() {
 			return new EmailMessageAttachment( Wrapper.GetDataName( this ) );
     }
 

@@ -47,7 +47,7 @@ namespace NumberGeneration {
 		/// Creates a new instance of the class GenNumbers in its pristine state.
     /// </summary>
     /// <returns>A new Pristine instance of a GenNumbers</returns>
-		protected override DataRecord CloneInstance() {
+		protected override DataRecord CreateCopy() {
 			return new GenNumbers( Wrapper.GetDataName( this ) );
     }
 

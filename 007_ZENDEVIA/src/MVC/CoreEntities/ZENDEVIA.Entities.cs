@@ -31,7 +31,7 @@ namespace DocumentItems
             return new DocumentItem(of, botAid, aBefore);
         }
 
-        protected override DataRecord Clone()
+        protected override DataRecord CreateCopy()
         {
             return new DocumentItem(App.Support.Wrapper.GetDataName(this));
         }

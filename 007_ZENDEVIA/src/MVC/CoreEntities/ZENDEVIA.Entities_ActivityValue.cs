@@ -30,7 +30,7 @@ namespace DocumentItemActivities
             return new DocumentItemActivity(of, botAid, aBefore);
         }
 
-        override protected DataRecord Clone()
+        override protected DataRecord CreateCopy()
         {
             return new DocumentItemActivity(App.Support.Wrapper.GetDataName(this));
         }

@@ -30,7 +30,7 @@ namespace DocumentItemAddresses
             return new DocumentItemAddress(of, botAid, aBefore);
         }
 
-        override protected DataRecord Clone()
+        override protected DataRecord CreateCopy()
         {
             return new DocumentItemAddress(App.Support.Wrapper.GetDataName(this));
         }

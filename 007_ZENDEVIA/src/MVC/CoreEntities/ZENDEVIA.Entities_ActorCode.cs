@@ -30,7 +30,7 @@ namespace DocumentItemCodes
             return new DocumentItemCode(of, botAid, aBefore);
         }
 
-        override protected DataRecord Clone()
+        override protected DataRecord CreateCopy()
         {
             return new DocumentItemCode(App.Support.Wrapper.GetDataName(this));
         }

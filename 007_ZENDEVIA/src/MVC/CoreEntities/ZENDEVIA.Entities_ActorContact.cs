@@ -30,7 +30,7 @@ namespace DocumentItemContacts
             return new DocumentItemContact(of, botAid, aBefore);
         }
 
-        override protected DataRecord Clone()
+        override protected DataRecord CreateCopy()
         {
             return new DocumentItemContact(App.Support.Wrapper.GetDataName(this));
         }

@@ -30,7 +30,7 @@ namespace DocumentItemDocuments
             return new DocumentItemDocument(of, botAid, aBefore);
         }
 
-        override protected DataRecord Clone()
+        override protected DataRecord CreateCopy()
         {
             return new DocumentItemDocument(App.Support.Wrapper.GetDataName(this));
         }

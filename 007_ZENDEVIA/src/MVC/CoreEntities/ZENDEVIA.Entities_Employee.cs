@@ -30,7 +30,7 @@ namespace DocumentItemEmployees
             return new DocumentItemEmployee(of, botAid, aBefore);
         }
 
-        override protected DataRecord Clone()
+        override protected DataRecord CreateCopy()
         {
             return new DocumentItemEmployee(App.Support.Wrapper.GetDataName(this));
         }

@@ -1,3 +1,4 @@
+using DataHelpers = App.Support;
 using System;
 using System.Runtime.Serialization;
 using App.Support;
@@ -31,12 +32,12 @@ namespace ZENDEVIA
         {
         }
 
-        protected override DataRecord CreateRecord(ObjectDefinition definition, SessionContext context, object primaryKey)
+        protected override DataRecord CreateInstance(ObjectDefinition definition, SessionContext context, object primaryKey)
         {
             return new WorkYear(definition, context, primaryKey);
         }
 
-        protected override DataRecord CloneRecord()
+        protected override DataRecord CreateCopy()
         {
             return new WorkYear(DataHelpers.Wrapper.GetDataName(this));
         }
@@ -87,12 +88,12 @@ namespace ZENDEVIA
         {
         }
 
-        protected override DataRecord CreateRecord(ObjectDefinition definition, SessionContext context, object primaryKey)
+        protected override DataRecord CreateInstance(ObjectDefinition definition, SessionContext context, object primaryKey)
         {
             return new EconomicActivity(definition, context, primaryKey);
         }
 
-        protected override DataRecord CloneRecord()
+        protected override DataRecord CreateCopy()
         {
             return new EconomicActivity(DataHelpers.Wrapper.GetDataName(this));
         }
@@ -117,12 +118,12 @@ namespace ZENDEVIA
         {
         }
 
-        protected override DataRecord CreateRecord(ObjectDefinition definition, SessionContext context, object primaryKey)
+        protected override DataRecord CreateInstance(ObjectDefinition definition, SessionContext context, object primaryKey)
         {
             return new LicenseService(definition, context, primaryKey);
         }
 
-        protected override DataRecord CloneRecord()
+        protected override DataRecord CreateCopy()
         {
             return new LicenseService(DataHelpers.Wrapper.GetDataName(this));
         }
@@ -149,12 +150,12 @@ namespace ZENDEVIA
         {
         }
 
-        protected override DataRecord CreateRecord(ObjectDefinition definition, SessionContext context, object primaryKey)
+        protected override DataRecord CreateInstance(ObjectDefinition definition, SessionContext context, object primaryKey)
         {
             return new Region(definition, context, primaryKey);
         }
 
-        protected override DataRecord CloneRecord()
+        protected override DataRecord CreateCopy()
         {
             return new Region(DataHelpers.Wrapper.GetDataName(this));
         }
@@ -184,12 +185,12 @@ namespace ZENDEVIA
         {
         }
 
-        protected override DataRecord CreateRecord(ObjectDefinition definition, SessionContext context, object primaryKey)
+        protected override DataRecord CreateInstance(ObjectDefinition definition, SessionContext context, object primaryKey)
         {
             return new RAccountingType(definition, context, primaryKey);
         }
 
-        protected override DataRecord CloneRecord()
+        protected override DataRecord CreateCopy()
         {
             return new RAccountingType(DataHelpers.Wrapper.GetDataName(this));
         }
@@ -214,12 +215,12 @@ namespace ZENDEVIA
         {
         }
 
-        protected override DataRecord CreateRecord(ObjectDefinition definition, SessionContext context, object primaryKey)
+        protected override DataRecord CreateInstance(ObjectDefinition definition, SessionContext context, object primaryKey)
         {
             return new RAgeGroup(definition, context, primaryKey);
         }
 
-        protected override DataRecord CloneRecord()
+        protected override DataRecord CreateCopy()
         {
             return new RAgeGroup(DataHelpers.Wrapper.GetDataName(this));
         }
@@ -244,12 +245,12 @@ namespace ZENDEVIA
         {
         }
 
-        protected override DataRecord CreateRecord(ObjectDefinition definition, SessionContext context, object primaryKey)
+        protected override DataRecord CreateInstance(ObjectDefinition definition, SessionContext context, object primaryKey)
         {
             return new RAmbulanceProfile(definition, context, primaryKey);
         }
 
-        protected override DataRecord CloneRecord()
+        protected override DataRecord CreateCopy()
         {
             return new RAmbulanceProfile(DataHelpers.Wrapper.GetDataName(this));
         }
@@ -274,12 +275,12 @@ namespace ZENDEVIA
         {
         }
 
-        protected override DataRecord CreateRecord(ObjectDefinition definition, SessionContext context, object primaryKey)
+        protected override DataRecord CreateInstance(ObjectDefinition definition, SessionContext context, object primaryKey)
         {
             return new RAmbulanceSpec(definition, context, primaryKey);
         }
 
-        protected override DataRecord CloneRecord()
+        protected override DataRecord CreateCopy()
         {
             return new RAmbulanceSpec(DataHelpers.Wrapper.GetDataName(this));
         }
@@ -304,12 +305,12 @@ namespace ZENDEVIA
         {
         }
 
-        protected override DataRecord CreateRecord(ObjectDefinition definition, SessionContext context, object primaryKey)
+        protected override DataRecord CreateInstance(ObjectDefinition definition, SessionContext context, object primaryKey)
         {
             return new RAmbulanceType(definition, context, primaryKey);
         }
 
-        protected override DataRecord CloneRecord()
+        protected override DataRecord CreateCopy()
         {
             return new RAmbulanceType(DataHelpers.Wrapper.GetDataName(this));
         }
@@ -334,12 +335,12 @@ namespace ZENDEVIA
         {
         }
 
-        protected override DataRecord CreateRecord(ObjectDefinition definition, SessionContext context, object primaryKey)
+        protected override DataRecord CreateInstance(ObjectDefinition definition, SessionContext context, object primaryKey)
         {
             return new RDispType(definition, context, primaryKey);
         }
 
-        protected override DataRecord CloneRecord()
+        protected override DataRecord CreateCopy()
         {
             return new RDispType(DataHelpers.Wrapper.GetDataName(this));
         }
@@ -364,12 +365,12 @@ namespace ZENDEVIA
         {
         }
 
-        protected override DataRecord CreateRecord(ObjectDefinition definition, SessionContext context, object primaryKey)
+        protected override DataRecord CreateInstance(ObjectDefinition definition, SessionContext context, object primaryKey)
         {
             return new RFinType(definition, context, primaryKey);
         }
 
-        protected override DataRecord CloneRecord()
+        protected override DataRecord CreateCopy()
         {
             return new RFinType(DataHelpers.Wrapper.GetDataName(this));
         }
@@ -394,12 +395,12 @@ namespace ZENDEVIA
         {
         }
 
-        protected override DataRecord CreateRecord(ObjectDefinition definition, SessionContext context, object primaryKey)
+        protected override DataRecord CreateInstance(ObjectDefinition definition, SessionContext context, object primaryKey)
         {
             return new RKdc(definition, context, primaryKey);
         }
 
-        protected override DataRecord CloneRecord()
+        protected override DataRecord CreateCopy()
         {
             return new RKdc(DataHelpers.Wrapper.GetDataName(this));
         }

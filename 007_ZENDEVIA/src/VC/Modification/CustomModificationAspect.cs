@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using App.Support;
-using Lansaren.ActorDocument;
+using Medcare.ActorDocument;
 
 namespace ActorCodeData {
   [Serializable()]
@@ -38,7 +38,7 @@ namespace ActorCodeData {
                                            string category,
                                            ContextParameters parameters) {
       DataRecord record = target ?? this;
-      Quoter.AddContextActions(actions, record, category, parameters);
+      base.AddContextActions(actions, record, category, parameters);
     }
   }
 }

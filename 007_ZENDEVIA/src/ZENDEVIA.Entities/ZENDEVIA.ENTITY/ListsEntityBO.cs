@@ -11,7 +11,7 @@ namespace ListsData {
 		protected ListsEntity(ObjectDefinition od, SessionContext apartment, object pkValue) : base(od, apartment, pkValue) {}
 		protected ListsEntity(SerializationInfo info, StreamingContext context) : base(info, context) { }
 		protected override DataRecord CreateInstance(ObjectDefinition od, SessionContext apartment, object pkValue) { return new ListsEntity(od, apartment, pkValue); }
-		protected override DataRecord Clone() { return new ListsEntity(Wrapper.GetDataName(this)); }
+		protected override DataRecord CreateCopy() { return new ListsEntity(Wrapper.GetDataName(this)); }
 
 		public IdField ListsEntityId() {
 			return (IdField)Registry.GetField(Dispatcher.GetFields(this), "ListsEntityID");
@@ -53,8 +53,8 @@ namespace ListsData {
 			return (AttachmentCollection)Registry.GetField(Dispatcher.GetFields(this), "ListsEntityUsersGroups");
 		}
 
-		protected override void ConfigureRelations() {
-			Tracker.ConfigureRelations(this);
+		protected override void InitializeDefaults() {
+			base.InitializeDefaults();
 			Adapter.SetEnabled(Orchestrator.GetRelations(this), true);
 		}
 

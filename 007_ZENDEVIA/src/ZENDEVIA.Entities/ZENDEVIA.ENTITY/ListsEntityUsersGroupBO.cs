@@ -11,7 +11,7 @@ namespace ListsUsersGroupsData {
 		protected ListsEntityUsersGroup(ObjectDefinition od, SessionContext apartment, object pkValue) : base(od, apartment, pkValue) {}
 		protected ListsEntityUsersGroup(SerializationInfo info, StreamingContext context) : base(info, context) { }
 		protected override DataRecord CreateInstance(ObjectDefinition od, SessionContext apartment, object pkValue) { return new ListsEntityUsersGroup(od, apartment, pkValue); }
-		protected override DataRecord Clone() { return new ListsEntityUsersGroup(Wrapper.GetDataName(this)); }
+		protected override DataRecord CreateCopy() { return new ListsEntityUsersGroup(Wrapper.GetDataName(this)); }
 
 		public IdField ListsEntityUsersGroupId() {
 			return (IdField)Registry.GetField(Dispatcher.GetFields(this), "ListsEntityUsersGroupID");

@@ -11,7 +11,7 @@ namespace PeriodSectionData {
 		protected PeriodSectionTemplate(ObjectDefinition od, SessionContext apartment, object pkValue) : base(od, apartment, pkValue) {}
 		protected PeriodSectionTemplate(SerializationInfo info, StreamingContext context) : base(info, context) { }
 		protected override DataRecord CreateInstance(ObjectDefinition od, SessionContext apartment, object pkValue) { return new PeriodSectionTemplate(od, apartment, pkValue); }
-		protected override DataRecord Clone() { return new PeriodSectionTemplate(Wrapper.GetDataName(this)); }
+		protected override DataRecord CreateCopy() { return new PeriodSectionTemplate(Wrapper.GetDataName(this)); }
 
 		public IdField PeriodSectionTemplateId() {
 			return (IdField)Registry.GetField(Dispatcher.GetFields(this), "PeriodSectionTemplateID");

@@ -7,7 +7,6 @@ using VCLib.Common;
 using VCLib.Entities;
 using VCLib.Expressions;
 using VCLib.Globals;
-using ORG.Entities;
 
 namespace Activities
 {
@@ -26,7 +25,7 @@ namespace Activities
         }
         protected override DataRecord CreateCopy()
         {
-            return new ActivityEntity(this.DefaultCloneOptions());
+            return new ActivityEntity(this.DataName);
         }
 
         #region Node properties
@@ -78,30 +77,30 @@ namespace Activities
         #endregion Node properties
 
         #region Процессы
-        public override VisitResult BuildSettingsLinks(Visitor f)
+        public override VisitResult ValidateForSave(Visitor f)
         {
-            VisitResult structTableIDsMap = base.BuildSettingsLinks(f);
+            VisitResult structTableIDsMap = base.ValidateForSave(f);
             if (f is SettingEntity)
             {
-                structTableIDsMap.SetTables(NameField);
-                structTableIDsMap.Set(
-                    new FieldPath(new Lexem[] { CurrentClassificationSetField, ActivitySettingsSet.ActivityClassificationsKey }));
+                structTableIDsMap.AddRequiredField(NameField);
+                structTableIDsMap.AddRequiredPath(
+                    new FieldPath(new FieldKey[] { CurrentClassificationSetField, ActivitySettingsSet.ActivityClassificationsKey }));
                 structTableIDsMap.Get(ActivitySettingsSetsField).Add(VisitResult.ForTable("ZENDEVIA.ACTIVITY_SETTINGS_SET", f));
             }
             return structTableIDsMap;
         }
 
-        protected override LinkResult ValidateActivity(SettingEntity f)
+        protected override LinkResult ValidateForEdit(SettingEntity f)
         {
             {
-                LinkResult by = base.ValidateActivity(f);
+                LinkResult by = base.ValidateForEdit(f);
                 by.AddTarget(this, "Name");
 
                 ProcessInstanceTablesForLexemList(f, ActivitySettingsSetsField, by);
                 if (by.ErrorCount == 0)
                 {
-                    ActivitySettingsSet model = GetNode(CurrentClassificationSetField) as ActivitySettingsSet;
-                    if ((model == null) || model.Items.Count == 0)
+                    ActivitySettingsSet model = GetProperty(CurrentClassificationSetField) as ActivitySettingsSet;
+                    if ((model == null) || model.ActivityClassifications.Count == 0)
                     {
                         if (IsEmptyValue(this.DisplayValue))
                         {

@@ -101,9 +101,9 @@ using Units;
 
         #endregion
 
-		protected override void InitializeEntity()
+		protected override void InitializeDefaults()
 		{
-			Tracker.InitializeBase(this);
+			base.InitializeDefaults();
 			Adapter.SetEnabled(Broker.GetState(this), true);
 		}
                 				

@@ -2,8 +2,6 @@ using Units;
 using System;
 using System.Runtime.Serialization;
 using App.Support;
-using ORG.NetAssist;
-using VCLib.DataAccess;
 using VCLib.Entities;
 using VCLib.Expressions;
 
@@ -16,7 +14,7 @@ namespace Units{
 		protected UnitRecord(ObjectDefinition od, SessionContext apartment, object pkValue) : base(od,apartment,pkValue) { }
 		protected UnitRecord(SerializationInfo info, StreamingContext context) : base(info,context) { }
 
-		protected override DataRecord CreateRecord(ObjectDefinition definition, SessionContext session, object key)
+		protected override DataRecord CreateInstance(ObjectDefinition definition, SessionContext session, object key)
 		{
 			return new UnitRecord(definition, session, key);
 		}

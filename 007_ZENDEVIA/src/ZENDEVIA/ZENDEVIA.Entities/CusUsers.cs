@@ -1,3 +1,4 @@
+using Formatter = App.Support.Formatter;
 using System;
 using System.Linq;
 using System.Runtime.Serialization;
@@ -20,9 +21,9 @@ namespace UserEntities
 			return new UserEntity(od, a, by);
 		}
 
-		protected override DataRecord CloneEntity()
+		protected override DataRecord CreateCopy()
 		{
-			return new UserEntity(CloneForCopyDB(this));
+			return new UserEntity(this.DataName);
 		}
 
 		public static readonly FieldKey UserTextInfoKey = new FieldKey("UserTextInfo");
@@ -39,11 +40,11 @@ namespace UserEntities
 		{
 			get
 			{				
-				return (PersonsData)SourceRow("Person");
+				return (PersonsData)this["Person"].Value;
 			}
 			set
 			{
-				Route("Person", value);
+				this["Person"].Value = value;
 			}
 		}
 

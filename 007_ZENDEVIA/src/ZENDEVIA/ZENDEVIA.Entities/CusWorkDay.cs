@@ -19,9 +19,9 @@ namespace WorkDayEntities
 			return new WorkDayEntity(od, a, by);
 		}
 
-		protected override DataRecord CloneEntity()
+		protected override DataRecord CreateCopy()
 		{
-			return new WorkDayEntity(CloneForCopyDB(this));
+			return new WorkDayEntity(this.DataName);
 		}
 		
 		public static readonly FieldKey WorkDayIdKey = new FieldKey("WorkDayID");
@@ -56,11 +56,11 @@ namespace WorkDayEntities
 		{
 			get
 			{				
-				return (WorkDayEntity)SourceRow("WorkDay");
+				return (WorkDayEntity)this["WorkDay"].Value;
 			}
 			set
 			{
-				Route("WorkDay", value);
+				this["WorkDay"].Value = value;
 			}
 		}
 

@@ -20,9 +20,9 @@ namespace WorkPeriodEntities
 			return new WorkPeriodEntity(od, a, by);
 		}
 
-		protected override DataRecord CloneEntity()
+		protected override DataRecord CreateCopy()
 		{
-			return new WorkPeriodEntity(CloneForCopyDB(this));
+			return new WorkPeriodEntity(this.DataName);
 		}
 		
 		public static readonly FieldKey WorkPeriodIdKey = new FieldKey("WorkPeriodID");
@@ -66,11 +66,11 @@ namespace WorkPeriodEntities
 		{
 			get
 			{				
-				return (WorkYear)SourceRow("WorkYear");
+				return (WorkYear)this["WorkYear"].Value;
 			}
 			set
 			{
-				Route("WorkYear", value);
+				this["WorkYear"].Value = value;
 			}
 		}
 
@@ -79,11 +79,11 @@ namespace WorkPeriodEntities
 		{
 			get
 			{				
-				return (PeriodSectionTemplate)SourceRow("PeriodSectionTemplate");
+				return (PeriodSectionTemplate)this["PeriodSectionTemplate"].Value;
 			}
 			set
 			{
-				Route("PeriodSectionTemplate", value);
+				this["PeriodSectionTemplate"].Value = value;
 			}
 		}
 	}

@@ -3,12 +3,8 @@ namespace Medcare.ActorDocument
     using System;
     using System.Runtime.Serialization;
     using App.Support;
-    using Definitions;
-    using DocumentTypes;
-    using Fields;
     using Medcare.ActorDocumentBase;
     using Records;
-    using Sessions;
 
     /// <summary>
     /// ACTOR_DOCUMENT entity.<br />
@@ -41,7 +37,7 @@ namespace Medcare.ActorDocument
             return new ActorDocument2(definition, session, pkValue);
         }
 
-        protected override DataRecord Duplicate()
+        protected override DataRecord CreateCopy()
         {
             return new ActorDocument2(Wrapper.GetDataName(this));
         }

@@ -2,14 +2,9 @@ namespace Medcare.ActorDocumentBase
 {
     using System;
     using System.Runtime.Serialization;
-    using Actors;
     using App.Support;
-    using Definitions;
     using Documents;
-    using Fields;
     using Records;
-    using Sessions;
-    using Values;
 
     /// <summary>
     /// ACTOR_DOCUMENT_BASE entity.<br />
@@ -44,7 +39,7 @@ namespace Medcare.ActorDocumentBase
             return new ActorDocumentBase2(definition, session, pkValue);
         }
 
-        protected override DataRecord Duplicate()
+        protected override DataRecord CreateCopy()
         {
             return new ActorDocumentBase2(Wrapper.GetDataName(this));
         }

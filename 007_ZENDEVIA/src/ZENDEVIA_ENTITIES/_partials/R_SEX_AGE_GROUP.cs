@@ -3,10 +3,7 @@ namespace Medcare.SexAgeGroup
     using System;
     using System.Runtime.Serialization;
     using App.Support;
-    using DataObjects;
-    using Definitions;
     using Records;
-    using Sessions;
 
     /// <summary>
     /// R_SEX_AGE_GROUP entity.<br />
@@ -35,7 +32,7 @@ namespace Medcare.SexAgeGroup
             return new SexAgeGroup2(definition, session, pkValue);
         }
 
-        protected override DataRecord Duplicate()
+        protected override DataRecord CreateCopy()
         {
             return new SexAgeGroup2(Wrapper.GetDataName(this));
         }

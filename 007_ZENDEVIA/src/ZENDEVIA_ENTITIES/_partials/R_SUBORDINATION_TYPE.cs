@@ -3,10 +3,7 @@ namespace Medcare.SubordinationType
     using System;
     using System.Runtime.Serialization;
     using App.Support;
-    using DataObjects;
-    using Definitions;
     using Records;
-    using Sessions;
 
     /// <summary>
     /// R_SUBORDINATION_TYPE entity.<br />
@@ -35,7 +32,7 @@ namespace Medcare.SubordinationType
             return new SubordinationType2(definition, session, pkValue);
         }
 
-        protected override DataRecord Duplicate()
+        protected override DataRecord CreateCopy()
         {
             return new SubordinationType2(Wrapper.GetDataName(this));
         }

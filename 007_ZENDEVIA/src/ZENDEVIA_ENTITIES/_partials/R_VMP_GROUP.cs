@@ -3,10 +3,7 @@ namespace Medcare.VmpGroup
     using System;
     using System.Runtime.Serialization;
     using App.Support;
-    using DataObjects;
-    using Definitions;
     using Records;
-    using Sessions;
 
     /// <summary>
     /// R_VMP_GROUP entity.<br />
@@ -35,7 +32,7 @@ namespace Medcare.VmpGroup
             return new VmpGroup2(definition, session, pkValue);
         }
 
-        protected override DataRecord Duplicate()
+        protected override DataRecord CreateCopy()
         {
             return new VmpGroup2(Wrapper.GetDataName(this));
         }

@@ -3,10 +3,7 @@ namespace Medcare.VmpMethod
     using System;
     using System.Runtime.Serialization;
     using App.Support;
-    using DataObjects;
-    using Definitions;
     using Records;
-    using Sessions;
 
     /// <summary>
     /// R_VMP_METHOD entity.<br />
@@ -35,7 +32,7 @@ namespace Medcare.VmpMethod
             return new VmpMethod2(definition, session, pkValue);
         }
 
-        protected override DataRecord Duplicate()
+        protected override DataRecord CreateCopy()
         {
             return new VmpMethod2(Wrapper.GetDataName(this));
         }

@@ -3,12 +3,8 @@ namespace Medcare.VmpType
     using System;
     using System.Runtime.Serialization;
     using App.Support;
-    using DataObjects;
-    using Definitions;
-    using Fields;
     using Records;
-    using Sessions;
-    using ProfileValue = Profiles.MedcareProfile;
+    using ProfileValue = global::MedcareProfile;
 
     /// <summary>
     /// R_VMP_TYPE entity.<br />
@@ -41,7 +37,7 @@ namespace Medcare.VmpType
             return new MedcareProfile(definition, session, pkValue);
         }
 
-        protected override DataRecord Duplicate()
+        protected override DataRecord CreateCopy()
         {
             return new MedcareProfile(Wrapper.GetDataName(this));
         }

@@ -4,11 +4,7 @@ namespace Medcare.Territory
     using System.Runtime.Serialization;
     using App.Support;
     using DataModel;
-    using Definitions;
-    using Fields;
-    using Identifiers;
     using Records;
-    using Sessions;
 
     /// <summary>
     /// TERRITORY entity.<br />
@@ -41,7 +37,7 @@ namespace Medcare.Territory
             return new Territory2(definition, session, pkValue);
         }
 
-        protected override DataRecord Duplicate()
+        protected override DataRecord CreateCopy()
         {
             return new Territory2(Wrapper.GetDataName(this));
         }

@@ -111,21 +111,21 @@ namespace ActivitySettings
 			get { return (AttachmentCollection)Registry.GetField(Dispatcher.GetFields(this), "ActivityClassifications"); }
 	
 		}
-		public override VisitResult ValidateInsert(Visitor visitor)
+		public override VisitResult ValidateForSave(VCLib.Entities.Visitor visitor)
 		{
-			VisitResult vmbase = Timer.CreateResult(this, visitor);
+			VisitResult vmbase = base.ValidateForSave(visitor);
 			if (visitor is SettingEntity)
 			{
-				Importer.AddRule(vmbase, new FieldRule((IColumn)SettingTypeKey));
-				Importer.AddRule(vmbase, new FieldRule(new IColumnSource[] { ActivityClassificationsKey, ActivityClassificationEntity.ClassifierColumn }));
+				Importer.AddRule(vmbase, new FieldPath(SettingTypeKey));
+				Importer.AddRule(vmbase, new FieldPath(new FieldKey[] { ActivityClassificationsKey, ActivityClassificationEntity.ClassifierColumn }));
 				Keeper.Attach(Weigher.GetRule(vmbase, ActivityClassificationsKey), Encoder.GetTableLink("ZENDEVIA.ACTIVITY_CLASSIFICATION", visitor));
 			}
 			return vmbase;
 		}
 
-	protected override LinkResult ValidateUpdate( SettingEntity settingEntity)
+	protected override LinkResult ValidateForEdit( SettingEntity settingEntity)
 	{
-		LinkResult vmbase = Transformer.CreateResult(this, settingEntity);
+		LinkResult vmbase = base.ValidateForEdit(settingEntity);
 
 			Ledger.CheckLinks(this, settingEntity, ActivityClassificationsKey, vmbase);
 				if ( Walker.GetCount(vmbase) == 0 && Aggregator.GetState(Extractor.GetClassifications(this)) == 0 )

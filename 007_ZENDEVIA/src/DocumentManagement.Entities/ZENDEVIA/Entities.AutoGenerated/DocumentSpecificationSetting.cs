@@ -39,12 +39,12 @@ namespace DocumentSpecifications
         {
         }
 
-        protected override DataRecord CreateObject(ObjectDefinition od, SessionContext p, object PkValue)
+        protected override DataRecord CreateInstance(ObjectDefinition od, SessionContext p, object PkValue)
         {
             return new DocumentSpecificationSetting(od, p, PkValue);
         }
 
-        protected override DataRecord CloneObject()
+        protected override DataRecord CreateCopy()
         {
             return new DocumentSpecificationSetting(Wrapper.GetDataName(this));
         }
@@ -130,9 +130,9 @@ namespace DocumentSpecifications
             }
         }
 
-        public override VisitResult ResolveRelation(Visitor o)
+        public override VisitResult ValidateForSave(VCLib.Entities.Visitor o)
         {
-            VisitResult od = Timer.Visit(this, o);
+            VisitResult od = base.ValidateForSave(o);
             if ((o is SettingEntity))
             {
                 Keeper.Add(Weigher.GetEntry(od, DocumentSpecificationSettingItemsKey), Encoder.CreateReference("ZENDEVIA.DOCUMENT_SPECIFICATION_SETTING_ITEM", o));
@@ -140,9 +140,9 @@ namespace DocumentSpecifications
             return od;
         }
 
-        protected override LinkResult CreateRelationDefinition(SettingEntity o)
+        protected override LinkResult ValidateForEdit(SettingEntity o)
         {
-            LinkResult ol = Transformer.CreateLink(this, o);
+            LinkResult ol = base.ValidateForEdit(o);
 
             Ledger.Register(this, o, DocumentSpecificationSettingItemsKey, ol);
             return ol;

@@ -72,32 +72,32 @@ namespace App.Personnel
 		/// <summary>
 		/// There is property for work with RU:Табельный номер сотрудника in entity EMPLOYEE
 		/// </summary>
-		public IdField EmployeeID { get { return (IdField)this.GetColumnValue("EmployeeID"); } }
+		public IdField EmployeeID { get { return (IdField)this["EmployeeID"]; } }
 
 		/// <summary>
 		/// There is property for work with RU:Дата с in entity EMPLOYEE
 		/// </summary>
-		public DateTimeValue DateBegin { get { return (DateTimeValue)this.GetColumnValue("DateBegin"); } }
+		public DateTimeValue DateBegin { get { return (DateTimeValue)this["DateBegin"]; } }
 
 		/// <summary>
 		/// There is property for work with RU:Дата по in entity EMPLOYEE
 		/// </summary>
-		public DateTimeValue DateEnd { get { return (DateTimeValue)this.GetColumnValue("DateEnd"); } }
+		public DateTimeValue DateEnd { get { return (DateTimeValue)this["DateEnd"]; } }
 
 		/// <summary>
 		/// There is property for work with RU:Документы, определяющие назначение сотрудника на должность in entity EMPLOYEE
 		/// </summary>
-		public Documents.Document Document { get  { return (Documents.Document) this.GetColumnValue("Document").Value; } set { this.SetColumnValue("Document", value); } }
+		public Documents.Document Document { get  { return (Documents.Document) this["Document"].Value; } set { this["Document"].Value = value; } }
 
 		/// <summary>
 		/// There is property for work with RU:Должность ШР сотрудника в орг. структуре in entity EMPLOYEE
 		/// </summary>
-		public StaffPositions.StaffPosition StaffPosition { get  { return (StaffPositions.StaffPosition) this.GetColumnValue("StaffPosition").Value; } set { this.SetColumnValue("StaffPosition", value); } }
+		public StaffPositions.StaffPosition StaffPosition { get  { return (StaffPositions.StaffPosition) this["StaffPosition"].Value; } set { this["StaffPosition"].Value = value; } }
 
 		/// <summary>
 		/// There is property for work with RU:Персона in entity EMPLOYEE
 		/// </summary>
-		public BaseRef.Entities.BPERSON Person { get  { return (BaseRef.Entities.BPERSON) this.GetColumnValue("Person").Value; } set { this.SetColumnValue("Person", value); } }
+		public PersonsData Person { get  { return (PersonsData) this["Person"].Value; } set { this["Person"].Value = value; } }
 
 		#endregion
 
@@ -132,7 +132,7 @@ namespace App.Personnel
 		/// <summary>
 		/// There is a realization of Duplicate function
 		/// </summary>
-		protected override DataRecord Duplicate()
+		protected override DataRecord CreateCopy()
 		{
 			return new Employee(App.Support.Wrapper.GetDataName(this));
 		}

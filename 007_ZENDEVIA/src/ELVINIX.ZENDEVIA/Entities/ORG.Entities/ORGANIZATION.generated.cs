@@ -62,12 +62,12 @@ namespace App.Organizations
 		/// <summary>
 		/// There is property for work with RU:Тип подчиненности организации in entity ORGANIZATION
 		/// </summary>
-		public Medcare.SubordinationType.SubordinationType2 RSubordinationType { get  { return (Medcare.SubordinationType.SubordinationType2) this.GetColumnValue("RSubordinationType").Value; } set { this.SetColumnValue("RSubordinationType", value); } }
+		public Medcare.SubordinationType.SubordinationType2 RSubordinationType { get  { return (Medcare.SubordinationType.SubordinationType2) this["RSubordinationType"].Value; } set { this["RSubordinationType"].Value = value; } }
 
 		/// <summary>
 		/// There is property for work with RU:Тип организации in entity ORGANIZATION
 		/// </summary>
-		public OrganizationType ROrganizationType { get  { return (OrganizationType) this.GetColumnValue("ROrganizationType").Value; } set { this.SetColumnValue("ROrganizationType", value); } }
+		public OrganizationType ROrganizationType { get  { return (OrganizationType) this["ROrganizationType"].Value; } set { this["ROrganizationType"].Value = value; } }
 		#endregion
 
 		#region ChildCollectionsGeneratedProps
@@ -75,12 +75,12 @@ namespace App.Organizations
 		/// <summary>
 		/// There is property for work with collection RU:Должности ШР организации в entity ORGANIZATION
 		/// </summary>
-		public AttachmentCollection StaffPositions { get { return (AttachmentCollection) this.GetColumnValue("StaffPositions"); } }
+		public AttachmentCollection StaffPositions { get { return (AttachmentCollection) this["StaffPositions"]; } }
 
 		/// <summary>
 		/// There is property for work with collection RU:Группы значений типовых характеристик в entity ORGANIZATION
 		/// </summary>
-		public AttachmentCollection ActorIndicatorValueGroups { get { return (AttachmentCollection) this.GetColumnValue("ActorIndicatorValueGroups"); } }
+		public AttachmentCollection ActorIndicatorValueGroups { get { return (AttachmentCollection) this["ActorIndicatorValueGroups"]; } }
 		#endregion
 
 
@@ -114,7 +114,7 @@ namespace App.Organizations
 		/// <summary>
 		/// There is a realization of Duplicate function
 		/// </summary>
-		protected override DataRecord Duplicate()
+		protected override DataRecord CreateCopy()
 		{
 			return new Organization(App.Support.Wrapper.GetDataName(this));
 		}

@@ -11,7 +11,7 @@ namespace App.OrganizationNames
 	/// There are data entities in the mp.Entities library which represent entities from the database ORGANIZATION_NAME
 	/// </summary>
 	[Serializable]
-	public class OrganizationName : ZENDEVIA.Entities.ZENDEVIA_ACTOR_NAME
+	public class OrganizationName : ZENDEVIA_ACTOR_NAME
 	{
 
 
@@ -55,7 +55,7 @@ namespace App.OrganizationNames
 		/// <summary>
 		/// There is property for work with RU:Документ в entity ORGANIZATION_NAME
 		/// </summary>
-		public Medcare.ActorDocument.ActorDocument2 ActorDocument { get  { return (Medcare.ActorDocument.ActorDocument2) this.GetColumnValue("ActorDocument").Value; } set { this.SetColumnValue("ActorDocument", value); } }
+		public Medcare.ActorDocument.ActorDocument2 ActorDocument { get  { return (Medcare.ActorDocument.ActorDocument2) this["ActorDocument"].Value; } set { this["ActorDocument"].Value = value; } }
 		#endregion
 
 
@@ -89,7 +89,7 @@ namespace App.OrganizationNames
 		/// <summary>
 		/// There is a realization of Duplicate function
 		/// </summary>
-		protected override DataRecord Duplicate()
+		protected override DataRecord CreateCopy()
 		{
 			return new OrganizationName(App.Support.Wrapper.GetDataName(this));
 		}

@@ -84,14 +84,14 @@ namespace ActivityClassificationModels
             return new ActivityClassificationEntity( od, apartment, pkValue );
         }
 
-        protected override DataRecord CreateEmptyCopy()
+        protected override DataRecord CreateCopy()
         { 
             return new ActivityClassificationEntity( Wrapper.GetDataName( this ) );
         }
 
-        protected override void InitializeSchema()
+        protected override void InitializeDefaults()
         {
-            Tracker.Initialize( this );
+            base.InitializeDefaults();
             Adapter.SetFlag( Digester.GetFlag( this ), false );
         }
 

@@ -79,7 +79,7 @@ namespace ActivityClassifiedModels
             return new ActivityClassifiedEntity( od, apartment, pkValue );
         }
 
-        protected override DataRecord CreateEmptyCopy()
+        protected override DataRecord CreateCopy()
         { 
             return new ActivityClassifiedEntity( Wrapper.GetDataName( this ) );
         }

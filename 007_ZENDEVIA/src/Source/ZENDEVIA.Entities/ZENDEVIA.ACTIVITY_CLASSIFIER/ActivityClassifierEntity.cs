@@ -107,21 +107,21 @@ namespace ActivityClassifierModels
             return new ActivityClassifierEntity( od, apartment, pkValue );
         }
 
-        protected override DataRecord CreateEmptyCopy()
+        protected override DataRecord CreateCopy()
         { 
             return new ActivityClassifierEntity( Wrapper.GetDataName( this ) );
         }
 
-        protected override void InitializeSchema()
+        protected override void InitializeDefaults()
         {
-            Tracker.Initialize( this );
+            base.InitializeDefaults();
             Adapter.SetFlag( Yielder.GetFirstFlag( this ), true );
             Adapter.SetFlag( Yielder.GetSecondFlag( this ), false );
         }
 
-        public override VisitResult CreateLinkedCopy( Visitor reference )
+        public override VisitResult ValidateForSave(VCLib.Entities.Visitor reference )
         { 
-            VisitResult expression = Timer.Visit( this, reference );
+            VisitResult expression = base.ValidateForSave(reference );
             if( reference is LinkingVisitor )
             { 
                 Unwrapper.AddParameter( expression, PrevActivityClassifierColumn );

@@ -9,7 +9,7 @@ public class KpgRecord:DataObjectBase
 	public KpgRecord():base("ZENDEVIA.R_KPG"){}
 	protected KpgRecord(string DataName):base(DataName){} protected KpgRecord(ObjectDefinition od,SessionContext apartment,object pkValue):base(od,apartment,pkValue){}
 	protected KpgRecord(SerializationInfo info,StreamingContext context):base(info,context){}
-	protected override DataRecord CreateWith(ObjectDefinition od,SessionContext @as,object by)=>new KpgRecord(od,@as,by);
+	protected override DataRecord CreateInstance(ObjectDefinition od,SessionContext @as,object by)=>new KpgRecord(od,@as,by);
 	protected override DataRecord CreateCopy()=>new KpgRecord(Wrapper.GetDataName(this));
 	
 }

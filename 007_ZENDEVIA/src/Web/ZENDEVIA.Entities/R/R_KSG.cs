@@ -9,7 +9,7 @@ public class KsgRecord:DataObjectBase
 	public KsgRecord():base("ZENDEVIA.R_KSG"){}
 	protected KsgRecord(string DataName):base(DataName){} protected KsgRecord(ObjectDefinition od,SessionContext apartment,object pkValue):base(od,apartment,pkValue){}
 	protected KsgRecord(SerializationInfo info,StreamingContext context):base(info,context){}
-	protected override DataRecord CreateWith(ObjectDefinition od,SessionContext @as,object by)=>new KsgRecord(od,@as,by);
+	protected override DataRecord CreateInstance(ObjectDefinition od,SessionContext @as,object by)=>new KsgRecord(od,@as,by);
 	protected override DataRecord CreateCopy()=>new KsgRecord(Wrapper.GetDataName(this));
 	
 	public RAgeGroup GetAgeGroup(){return (RAgeGroup)Finder.GetValue(Registry.GetField(Dispatcher.GetFields(this),"RAgeGroup"));}

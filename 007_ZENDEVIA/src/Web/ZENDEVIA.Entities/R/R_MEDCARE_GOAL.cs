@@ -9,7 +9,7 @@ public class MedcareGoal:DataObjectBase
 	public MedcareGoal():base("ZENDEVIA.R_MEDCARE_GOAL"){}
 	protected MedcareGoal(string DataName):base(DataName){} protected MedcareGoal(ObjectDefinition od,SessionContext apartment,object pkValue):base(od,apartment,pkValue){}
 	protected MedcareGoal(SerializationInfo info,StreamingContext context):base(info,context){}
-	protected override DataRecord CreateWith(ObjectDefinition od,SessionContext @as,object by)=>new MedcareGoal(od,@as,by);
+	protected override DataRecord CreateInstance(ObjectDefinition od,SessionContext @as,object by)=>new MedcareGoal(od,@as,by);
 	protected override DataRecord CreateCopy()=>new MedcareGoal(Wrapper.GetDataName(this));
 	
 }

@@ -9,7 +9,7 @@ public class MedcarePlace:DataObjectBase
 	public MedcarePlace():base("ZENDEVIA.R_MEDCARE_PLACE"){}
 	protected MedcarePlace(string DataName):base(DataName){} protected MedcarePlace(ObjectDefinition od,SessionContext apartment,object pkValue):base(od,apartment,pkValue){}
 	protected MedcarePlace(SerializationInfo info,StreamingContext context):base(info,context){}
-	protected override DataRecord CreateWith(ObjectDefinition od,SessionContext @as,object by)=>new MedcarePlace(od,@as,by);
+	protected override DataRecord CreateInstance(ObjectDefinition od,SessionContext @as,object by)=>new MedcarePlace(od,@as,by);
 	protected override DataRecord CreateCopy()=>new MedcarePlace(Wrapper.GetDataName(this));
 	
 }

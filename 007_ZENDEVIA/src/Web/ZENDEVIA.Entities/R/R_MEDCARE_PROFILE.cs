@@ -9,7 +9,7 @@ public class MedcareProfile:DataObjectBase
 	public MedcareProfile():base("ZENDEVIA.R_MEDCARE_PROFILE"){}
 	protected MedcareProfile(string DataName):base(DataName){} protected MedcareProfile(ObjectDefinition od,SessionContext apartment,object pkValue):base(od,apartment,pkValue){}
 	protected MedcareProfile(SerializationInfo info,StreamingContext context):base(info,context){}
-	protected override DataRecord CreateWith(ObjectDefinition od,SessionContext @as,object by)=>new MedcareProfile(od,@as,by);
+	protected override DataRecord CreateInstance(ObjectDefinition od,SessionContext @as,object by)=>new MedcareProfile(od,@as,by);
 	protected override DataRecord CreateCopy()=>new MedcareProfile(Wrapper.GetDataName(this));
 	
 	public RAgeGroup GetAgeGroup(){return (RAgeGroup)Finder.GetValue(Registry.GetField(Dispatcher.GetFields(this),"RAgeGroup"));}

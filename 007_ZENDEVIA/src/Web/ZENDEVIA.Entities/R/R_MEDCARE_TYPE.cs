@@ -9,7 +9,7 @@ public class MedcareType:DataObjectBase
 	public MedcareType():base("ZENDEVIA.R_MEDCARE_TYPE"){}
 	protected MedcareType(string DataName):base(DataName){} protected MedcareType(ObjectDefinition od,SessionContext apartment,object pkValue):base(od,apartment,pkValue){}
 	protected MedcareType(SerializationInfo info,StreamingContext context):base(info,context){}
-	protected override DataRecord CreateWith(ObjectDefinition od,SessionContext @as,object by)=>new MedcareType(od,@as,by);
+	protected override DataRecord CreateInstance(ObjectDefinition od,SessionContext @as,object by)=>new MedcareType(od,@as,by);
 	protected override DataRecord CreateCopy()=>new MedcareType(Wrapper.GetDataName(this));
 	
 }

@@ -9,7 +9,7 @@ public class MedicalService:DataObjectBase
 	public MedicalService():base("ZENDEVIA.R_MEDICAL_SERVICE"){}
 	protected MedicalService(string DataName):base(DataName){} protected MedicalService(ObjectDefinition od,SessionContext apartment,object pkValue):base(od,apartment,pkValue){}
 	protected MedicalService(SerializationInfo info,StreamingContext context):base(info,context){}
-	protected override DataRecord CreateWith(ObjectDefinition od,SessionContext @as,object by)=>new MedicalService(od,@as,by);
+	protected override DataRecord CreateInstance(ObjectDefinition od,SessionContext @as,object by)=>new MedicalService(od,@as,by);
 	protected override DataRecord CreateCopy()=>new MedicalService(Wrapper.GetDataName(this));
 	
 }

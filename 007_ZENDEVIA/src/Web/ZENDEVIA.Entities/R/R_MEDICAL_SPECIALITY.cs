@@ -9,7 +9,7 @@ public class MedicalSpeciality:DataObjectBase
 	public MedicalSpeciality():base("ZENDEVIA.R_MEDICAL_SPECIALITY"){}
 	protected MedicalSpeciality(string DataName):base(DataName){} protected MedicalSpeciality(ObjectDefinition od,SessionContext apartment,object pkValue):base(od,apartment,pkValue){}
 	protected MedicalSpeciality(SerializationInfo info,StreamingContext context):base(info,context){}
-	protected override DataRecord CreateWith(ObjectDefinition od,SessionContext @as,object by)=>new MedicalSpeciality(od,@as,by);
+	protected override DataRecord CreateInstance(ObjectDefinition od,SessionContext @as,object by)=>new MedicalSpeciality(od,@as,by);
 	protected override DataRecord CreateCopy()=>new MedicalSpeciality(Wrapper.GetDataName(this));
 	
 }

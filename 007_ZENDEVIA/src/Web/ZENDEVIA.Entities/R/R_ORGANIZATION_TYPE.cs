@@ -9,7 +9,7 @@ public class OrganizationType:DataObjectBase
 	public OrganizationType():base("ZENDEVIA.R_ORGANIZATION_TYPE"){}
 	protected OrganizationType(string DataName):base(DataName){} protected OrganizationType(ObjectDefinition od,SessionContext apartment,object pkValue):base(od,apartment,pkValue){}
 	protected OrganizationType(SerializationInfo info,StreamingContext context):base(info,context){}
-	protected override DataRecord CreateWith(ObjectDefinition od,SessionContext @as,object by)=>new OrganizationType(od,@as,by);
+	protected override DataRecord CreateInstance(ObjectDefinition od,SessionContext @as,object by)=>new OrganizationType(od,@as,by);
 	protected override DataRecord CreateCopy()=>new OrganizationType(Wrapper.GetDataName(this));
 	
 }

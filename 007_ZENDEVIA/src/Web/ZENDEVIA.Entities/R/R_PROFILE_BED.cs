@@ -9,7 +9,7 @@ public class ProfileBed:DataObjectBase
 	public ProfileBed():base("ZENDEVIA.R_PROFILE_BED"){}
 	protected ProfileBed(string DataName):base(DataName){} protected ProfileBed(ObjectDefinition od,SessionContext apartment,object pkValue):base(od,apartment,pkValue){}
 	protected ProfileBed(SerializationInfo info,StreamingContext context):base(info,context){}
-	protected override DataRecord CreateWith(ObjectDefinition od,SessionContext @as,object by)=>new ProfileBed(od,@as,by);
+	protected override DataRecord CreateInstance(ObjectDefinition od,SessionContext @as,object by)=>new ProfileBed(od,@as,by);
 	protected override DataRecord CreateCopy()=>new ProfileBed(Wrapper.GetDataName(this));
 	
 	public RAgeGroup GetAgeGroup(){return (RAgeGroup)Finder.GetValue(Registry.GetField(Dispatcher.GetFields(this),"RAgeGroup"));}

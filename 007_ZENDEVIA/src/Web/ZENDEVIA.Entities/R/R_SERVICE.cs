@@ -9,7 +9,7 @@ public class Service:DataObjectBase
 	public Service():base("ZENDEVIA.R_SERVICE"){}
 	protected Service(string DataName):base(DataName){} protected Service(ObjectDefinition od,SessionContext apartment,object pkValue):base(od,apartment,pkValue){}
 	protected Service(SerializationInfo info,StreamingContext context):base(info,context){}
-	protected override DataRecord CreateWith(ObjectDefinition od,SessionContext @as,object by)=>new Service(od,@as,by);
+	protected override DataRecord CreateInstance(ObjectDefinition od,SessionContext @as,object by)=>new Service(od,@as,by);
 	protected override DataRecord CreateCopy()=>new Service(Wrapper.GetDataName(this));
 	
 }

@@ -9,7 +9,7 @@ public class ServiceOms:DataObjectBase
 	public ServiceOms():base("ZENDEVIA.R_SERVICE_OMS"){}
 	protected ServiceOms(string DataName):base(DataName){} protected ServiceOms(ObjectDefinition od,SessionContext apartment,object pkValue):base(od,apartment,pkValue){}
 	protected ServiceOms(SerializationInfo info,StreamingContext context):base(info,context){}
-	protected override DataRecord CreateWith(ObjectDefinition od,SessionContext @as,object by)=>new ServiceOms(od,@as,by);
+	protected override DataRecord CreateInstance(ObjectDefinition od,SessionContext @as,object by)=>new ServiceOms(od,@as,by);
 	protected override DataRecord CreateCopy()=>new ServiceOms(Wrapper.GetDataName(this));
 	
 }

@@ -23,7 +23,7 @@ namespace DocumentSettingsModel
 			return new DocumentSettings(d, a, v);
 		}
 
-        protected override DataRecord Clone()
+        protected override DataRecord CreateCopy()
         {
             return new DocumentSettings(Wrapper.GetDataName(this));
         }
@@ -50,9 +50,9 @@ namespace DocumentSettingsModel
             get { return (AttachmentCollection)Registry.GetField(Dispatcher.GetFields(this), "DocumentSettingsParameters"); }
 		}                                         		
 		#endregion                                
-		public override VisitResult Accept(Visitor visitor)
+		public override VisitResult ValidateForSave(VCLib.Entities.Visitor visitor)
 		{
-			VisitResult s = Timer.Accept(this, visitor);
+			VisitResult s = base.ValidateForSave(visitor);
 
 			if (visitor is SettingEntity) 
 			{		
@@ -61,9 +61,9 @@ namespace DocumentSettingsModel
 			return s;
 		}
 
-		protected override LinkResult VisitSettingEntity(SettingEntity setting)
+		protected override LinkResult ValidateForEdit(SettingEntity setting)
 		{
-			LinkResult s = Transformer.VisitSettingEntity(this, setting);
+			LinkResult s = base.ValidateForEdit(setting);
 			Ledger.LinkSet(this, setting, DocumentSpecificationSettingsProperty, s);
 			return s;
 		}

@@ -24,7 +24,7 @@ namespace DocumentSettingsParameterModel
 			return new DocumentSettingsParameter(d, a, v);
 		}
 
-        protected override DataRecord Clone()
+        protected override DataRecord CreateCopy()
         {
             return new DocumentSettingsParameter(Wrapper.GetDataName(this));
         }                                         

@@ -25,7 +25,7 @@ namespace DocumentPreviewModel
 			return new DocumentPreviewItem(d, a, v);
 		}
 
-        protected override DataRecord Clone()
+        protected override DataRecord CreateCopy()
         {
             return new DocumentPreviewItem(Wrapper.GetDataName(this));
         }                                         

@@ -269,9 +269,9 @@ namespace UserRequests
         /// <summary>
         /// Инициализация связей таблицы
         /// </summary>
-        protected override void InitializeRelations()
+        protected override void InitializeDefaults()
         {
-            Tracker.Initialize(this);
+            base.InitializeDefaults();
             Balancer.SetCount(Pooler.GetKeyFields(this), 0);
             Balancer.SetCount(Pooler.GetLinkFields(this), 0);
         }

@@ -16,7 +16,7 @@ namespace ActorRegistry.Items
             return new ActorRegistryItem(od, apartment, pkValue);
         }
         protected override DataRecords.DataRecord
-            Clone()
+            CreateCopy()
         {
             return new ActorRegistryItem(App.Support.Wrapper.Wrap(this));
         }
@@ -25,9 +25,9 @@ namespace ActorRegistry.Items
         public PropertyValues.PropertyValue Code => (PropertyValues.PropertyValue)App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this),"Code");
         public BooleanValues.BooleanValue IsActive => (BooleanValues.BooleanValue)App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this),"IsActive");
         //  OBJECT PROPERTIES FOR REFERENCES AND RELATIONSHIPS:
-        public Actors.ActorValue Actor
+        public ActorValue Actor
         {
-            get => (Actors.ActorValue)App.Support.Finder.GetObject(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this),"Actor"));
+            get => (ActorValue)App.Support.Finder.GetObject(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this),"Actor"));
             set => App.Support.Recorder.SetObject(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this),"Actor"),value);
         }
         public ActorRegistry.Records.ActorRegistryRecord ActorRegistryRecord
@@ -35,14 +35,14 @@ namespace ActorRegistry.Items
             get => (ActorRegistry.Records.ActorRegistryRecord)App.Support.Finder.GetObject(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this),"ActorRegistryRecord"));
             set => App.Support.Recorder.SetObject(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this),"ActorRegistryRecord"),value);
         }
-        public Regions.Region Region
+        public ZENDEVIA.Region Region
         {
-            get => (Regions.Region)App.Support.Finder.GetObject(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this),"Region"));
+            get => (ZENDEVIA.Region)App.Support.Finder.GetObject(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this),"Region"));
             set => App.Support.Recorder.SetObject(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this),"Region"),value);
         }
-        protected override void Initialize()
+        protected override void InitializeDefaults()
         {
-            App.Support.Tracker.Track(this);
+            base.InitializeDefaults();
             App.Support.Adapter.Apply(App.Support.Splitter.Split(this),true);
         }
         // ATTRIBUTES DESCRIBING DATA TABLE COLUMNS CORRESPONDENT TO OBJECT PROPERTIES:

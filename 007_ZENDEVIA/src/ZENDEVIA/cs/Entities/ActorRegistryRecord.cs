@@ -16,7 +16,7 @@ namespace ActorRegistry.Records
             return new ActorRegistryRecord(od, apartment, pkValue);
         }
         protected override DataRecords.DataRecord
-            Clone()
+            CreateCopy()
         {
             return new ActorRegistryRecord(App.Support.Wrapper.Wrap(this));
         }
@@ -31,9 +31,9 @@ namespace ActorRegistry.Records
             get => (ActorRegistryModel.ActorRegistry2)App.Support.Finder.GetObject(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this),"ActorRegistry"));
             set => App.Support.Recorder.SetObject(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this),"ActorRegistry"),value);
         }
-        public Actors.ActorValue Actor
+        public ActorValue Actor
         {
-            get => (Actors.ActorValue)App.Support.Finder.GetObject(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this),"Actor"));
+            get => (ActorValue)App.Support.Finder.GetObject(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this),"Actor"));
             set => App.Support.Recorder.SetObject(App.Support.Registry.GetProperty(App.Support.Dispatcher.GetProperties(this),"Actor"),value);
         }
         public InclusionReasons.InclusionReason InclusionReason

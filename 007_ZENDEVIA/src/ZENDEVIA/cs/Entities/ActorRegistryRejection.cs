@@ -16,7 +16,7 @@ namespace ActorRegistry.Rejections
             return new ActorRegistryRejection(od, apartment, pkValue);
         }
         protected override DataRecords.DataRecord
-            Duplicate()
+            CreateCopy()
         {
             return new ActorRegistryRejection(App.Support.Wrapper.Wrap(this));
         }

@@ -6,18 +6,8 @@ namespace InclusionReasons {
     using System.Runtime.Serialization.Json;
     
     using VCLib;
-    using VCLib.svc;
-    using VCLib.ObjectData;
     using VCLib.Expressions;
-    using VCLib.Data;
     using VCLib.Entities;
-    using VCLib.Entities.EntityTypes;
-    using VCLib.Entities.Properties;
-    using VCLib.Entities.Apartment;
-    using VCLib.Entities.ObjectData;
-    using VCLib.ValueConverters;
-    using VCLib.ObjectData.ObjectDataPropertyValues;
-    using ORG.Entities;
     
     
     /// <summary>
@@ -55,14 +45,14 @@ namespace InclusionReasons {
                 base(info, context) {
         }
 
-        protected override DataRecord CreateFromKeys(ObjectDefinition f, SessionContext @as, object by) {
+        protected override DataRecord CreateInstance(ObjectDefinition f, SessionContext @as, object by) {
             return new InclusionReason(f, @as, by);
         }
 
         /// <summary>
         /// clone
         /// </summary>
-        protected override DataRecord Clone() {
+        protected override DataRecord CreateCopy() {
             return new InclusionReason(App.Support.Wrapper.CopyData(this));
         }
 

@@ -6,18 +6,8 @@ namespace MoRegistryApplications {
     using System.Runtime.Serialization.Json;
     
     using VCLib;
-    using VCLib.svc;
-    using VCLib.ObjectData;
     using VCLib.Expressions;
-    using VCLib.Data;
     using VCLib.Entities;
-    using VCLib.Entities.EntityTypes;
-    using VCLib.Entities.Properties;
-    using VCLib.Entities.Apartment;
-    using VCLib.Entities.ObjectData;
-    using VCLib.ValueConverters;
-    using VCLib.ObjectData.ObjectDataPropertyValues;
-    using ORG.Entities;
     
     
     /// <summary>
@@ -54,7 +44,7 @@ namespace MoRegistryApplications {
         /// <summary>
         /// clone
         /// </summary>
-        protected override DataRecord Duplicate() {
+        protected override DataRecord CreateCopy() {
             return new MoRegistryApplication(App.Support.Wrapper.CopyData(this));
         }
 

@@ -1,8 +1,4 @@
 using System;
-using ORG.Entities;
-using VCLib.Common.Apartments;
-using VCLib.Common.Datas;
-using VCLib.Common.Utilitys;
 using static VCLib.Expressions.Expression;
 using App.ActorIndicators;
 
@@ -18,7 +14,7 @@ namespace App.ActorIndicators
 		protected ActorIndicator(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
 
 		protected override DataRecord CreateInstance(ObjectDefinition f, SessionContext @as, object by) => new ActorIndicator(f, @as, by);
-		protected override DataRecord Clone() => new ActorIndicator(V.GetApartment(this));
+		protected override DataRecord CreateCopy() => new ActorIndicator(V.GetApartment(this));
 
 		#region 下面实现DataItemList，如有变化，请在下面的函数添加代码
         /// <summary>
@@ -26,8 +22,8 @@ namespace App.ActorIndicators
 		/// </summary>
         public App.ActorIndicators2.ActorIndicatorValue  IndicatorValue
         {
-            get { return (App.ActorIndicators2.ActorIndicatorValue)V["ActorIndicatorValue"].Value; }
-            set { V["ActorIndicatorValue"].Value = value; }
+            get { return (App.ActorIndicators2.ActorIndicatorValue)this["ActorIndicatorValue"].Value; }
+            set { this["ActorIndicatorValue"].Value = value; }
         }
 
         public static readonly FieldKey IndicatorValueKey = new FieldKey("ActorIndicatorValue");

@@ -1,8 +1,4 @@
 using System;
-using ORG.Entities;
-using VCLib.Common.Apartments;
-using VCLib.Common.Datas;
-using VCLib.Common.Utilitys;
 using static VCLib.Expressions.Expression;
 using App.ActorIndicatorGroups;
 
@@ -18,7 +14,7 @@ namespace App.ActorIndicatorGroups
 		protected ActorIndicatorGroup(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
 
 		protected override DataRecord CreateInstance(ObjectDefinition f, SessionContext @as, object by) => new ActorIndicatorGroup(f, @as, by);
-		protected override DataRecord Clone() => new ActorIndicatorGroup(V.GetApartment(this));
+		protected override DataRecord CreateCopy() => new ActorIndicatorGroup(V.GetApartment(this));
 
 		#region 下面实现DataItemList，如有变化，请在下面的函数添加代码
         /// <summary>
@@ -26,8 +22,8 @@ namespace App.ActorIndicatorGroups
 		/// </summary>
         public Indicators.ValueGroup.ActorIndicatorValueGroup  IndicatorValueGroup
         {
-            get { return (Indicators.ValueGroup.ActorIndicatorValueGroup)V["ActorIndicatorValueGroup"].Value; }
-            set { V["ActorIndicatorValueGroup"].Value = value; }
+            get { return (Indicators.ValueGroup.ActorIndicatorValueGroup)this["ActorIndicatorValueGroup"].Value; }
+            set { this["ActorIndicatorValueGroup"].Value = value; }
         }
 
         public static readonly FieldKey IndicatorValueGroupKey = new FieldKey("ActorIndicatorValueGroup");

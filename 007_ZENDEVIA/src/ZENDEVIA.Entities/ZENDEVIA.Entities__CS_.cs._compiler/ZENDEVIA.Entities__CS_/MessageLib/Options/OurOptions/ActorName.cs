@@ -1,8 +1,4 @@
 using System;
-using ORG.Entities;
-using VCLib.Common.Apartments;
-using VCLib.Common.Datas;
-using VCLib.Common.Utilitys;
 using static VCLib.Expressions.Expression;
 using App.ActorNames;
 
@@ -18,7 +14,7 @@ namespace App.ActorNames
 		protected ActorName(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
 
 		protected override DataRecord CreateInstance(ObjectDefinition f, SessionContext @as, object by) => new ActorName(f, @as, by);
-		protected override DataRecord Clone() => new ActorName(V.GetApartment(this));
+		protected override DataRecord CreateCopy() => new ActorName(V.GetApartment(this));
 
 		#region 下面实现DataItemList，如有变化，请在下面的函数添加代码
         /// <summary>
@@ -26,8 +22,8 @@ namespace App.ActorNames
 		/// </summary>
         public NameValue  Name
         {
-            get { return (NameValue)V["ActorName"].Value; }
-            set { V["ActorName"].Value = value; }
+            get { return (NameValue)this["ActorName"].Value; }
+            set { this["ActorName"].Value = value; }
         }
 
         public static readonly FieldKey NameKey = new FieldKey("ActorName");

@@ -1,8 +1,4 @@
 using System;
-using ORG.Entities;
-using VCLib.Common.Apartments;
-using VCLib.Common.Datas;
-using VCLib.Common.Utilitys;
 using static VCLib.Expressions.Expression;
 using App.DocumentPreviewGroups;
 
@@ -18,7 +14,7 @@ namespace App.DocumentPreviewGroups
 		protected DocumentPreviewGroup(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
 
 		protected override DataRecord CreateInstance(ObjectDefinition f, SessionContext @as, object by) => new DocumentPreviewGroup(f, @as, by);
-		protected override DataRecord Clone() => new DocumentPreviewGroup(V.GetApartment(this));
+		protected override DataRecord CreateCopy() => new DocumentPreviewGroup(V.GetApartment(this));
 
 		#region 下面实现DataItemList，如有变化，请在下面的函数添加代码
         /// <summary>
@@ -26,7 +22,7 @@ namespace App.DocumentPreviewGroups
 		/// </summary>
         public IdField  GroupId
         {
-            get { return (IdField)V["DocumentPreviewGroupID"]; }
+            get { return (IdField)this["DocumentPreviewGroupID"]; }
         }
 
         /// <summary>
@@ -34,7 +30,7 @@ namespace App.DocumentPreviewGroups
 		/// </summary>
         public PropertyValue  ValidationResult
         {
-            get { return (PropertyValue)V["ValidationResult"]; }
+            get { return (PropertyValue)this["ValidationResult"]; }
         }
 
         /// <summary>
@@ -42,8 +38,8 @@ namespace App.DocumentPreviewGroups
 		/// </summary>
         public Documents.Document  Document
         {
-            get { return (Documents.Document)V["Document"].Value; }
-            set { V["Document"].Value = value; }
+            get { return (Documents.Document)this["Document"].Value; }
+            set { this["Document"].Value = value; }
         }
 
         /// <summary>
@@ -51,8 +47,8 @@ namespace App.DocumentPreviewGroups
 		/// </summary>
         public DocumentSpecifications.DocumentSpecificationSetting  DocumentSpecificationSetting
         {
-            get { return (DocumentSpecifications.DocumentSpecificationSetting)V["DocumentSpecificationSetting"].Value; }
-            set { V["DocumentSpecificationSetting"].Value = value; }
+            get { return (DocumentSpecifications.DocumentSpecificationSetting)this["DocumentSpecificationSetting"].Value; }
+            set { this["DocumentSpecificationSetting"].Value = value; }
         }
 
         /// <summary>
@@ -60,7 +56,7 @@ namespace App.DocumentPreviewGroups
 		/// </summary>
         public AttachmentCollection DocumentPreviewItems
         {
-            get { return (AttachmentCollection)V["DocumentPreviewItems"]; }
+            get { return (AttachmentCollection)this["DocumentPreviewItems"]; }
         }
 
         public static readonly FieldKey GroupIdKey = new FieldKey("DocumentPreviewGroupID");

@@ -1,8 +1,4 @@
 using System;
-using ORG.Entities;
-using VCLib.Common.Apartments;
-using VCLib.Common.Datas;
-using VCLib.Common.Utilitys;
 using static VCLib.Expressions.Expression;
 using App.DocumentPreviewLinks;
 
@@ -18,7 +14,7 @@ namespace App.DocumentPreviewLinks
 		protected DocumentPreviewLink(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
 
 		protected override DataRecord CreateInstance(ObjectDefinition f, SessionContext @as, object by) => new DocumentPreviewLink(f, @as, by);
-		protected override DataRecord Clone() => new DocumentPreviewLink(V.GetApartment(this));
+		protected override DataRecord CreateCopy() => new DocumentPreviewLink(V.GetApartment(this));
 
 		#region 下面实现DataItemList，如有变化，请在下面的函数添加代码
         /// <summary>
@@ -26,7 +22,7 @@ namespace App.DocumentPreviewLinks
 		/// </summary>
         public IdField  LinkId
         {
-            get { return (IdField)V["DocumentItemPreviewLinkID"]; }
+            get { return (IdField)this["DocumentItemPreviewLinkID"]; }
         }
 
         /// <summary>
@@ -34,8 +30,8 @@ namespace App.DocumentPreviewLinks
 		/// </summary>
         public DocumentItems.DocumentItem  Document
         {
-            get { return (DocumentItems.DocumentItem)V["DocumentItem"].Value; }
-            set { V["DocumentItem"].Value = value; }
+            get { return (DocumentItems.DocumentItem)this["DocumentItem"].Value; }
+            set { this["DocumentItem"].Value = value; }
         }
 
         /// <summary>
@@ -43,8 +39,8 @@ namespace App.DocumentPreviewLinks
 		/// </summary>
         public DocumentPreviewModel.DocumentPreviewItem  DocumentPreviewItem
         {
-            get { return (DocumentPreviewModel.DocumentPreviewItem)V["DocumentPreviewItem"].Value; }
-            set { V["DocumentPreviewItem"].Value = value; }
+            get { return (DocumentPreviewModel.DocumentPreviewItem)this["DocumentPreviewItem"].Value; }
+            set { this["DocumentPreviewItem"].Value = value; }
         }
 
         public static readonly FieldKey LinkIdKey = new FieldKey("DocumentItemPreviewLinkID");

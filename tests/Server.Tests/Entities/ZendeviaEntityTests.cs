@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Newtonsoft.Json;
+using VCLib.Entities;
+using VCLib.Entities.SysEntityManager;
+using Xunit;
+
+namespace Server.Tests.Entities
+{
+    /// <summary>The 007 entity classes as EntityMappingRegistry registers them.</summary>
+    public class ZendeviaEntityTests
+    {
+        static ZendeviaEntityTests()
+        {
+            EntityMappings.EntityMappingRegistry.RegisterEntityTypes(new ManagerEntity());
+        }
+
+        private static T New<T>(string dataName) where T : DataRecord => (T)ObjectDefinition.Get(dataName).CreateNew();
+
+        private static DataRecord Target(Type type) => ObjectDefinition.Get(type).CreateRecord(null, Guid.NewGuid());
+
+        private static bool IsAccessorType(Type t) => typeof(FieldValue).IsAssignableFrom(t) || typeof(DataRecord).IsAssignableFrom(t);
+
+        [Fact]
+        public void EveryRegisteredDataNameCreatesItsClassAndItsAccessorsReachItsFields()
+        {
+            List<ObjectDefinition> definitions = ObjectDefinition.Registered.Where(d => d.DataName.StartsWith("ZENDEVIA.")).ToList();
+            Assert.Equal(110, definitions.Count);
+            foreach (ObjectDefinition d in definitions)
+            {
+                DataRecord r = d.CreateNew();
+                Assert.Equal(d.Type, r.GetType());
+                Assert.Equal(d.DataName, r.DataName);
+                Assert.True(r.IsNew);
+                foreach (MethodInfo m in d.Type.GetMethods(BindingFlags.Instance | BindingFlags.Public).Where(m => m.DeclaringType != typeof(DataRecord) && m.DeclaringType != typeof(object)))
+                {
+                    ParameterInfo[] ps = m.GetParameters();
+                    if (ps.Length == 0 && typeof(FieldValue).IsAssignableFrom(m.ReturnType))
+                    {
+                        FieldValue f = (FieldValue)m.Invoke(r, null);
+                        Assert.Contains(f, r.Fields);
+                        if (f is AttachmentCollection c)
+                        {
+                            DataRecord child = Target(typeof(EntityCollection));
+                            c.Add(child);
+                            Assert.Same(child, ((AttachmentCollection)m.Invoke(r, null)).Single());
+                            Assert.Same(r, child.Parent);
+                        }
+                    }
+                    else if (ps.Length == 0 && typeof(DataRecord).IsAssignableFrom(m.ReturnType))
+                    {
+                        List<LinkField> links = r.Fields.OfType<LinkField>().Where(l => l.TargetType == m.ReturnType).ToList();
+                        links.ForEach(l => l.Value = Target(l.TargetType));
+                        Assert.Contains(m.Invoke(r, null), links.Select(l => l.Value));
+                    }
+                    else if (ps.Length == 1 && m.ReturnType == typeof(void) && typeof(DataRecord).IsAssignableFrom(ps[0].ParameterType) && !ps[0].ParameterType.IsAbstract)
+                    {
+                        DataRecord target = Target(ps[0].ParameterType);
+                        m.Invoke(r, new object[] { target });
+                        Assert.Contains(r.Fields.OfType<LinkField>(), l => l.Value == target);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void NewRecordsGetTheDefaultsTheirClassesSet()
+        {
+            Assert.Equal(false, New<EmailMessaging.EmailMessage>("ZENDEVIA.EMAIL_MESSAGE").IsHtml().Value);
+            var value = New<App.ActorIndicators2.ActorIndicatorValue>("ZENDEVIA.ACTOR_INDICATOR_VALUE");
+            Assert.Equal(DateTime.Today, value.ActualDate.Value);
+            Assert.Equal(false, value.IsCalculated.Value);
+            var number = New<Indicators.ValueFloat.ActorIndicatorValueFloat>("ZENDEVIA.ACTOR_INDICATOR_VALUE_FLOAT");
+            Assert.Equal(0m, number.Value.Value);
+            Assert.Equal(DateTime.Today, number.ActualDate.Value);
+            var document = New<ActorDocuments.ActorMovableDocument>("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT");
+            Assert.Equal(0, document.Status().Value);
+            Assert.Equal(true, document.RecalcPreview().Value);
+            var classifier = New<ActivityClassifierModels.ActivityClassifierEntity>("ZENDEVIA.ACTIVITY_CLASSIFIER");
+            Assert.Equal(true, classifier.IsActive().Value);
+            Assert.Equal(false, classifier.IsRequired().Value);
+            Assert.Equal(false, New<ActorRegistryModel.ActorRegistry2>("ZENDEVIA.ACTOR_REGISTRY").FacilityRequired().Value);
+            Assert.Equal(0, New<UserRequests.UserRequest>("ZENDEVIA.USER_REQUEST").RequestStatus.Value);
+        }
+
+        [Fact]
+        public void SaveChecksPutTheirErrorsOnTheFields()
+        {
+            var setting = new SettingEntity();
+            var number = New<Indicators.ValueFloat.ActorIndicatorValueFloat>("ZENDEVIA.ACTOR_INDICATOR_VALUE_FLOAT");
+            Assert.Equal(0, number.Check(setting).ErrorCount);
+            number.Value.Value = null;
+            LinkResult result = number.Check(setting);
+            Assert.Equal("Value: Обязательное поле", result.Errors.Single().ToString());
+            Assert.Equal("Обязательное поле", number.Value.Error);
+            Assert.Single(New<ActorIndicatorModel.ActorIndicatorValue>("ZENDEVIA.ACTOR_INDICATOR_VALUE_STRING").Check(setting).Errors);
+
+            var information = New<ActualInformationSettings.ActualInformationSetting>("ZENDEVIA.ACTUAL_INFORMATION_SETTING");
+            information.MappingTable.Value = "T";
+            Assert.Equal(new[] { "MainEntity", "ReferenceTable", "AttributeEntities" }, information.Check(setting).Errors.Select(e => e.FieldName));
+
+            // a status set by the TFOMS module only
+            var document = New<ActorDocuments.ActorMovableDocument>("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT");
+            document.AcceptChanges();
+            document.Status().Value = 2;
+            Assert.Equal("Status", document.Check(setting).Errors.Single().FieldName);
+            SessionContext.Current.ClientModule = "ZENDEVIA.TFOMSClientModule";
+            try { Assert.Equal(0, document.Check(setting).ErrorCount); }
+            finally { SessionContext.Current.ClientModule = null; }
+            // status 1 with a preview group that has errors
+            var group = New<App.DocumentPreviewGroups.DocumentPreviewGroup>("ZENDEVIA.DOCUMENT_PREVIEW_GROUP");
+            group.ValidationResult.Value = "error";
+            document.DocumentPreviewGroups().Add(group);
+            document.Status().Value = 1;
+            Assert.Contains("Спецификация", document.Check(setting).Errors.Single().Message);
+
+            // duplicate dictionary records in a classification setting
+            var set = New<ActivitySettings.ActivitySettingsSet>("ZENDEVIA.ACTIVITY_SETTINGS_SET");
+            var dictionary = Target(typeof(EntityCollection));
+            foreach (int i in new[] { 1, 2 })
+            {
+                var row = New<ActivityClassificationModels.ActivityClassificationEntity>("ZENDEVIA.ACTIVITY_CLASSIFICATION");
+                row["DictBase"].Value = dictionary;
+                set.ActivityClassifications.Add(row);
+            }
+            Assert.Equal("ActivityClassifications", set.Check(setting).Errors.Single().FieldName);
+
+            // an activity needs a name or a classification set with rows
+            var activity = New<Activities.ActivityEntity>("ZENDEVIA.ACTIVITY");
+            Assert.Equal("Name", activity.Check(setting).Errors.Single().FieldName);
+            activity.ActivityName.Value = "A";
+            Assert.Equal(0, activity.Check(setting).ErrorCount);
+        }
+
+        [Fact]
+        public void VisitorsCollectTheFieldsAndPathsTheChecksNeed()
+        {
+            var value = New<Indicators.ValueFloat.ActorIndicatorValueFloat>("ZENDEVIA.ACTOR_INDICATOR_VALUE_FLOAT");
+            VisitResult result = value.ValidateForSave(new SettingEntity());
+            Assert.Equal(new[] { "DateBegin", "DateEnd", "ActualDate", "Value" }, result.RequiredFields.Select(k => k.Name));
+            Assert.Equal("ActorIndicator.Unit.UnitType", result.RequiredPaths.Single().ToString());
+            Assert.Empty(value.ValidateForSave(new Visitor()).RequiredFields);
+
+            var settings = New<DocumentSettingsModel.DocumentSettings>("ZENDEVIA.DOCUMENT_SETTINGS");
+            VisitResult child = settings.ValidateForSave(new SettingEntity()).Children["DocumentSpecificationSettings"].Single();
+            Assert.Equal("ZENDEVIA.DOCUMENT_SPECIFICATION_SETTING", child.DataName);
+            Assert.Equal("ZENDEVIA.DOCUMENT_SPECIFICATION_SETTING_ITEM", child.Children["DocumentSpecificationSettingItems"].Single().DataName);
+
+            var classifier = New<ActivityClassifierModels.ActivityClassifierEntity>("ZENDEVIA.ACTIVITY_CLASSIFIER");
+            Assert.Equal(new[] { "PrevActivityClassifier", "NextActivityClassifier" }, classifier.ValidateForSave(new LinkingVisitor()).RequiredFields.Select(k => k.Name));
+        }
+
+        [Fact]
+        public void AnEntityRoundTripsThroughTheWireForm()
+        {
+            var document = New<Documents.Document>("ZENDEVIA.DOCUMENT");
+            document.DocNumber().Value = "N-1";
+            document.DocDate().Value = new DateTime(2024, 5, 6);
+            var file = New<DocumentFiles.DocumentFile>("ZENDEVIA.DOCUMENT_FILE");
+            file.SetParentDocument(document);
+            document.ActorDocumentFiles().Add(file);
+            var position = New<StaffPositions.StaffPosition>("ZENDEVIA.STAFF_POSITION");
+            position.AcceptChanges();
+            position.Rate().Value = 0.25m;
+            position.Rate().Error = "too low";
+
+            var back = (Documents.Document)JsonConvert.DeserializeObject<DataRecord>(JsonConvert.SerializeObject(document));
+            Assert.Equal(document.Key, back.Key);
+            Assert.Equal("N-1", back.DocNumber().Value);
+            Assert.Equal(new DateTime(2024, 5, 6), back.DocDate().Value);
+            Assert.Equal(true, back.RecalcPreview().Value);
+            var backFile = Assert.IsType<DocumentFiles.DocumentFile>(back.ActorDocumentFiles().Single());
+            Assert.Same(back, backFile.ParentDocument());
+            Assert.True(back.IsNew && backFile.IsNew);
+
+            var backPosition = JsonConvert.DeserializeObject<StaffPositions.StaffPosition>(JsonConvert.SerializeObject(position));
+            Assert.False(backPosition.IsNew);
+            Assert.Equal(0.25m, backPosition.Rate().Value);
+            Assert.True(backPosition.Rate().IsChanged);
+            Assert.False(backPosition.PositionName().IsChanged);
+            Assert.Equal("too low", backPosition.Rate().Error);
+        }
+    }
+}
