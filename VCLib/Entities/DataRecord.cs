@@ -14,7 +14,7 @@ namespace VCLib.Entities
     /// </summary>
     [Serializable]
     [JsonConverter(typeof(EntityJsonConverter))]
-    public abstract class DataRecord : ISerializable, INotifyPropertyChanged
+    public abstract partial class DataRecord : ISerializable, INotifyPropertyChanged
     {
         private FieldCollection fields;
 
@@ -43,6 +43,7 @@ namespace VCLib.Entities
             if (KeyField != null)
                 KeyField.Value = pkValue;
             AcceptChanges();
+            ConfigureMappings();
         }
 
         protected DataRecord(SerializationInfo info, StreamingContext context)

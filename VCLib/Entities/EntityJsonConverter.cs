@@ -98,12 +98,16 @@ namespace VCLib.Entities
             DataRecord r = d.CreateRecord(null, null);
             refs[(string)o["$id"]] = r;
             JObject fields = (JObject)o["Fields"], original = (JObject)o["Original"];
+            // read in the order written (a record stands in full where it is met first): values, then originals
             foreach (JProperty p in fields.Properties())
-                Set(r.Fields[p.Name], original?.Property(p.Name)?.Value ?? p.Value, refs);
+                Set(r.Fields[p.Name], p.Value, refs);
+            List<JProperty> originals = original?.Properties().ToList() ?? new List<JProperty>();
+            List<object> current = originals.Select(p => r.Fields[p.Name].Value).ToList();
+            originals.ForEach(p => Set(r.Fields[p.Name], p.Value, refs));
             foreach (FieldValue f in r.Fields)
                 if (f is AttachmentCollection c) c.ResetChanges(); else f.AcceptChanges();
-            foreach (JProperty p in original?.Properties() ?? Enumerable.Empty<JProperty>())
-                Set(r.Fields[p.Name], fields[p.Name], refs);
+            for (int i = 0; i < originals.Count; i++)
+                r.Fields[originals[i].Name].Value = current[i];
             r.IsNew = (bool)o["IsNew"];
             foreach (JProperty p in ((JObject)o["Errors"])?.Properties() ?? Enumerable.Empty<JProperty>())
                 r.Fields[p.Name].Error = (string)p.Value;

@@ -22,10 +22,10 @@ namespace ActorAddresses {
         protected ActorAddress(SerializationInfo info, StreamingContext context) 
                 : base(info, context) {
         }
-        protected override fbf7659e1f62d46b4a798cc395411ec53.EntityBase CreateWith(Database database, Partition partition, object primaryKey) {
+        protected override EntityBase CreateInstance(Database database, Partition partition, object primaryKey) {
             return new ActorAddress(database, partition, primaryKey);
         }
-        protected override fbf7659e1f62d46b4a798cc395411ec53.EntityBase CreateCopy() {
+        protected override EntityBase CreateCopy() {
             return new ActorAddress(InstanceHolderThree.fc858d771939d407ea6df8080bfd1cdcd(this));
         }
         public ActorRelationIdType ActorAddressIDEval {

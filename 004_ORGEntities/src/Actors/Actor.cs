@@ -22,10 +22,10 @@ namespace Actors {
         protected Actor(SerializationInfo info, StreamingContext context) 
                 : base(info, context) {
         }
-        protected override fbf7659e1f62d46b4a798cc395411ec53.EntityBase CreateWith(Database database, Partition partition, object primaryKey) {
+        protected override EntityBase CreateInstance(Database database, Partition partition, object primaryKey) {
             return new Actor(database, partition, primaryKey);
         }
-        protected override fbf7659e1f62d46b4a798cc395411ec53.EntityBase CreateCopy() {
+        protected override EntityBase CreateCopy() {
             return new Actor(InstanceHolderThree.fc858d771939d407ea6df8080bfd1cdcd(this));
         }
         public ActorRelationIdType ActorIDEval {

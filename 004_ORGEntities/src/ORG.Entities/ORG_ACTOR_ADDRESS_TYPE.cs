@@ -31,7 +31,7 @@ namespace ActorAddressTypes
             return new ActorAddressType(od, apartment, pkValue);
         }
 
-        protected override EntityBase Clone()
+        protected override EntityBase CreateCopy()
         {
             return new ActorAddressType(Shared.InstanceHolderThree.GetDataName(this));
         }

@@ -31,7 +31,7 @@ namespace ActorCodeTypes
             return new ActorCodeType(od, apartment, pkValue);
         }
 
-        protected override EntityBase Clone()
+        protected override EntityBase CreateCopy()
         {
             return new ActorCodeType(Shared.InstanceHolderThree.GetDataName(this));
         }

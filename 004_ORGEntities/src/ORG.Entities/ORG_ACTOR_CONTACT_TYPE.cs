@@ -31,7 +31,7 @@ namespace ActorContactTypes
             return new ActorContactType(od, apartment, pkValue);
         }
 
-        protected override EntityBase Clone()
+        protected override EntityBase CreateCopy()
         {
             return new ActorContactType(Shared.InstanceHolderThree.GetDataName(this));
         }

@@ -31,7 +31,7 @@ namespace ActorDocumentTypes
             return new ActorDocumentType(od, apartment, pkValue);
         }
 
-        protected override EntityBase Clone()
+        protected override EntityBase CreateCopy()
         {
             return new ActorDocumentType(Shared.InstanceHolderThree.GetDataName(this));
         }

@@ -28,7 +28,7 @@ namespace Persons
 
         #endregion
 
-        protected override EntityBase CreateWith(Database od, Partition apartment, object pkValue)
+        protected override EntityBase CreateInstance(Database od, Partition apartment, object pkValue)
         {
             return new Person(od, apartment, pkValue);
         }
@@ -93,7 +93,7 @@ namespace PersonNames
 
         #endregion
 
-        protected override EntityBase CreateWith(Database od, Partition apartment, object pkValue)
+        protected override EntityBase CreateInstance(Database od, Partition apartment, object pkValue)
         {
             return new PersonName(od, apartment, pkValue);
         }

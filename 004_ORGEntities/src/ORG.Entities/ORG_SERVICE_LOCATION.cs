@@ -26,7 +26,7 @@ namespace ServiceLocations
 
         #endregion
 
-        protected override EntityBase CreateWith(Database od, Partition apartment, object pkValue)
+        protected override EntityBase CreateInstance(Database od, Partition apartment, object pkValue)
         {
             return new ServiceLocation(od, apartment, pkValue);
         }

@@ -35,8 +35,8 @@ namespace App.Chat.PinnedUser {
             return new ChatPinnedUser(definition, context, primaryKey);
         }
 
-        protected override EntityRecord Clone() {
-            return new ChatPinnedUser(DeepCloneContent());
+        protected override EntityRecord CreateCopy() {
+            return new ChatPinnedUser(DataName);
         }
 
         // 会话置顶用户属性。

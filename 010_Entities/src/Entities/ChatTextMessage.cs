@@ -31,12 +31,12 @@ namespace App.Chat.TextMessage {
         ///</summary>
         protected ChatTextMessage(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
 
-        protected override EntityRecord CreateWith(ObjectDefinition definition, DataContext context, object primaryKey) {
+        protected override EntityRecord CreateInstance(ObjectDefinition definition, DataContext context, object primaryKey) {
             return new ChatTextMessage(definition, context, primaryKey);
         }
 
-        protected override EntityRecord CloneEntity() {
-            return new ChatTextMessage(DeepCloneContent());
+        protected override EntityRecord CreateCopy() {
+            return new ChatTextMessage(DataName);
         }
 
         // 文本聊天信息属性。

@@ -36,8 +36,8 @@ namespace App.Chat.UserMessage {
             return new ChatUserMessage(definition, context, primaryKey);
         }
 
-        protected override EntityRecord Clone() {
-            return new ChatUserMessage(DeepCloneContent());
+        protected override EntityRecord CreateCopy() {
+            return new ChatUserMessage(DataName);
         }
 
         // 用户聊天消息属性。

@@ -14,7 +14,7 @@ namespace ActorCodes
         {
         }
 
-        protected ActorCode(Databases.Database od, Partitions.Partition apartment, object pkValue) : base(od, apartment, pkValue)
+        protected ActorCode(Database od, Partition apartment, object pkValue) : base(od, apartment, pkValue)
         {
         }
 
@@ -22,34 +22,34 @@ namespace ActorCodes
         {
         }
 
-        protected override EntityModel.EntityBase CreateWith(Databases.Database database, Partitions.Partition partition, object key)
+        protected override EntityBase CreateInstance(Database database, Partition partition, object key)
         {
             return new ActorCode(database, partition, key);
         }
 
-        protected override EntityModel.EntityBase CreateCopy()
+        protected override EntityBase CreateCopy()
         {
             return new ActorCode(Shared.InstanceHolderThree.GetDataName(this));
         }
 
-        public ActorRelations.ActorRelationIdType ActorCodeId()
+        public ActorRelationIdType ActorCodeId()
         {
-            return (ActorRelations.ActorRelationIdType)(object)Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorCodeID");
+            return (ActorRelationIdType)(object)Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorCodeID");
         }
 
-        public DateValues.DateValue DateBegin()
+        public DateValue DateBegin()
         {
-            return (DateValues.DateValue)(object)Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateBegin");
+            return (DateValue)(object)Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateBegin");
         }
 
-        public DateValues.DateValue DateEnd()
+        public DateValue DateEnd()
         {
-            return (DateValues.DateValue)(object)Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateEnd");
+            return (DateValue)(object)Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateEnd");
         }
 
-        public NameValues.NameValue Code()
+        public NameValue Code()
         {
-            return (NameValues.NameValue)(object)Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Code");
+            return (NameValue)(object)Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Code");
         }
 
         public Actors.Actor Actor()
@@ -72,15 +72,15 @@ namespace ActorCodes
             Shared.InstanceHolderTwo.SetReference(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorCodeType"), value);
         }
 
-        public override void SetFieldValue(Serializers.SerializationWriter writer, EntityModel.EntityBase entity, string name, FieldValues.FieldValue value)
+        public override void SetFieldValue(SerializationWriter writer, EntityBase entity, string name, FieldValues.FieldValue value)
         {
         }
 
-        public static readonly Columns.ColumnDescriptor ActorCodeIdColumn = new Columns.ColumnDescriptor("ActorCodeID");
-        public static readonly Columns.ColumnDescriptor DateBeginColumn = new Columns.ColumnDescriptor("DateBegin");
-        public static readonly Columns.ColumnDescriptor DateEndColumn = new Columns.ColumnDescriptor("DateEnd");
-        public static readonly Columns.ColumnDescriptor CodeColumn = new Columns.ColumnDescriptor("Code");
-        public static readonly Columns.ColumnDescriptor ActorColumn = new Columns.ColumnDescriptor("Actor");
-        public static readonly Columns.ColumnDescriptor ActorCodeTypeColumn = new Columns.ColumnDescriptor("ActorCodeType");
+        public static readonly ColumnDescriptor ActorCodeIdColumn = new ColumnDescriptor("ActorCodeID");
+        public static readonly ColumnDescriptor DateBeginColumn = new ColumnDescriptor("DateBegin");
+        public static readonly ColumnDescriptor DateEndColumn = new ColumnDescriptor("DateEnd");
+        public static readonly ColumnDescriptor CodeColumn = new ColumnDescriptor("Code");
+        public static readonly ColumnDescriptor ActorColumn = new ColumnDescriptor("Actor");
+        public static readonly ColumnDescriptor ActorCodeTypeColumn = new ColumnDescriptor("ActorCodeType");
     }
 }

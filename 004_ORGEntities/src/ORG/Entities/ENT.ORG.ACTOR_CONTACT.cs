@@ -14,7 +14,7 @@ namespace ActorContacts
         {
         }
 
-        protected ActorContact(Databases.Database od, Partitions.Partition apartment, object pkValue) : base(od, apartment, pkValue)
+        protected ActorContact(Database od, Partition apartment, object pkValue) : base(od, apartment, pkValue)
         {
         }
 
@@ -22,34 +22,34 @@ namespace ActorContacts
         {
         }
 
-        protected override EntityModel.EntityBase CreateWith(Databases.Database database, Partitions.Partition partition, object key)
+        protected override EntityBase CreateInstance(Database database, Partition partition, object key)
         {
             return new ActorContact(database, partition, key);
         }
 
-        protected override EntityModel.EntityBase CreateCopy()
+        protected override EntityBase CreateCopy()
         {
             return new ActorContact(Shared.InstanceHolderThree.GetDataName(this));
         }
 
-        public ActorRelations.ActorRelationIdType ActorContactId()
+        public ActorRelationIdType ActorContactId()
         {
-            return (ActorRelations.ActorRelationIdType)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorContactID");
+            return (ActorRelationIdType)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorContactID");
         }
 
-        public NameValues.NameValue Value()
+        public NameValue Value()
         {
-            return (NameValues.NameValue)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Value");
+            return (NameValue)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Value");
         }
 
-        public DateValues.DateValue DateBegin()
+        public DateValue DateBegin()
         {
-            return (DateValues.DateValue)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateBegin");
+            return (DateValue)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateBegin");
         }
 
-        public DateValues.DateValue DateEnd()
+        public DateValue DateEnd()
         {
-            return (DateValues.DateValue)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateEnd");
+            return (DateValue)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateEnd");
         }
 
         public Actors.Actor Actor()
@@ -72,11 +72,11 @@ namespace ActorContacts
             Shared.InstanceHolderTwo.SetReference(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorContactType"), value);
         }
 
-        public static readonly Columns.ColumnDescriptor ActorContactIdColumn = new Columns.ColumnDescriptor("ActorContactID");
-        public static readonly Columns.ColumnDescriptor ValueColumn = new Columns.ColumnDescriptor("Value");
-        public static readonly Columns.ColumnDescriptor DateBeginColumn = new Columns.ColumnDescriptor("DateBegin");
-        public static readonly Columns.ColumnDescriptor DateEndColumn = new Columns.ColumnDescriptor("DateEnd");
-        public static readonly Columns.ColumnDescriptor ActorColumn = new Columns.ColumnDescriptor("Actor");
-        public static readonly Columns.ColumnDescriptor ActorContactTypeColumn = new Columns.ColumnDescriptor("ActorContactType");
+        public static readonly ColumnDescriptor ActorContactIdColumn = new ColumnDescriptor("ActorContactID");
+        public static readonly ColumnDescriptor ValueColumn = new ColumnDescriptor("Value");
+        public static readonly ColumnDescriptor DateBeginColumn = new ColumnDescriptor("DateBegin");
+        public static readonly ColumnDescriptor DateEndColumn = new ColumnDescriptor("DateEnd");
+        public static readonly ColumnDescriptor ActorColumn = new ColumnDescriptor("Actor");
+        public static readonly ColumnDescriptor ActorContactTypeColumn = new ColumnDescriptor("ActorContactType");
     }
 }

@@ -14,7 +14,7 @@ namespace ActorNames
         {
         }
 
-        protected ActorName(Databases.Database od, Partitions.Partition apartment, object pkValue) : base(od, apartment, pkValue)
+        protected ActorName(Database od, Partition apartment, object pkValue) : base(od, apartment, pkValue)
         {
         }
 
@@ -22,29 +22,29 @@ namespace ActorNames
         {
         }
 
-        protected override EntityModel.EntityBase CreateWith(Databases.Database database, Partitions.Partition partition, object key)
+        protected override EntityBase CreateInstance(Database database, Partition partition, object key)
         {
             return new ActorName(database, partition, key);
         }
 
-        protected override EntityModel.EntityBase CreateCopy()
+        protected override EntityBase CreateCopy()
         {
             return new ActorName(Shared.InstanceHolderThree.GetDataName(this));
         }
 
-        public ActorRelations.ActorRelationIdType ActorNameId()
+        public ActorRelationIdType ActorNameId()
         {
-            return (ActorRelations.ActorRelationIdType)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorNameID");
+            return (ActorRelationIdType)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorNameID");
         }
 
-        public DateValues.DateValue DateBegin()
+        public DateValue DateBegin()
         {
-            return (DateValues.DateValue)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateBegin");
+            return (DateValue)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateBegin");
         }
 
-        public DateValues.DateValue DateEnd()
+        public DateValue DateEnd()
         {
-            return (DateValues.DateValue)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateEnd");
+            return (DateValue)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateEnd");
         }
 
         public Actors.Actor Actor()
@@ -57,9 +57,9 @@ namespace ActorNames
             Shared.InstanceHolderTwo.SetReference(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Actor"), value);
         }
 
-        public static readonly Columns.ColumnDescriptor ActorNameIdColumn = new Columns.ColumnDescriptor("ActorNameID");
-        public static readonly Columns.ColumnDescriptor DateBeginColumn = new Columns.ColumnDescriptor("DateBegin");
-        public static readonly Columns.ColumnDescriptor DateEndColumn = new Columns.ColumnDescriptor("DateEnd");
-        public static readonly Columns.ColumnDescriptor ActorColumn = new Columns.ColumnDescriptor("Actor");
+        public static readonly ColumnDescriptor ActorNameIdColumn = new ColumnDescriptor("ActorNameID");
+        public static readonly ColumnDescriptor DateBeginColumn = new ColumnDescriptor("DateBegin");
+        public static readonly ColumnDescriptor DateEndColumn = new ColumnDescriptor("DateEnd");
+        public static readonly ColumnDescriptor ActorColumn = new ColumnDescriptor("Actor");
     }
 }

@@ -87,12 +87,12 @@ namespace Dictionaries
 			return (NameValue)Shared.SingletonHolder.GetItem(Shared.InstanceHolderOne.GetFields(this), "ShortName");
 		}
 
-		protected override global::EntityBase CreateInstance(Database database, Partition partition, object pkValue)
+		protected override EntityBase CreateInstance(Database database, Partition partition, object pkValue)
 		{
 			return new DictBase(database, partition, pkValue);
 		}
 
-		protected override global::EntityBase Clone()
+		protected override EntityBase CreateCopy()
 		{
 			return new DictBase(Shared.InstanceHolderThree.GetDataName(this));
 		}
@@ -127,12 +127,12 @@ namespace ActorRelations2
 			return (NameValue)Shared.SingletonHolder.GetItem(Shared.InstanceHolderOne.GetFields(this), "Condition");
 		}
 
-		protected override global::EntityBase CreateInstance(Database database, Partition partition, object pkValue)
+		protected override EntityBase CreateInstance(Database database, Partition partition, object pkValue)
 		{
 			return new ActorRelationType(database, partition, pkValue);
 		}
 
-		protected override global::EntityBase Clone()
+		protected override EntityBase CreateCopy()
 		{
 			return new ActorRelationType(Shared.InstanceHolderThree.GetDataName(this));
 		}
@@ -160,12 +160,12 @@ namespace OkopfModels
 		{
 		}
 
-		protected override global::EntityBase CreateInstance(Database database, Partition partition, object pkValue)
+		protected override EntityBase CreateInstance(Database database, Partition partition, object pkValue)
 		{
 			return new Okopf(database, partition, pkValue);
 		}
 
-		protected override global::EntityBase Clone()
+		protected override EntityBase CreateCopy()
 		{
 			return new Okopf(Shared.InstanceHolderThree.GetDataName(this));
 		}
@@ -205,12 +205,12 @@ namespace OrganizationForms
 			Shared.InstanceHolderTwo.SetEntity(Shared.SingletonHolder.GetItem(Shared.InstanceHolderOne.GetFields(this), "Okopf"), value);
 		}
 
-		protected override global::EntityBase CreateInstance(Database database, Partition partition, object pkValue)
+		protected override EntityBase CreateInstance(Database database, Partition partition, object pkValue)
 		{
 			return new OrganizationForm(database, partition, pkValue);
 		}
 
-		protected override global::EntityBase Clone()
+		protected override EntityBase CreateCopy()
 		{
 			return new OrganizationForm(Shared.InstanceHolderThree.GetDataName(this));
 		}

@@ -15,5 +15,8 @@ namespace UserRelations
             UserIdFrom = userIdFrom;
             UserIdTo = userIdTo;
         }
+
+        public override bool Equals(object obj) => obj is UserPair p && p.UserIdFrom == UserIdFrom && p.UserIdTo == UserIdTo;
+        public override int GetHashCode() => UserIdFrom.GetHashCode() * 31 + UserIdTo.GetHashCode();
     }
 }

@@ -28,7 +28,7 @@ namespace ActorRelations
 
         }
 
-        protected override EntityBase CreateWith(Database objectDefinition, Partition apartment, object pkValue)
+        protected override EntityBase CreateInstance(Database objectDefinition, Partition apartment, object pkValue)
 		{
 			return  new ActorRelation(objectDefinition, apartment, pkValue);
 		}

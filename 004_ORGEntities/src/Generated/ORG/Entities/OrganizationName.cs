@@ -28,7 +28,7 @@ namespace OrganizationNames
 
         }
 
-        protected override EntityBase CreateWith(Database objectDefinition, Partition apartment, object pkValue)
+        protected override EntityBase CreateInstance(Database objectDefinition, Partition apartment, object pkValue)
 		{
 			return  new OrganizationName(objectDefinition, apartment, pkValue);
 		}

@@ -60,7 +60,7 @@ namespace ChatFiles
         /// <param name="apartment">Конфигурация данных</param>
         /// <param name="pkValue">Значение, которое ограничивает выборку данных в базе, - 
         /// Первичный ключ объекта данных</param>
-        protected override EntityRecord CreateFromParameters(ObjectDefinition od, DataContext apartment, object pkValue)
+        protected override EntityRecord CreateInstance(ObjectDefinition od, DataContext apartment, object pkValue)
         {
             return new ChatFile(od, apartment, pkValue);
         }
@@ -68,7 +68,7 @@ namespace ChatFiles
         /// <summary>
         /// Возвращает новый объект соответствующего типа
         /// </summary>
-        protected override EntityRecord CreateDefault()
+        protected override EntityRecord CreateCopy()
         {
             return new ChatFile(HolderH.GetDataName(this));
         }

@@ -59,7 +59,7 @@ namespace ChatDataMessages
         /// <param name="apartment">Конфигурация данных</param>
         /// <param name="pkValue">Значение, которое ограничивает выборку данных в базе, - 
         /// Первичный ключ объекта данных</param>
-        protected override EntityRecord CreateWith(ObjectDefinition od, DataContext apartment, object pkValue)
+        protected override EntityRecord CreateInstance(ObjectDefinition od, DataContext apartment, object pkValue)
         {
             return new ChatDataMessage(od, apartment, pkValue);
         }
@@ -67,7 +67,7 @@ namespace ChatDataMessages
         /// <summary>
         /// Возвращает новый объект соответствующего типа
         /// </summary>
-        protected override EntityRecord CloneEntity()
+        protected override EntityRecord CreateCopy()
         {
             return new ChatDataMessage(HolderH.GetDataName(this));
         }

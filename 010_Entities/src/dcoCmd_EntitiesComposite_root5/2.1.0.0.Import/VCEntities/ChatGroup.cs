@@ -14,7 +14,7 @@ namespace Chat.Groups
             {
             }
 
-        protected ChatGroup(global::ObjectDefinition od, global::DataContext apartment, object pkValue)
+        protected ChatGroup(ObjectDefinition od, DataContext apartment, object pkValue)
                 : base(od, apartment, pkValue)
             { }
                 protected ChatGroup(
@@ -22,44 +22,44 @@ namespace Chat.Groups
                     global::System.Runtime.Serialization.StreamingContext context)
                     : base(info, context) { }
 
-            protected override global::EntityRecord CreateWith(global::ObjectDefinition od, global::DataContext apartment, object pkValue)
+            protected override EntityRecord CreateInstance(ObjectDefinition od, DataContext apartment, object pkValue)
             {
                 return new ChatGroup(od, apartment, pkValue);
             }
 
-            protected override global::EntityRecord CloneEntity()
+            protected override EntityRecord CreateCopy()
             {
                 return new ChatGroup(global::App.Core.HolderH.GetDataName(this));
             }
 
-            public global::IntField ChatGroupId()
+            public GuidData ChatGroupId()
             {
                 return
-                    unchecked((global::IntField)(object)(global::App.Core.HolderJ.GetField(
+                    unchecked((GuidData)(object)(global::App.Core.HolderJ.GetField(
                         global::App.Core.HolderI.GetFields(this),
                         "ChatGroupID")));
             }
 
-            public global::DateTimeField CreateTime()
+            public DateTimeField CreateTime()
             {
                 return
-                    unchecked((global::DateTimeField)(object)(global::App.Core.HolderJ.GetField(
+                    unchecked((DateTimeField)(object)(global::App.Core.HolderJ.GetField(
                         global::App.Core.HolderI.GetFields(this),
                         "CreateTime")));
             }
 
-            public global::StringField Name()
+            public StringField Name()
             {
                 return
-                    unchecked((global::StringField)(object)(global::App.Core.HolderJ.GetField(
+                    unchecked((StringField)(object)(global::App.Core.HolderJ.GetField(
                         global::App.Core.HolderI.GetFields(this),
                         "Name")));
             }
 
-            public global::User Creator()
+            public User Creator()
             {
                 return
-                    (global::User)
+                    (User)
                     global::App.Core.ObjectConverter.ConvertValue(global::App.Core.HolderJ.GetField(
                         global::App.Core.HolderI.GetFields(this),
                         "Creator")); ;
@@ -67,7 +67,7 @@ namespace Chat.Groups
 
 
             public void SetCreator(
-                global::User value)
+                User value)
             {
                 global::App.Core.HolderL.SetValue(
                     global::App.Core.HolderJ.GetField(
@@ -76,10 +76,10 @@ namespace Chat.Groups
             }
 
 
-            public global::EntityList ChatGroupUsers()
+            public EntityList ChatGroupUsers()
             {
                 return
-                    (global::EntityList)(object)
+                    (EntityList)(object)
                     global::App.Core.HolderJ.GetField(
                         global::App.Core.HolderI.GetFields(this),
                         "ChatGroupUsers"); ;
@@ -87,27 +87,27 @@ namespace Chat.Groups
 
 
 
-            public global::EntityList ChatMessages()
+            public EntityList ChatMessages()
             {
                 return
-                    (global::EntityList)(object)
+                    (EntityList)(object)
                     global::App.Core.HolderJ.GetField(
                         global::App.Core.HolderI.GetFields(this),
                         "ChatMessages"); ;
             }
 
 
-            public static readonly global::PropertyName ChatGroupIdColumn =
-                unchecked(new global::PropertyName("ChatGroupID"));
-            public static readonly global::PropertyName CreateTimeColumn =
-                unchecked(new global::PropertyName("CreateTime"));
-            public static readonly global::PropertyName NameColumn =
-                unchecked(new global::PropertyName("Name"));
-            public static readonly global::PropertyName CreatorColumn =
-                unchecked(new global::PropertyName("Creator"));
-            public static readonly global::PropertyName ChatGroupUsersColumn =
-                unchecked(new global::PropertyName("ChatGroupUsers"));
-            public static readonly global::PropertyName ChatMessagesColumn =
-                unchecked(new global::PropertyName("ChatMessages"));
+            public static readonly PropertyName ChatGroupIdColumn =
+                unchecked(new PropertyName("ChatGroupID"));
+            public static readonly PropertyName CreateTimeColumn =
+                unchecked(new PropertyName("CreateTime"));
+            public static readonly PropertyName NameColumn =
+                unchecked(new PropertyName("Name"));
+            public static readonly PropertyName CreatorColumn =
+                unchecked(new PropertyName("Creator"));
+            public static readonly PropertyName ChatGroupUsersColumn =
+                unchecked(new PropertyName("ChatGroupUsers"));
+            public static readonly PropertyName ChatMessagesColumn =
+                unchecked(new PropertyName("ChatMessages"));
     }
 }

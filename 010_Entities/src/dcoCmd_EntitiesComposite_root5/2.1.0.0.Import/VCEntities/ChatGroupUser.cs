@@ -14,7 +14,7 @@ namespace Chat.GroupUsers
             {
             }
 
-        protected ChatGroupUser(global::ObjectDefinition od, global::DataContext apartment, object pkValue)
+        protected ChatGroupUser(ObjectDefinition od, DataContext apartment, object pkValue)
                 : base(od, apartment, pkValue)
             { }
                 protected ChatGroupUser(
@@ -22,36 +22,36 @@ namespace Chat.GroupUsers
                     global::System.Runtime.Serialization.StreamingContext context)
                     : base(info, context) { }
 
-            protected override global::EntityRecord CreateWith(global::ObjectDefinition od, global::DataContext apartment, object pkValue)
+            protected override EntityRecord CreateInstance(ObjectDefinition od, DataContext apartment, object pkValue)
             {
                 return new ChatGroupUser(od, apartment, pkValue);
             }
 
-            protected override global::EntityRecord CloneEntity()
+            protected override EntityRecord CreateCopy()
             {
                 return new ChatGroupUser(global::App.Core.HolderH.GetDataName(this));
             }
 
-            public global::IntField ChatGroupUserId()
+            public GuidData ChatGroupUserId()
             {
                 return
-                    unchecked((global::IntField)(object)(global::App.Core.HolderJ.GetField(
+                    unchecked((GuidData)(object)(global::App.Core.HolderJ.GetField(
                         global::App.Core.HolderI.GetFields(this),
                         "ChatGroupUserID")));
             }
 
-            public global::DateTimeField AddTime()
+            public DateTimeField AddTime()
             {
                 return
-                    unchecked((global::DateTimeField)(object)(global::App.Core.HolderJ.GetField(
+                    unchecked((DateTimeField)(object)(global::App.Core.HolderJ.GetField(
                         global::App.Core.HolderI.GetFields(this),
                         "AddTime")));
             }
 
-            public global::User Users()
+            public User Users()
             {
                 return
-                    (global::User)
+                    (User)
                     global::App.Core.ObjectConverter.ConvertValue(global::App.Core.HolderJ.GetField(
                         global::App.Core.HolderI.GetFields(this),
                         "Users")); ;
@@ -59,7 +59,7 @@ namespace Chat.GroupUsers
 
 
             public void SetUsers(
-                global::User value)
+                User value)
             {
                 global::App.Core.HolderL.SetValue(
                     global::App.Core.HolderJ.GetField(
@@ -88,13 +88,13 @@ namespace Chat.GroupUsers
             }
 
 
-            public static readonly global::PropertyName ChatGroupUserIdColumn =
-                unchecked(new global::PropertyName("ChatGroupUserID"));
-            public static readonly global::PropertyName AddTimeColumn =
-                unchecked(new global::PropertyName("AddTime"));
-            public static readonly global::PropertyName UsersColumn =
-                unchecked(new global::PropertyName("Users"));
-            public static readonly global::PropertyName ChatGroupColumn =
-                unchecked(new global::PropertyName("ChatGroup"));
+            public static readonly PropertyName ChatGroupUserIdColumn =
+                unchecked(new PropertyName("ChatGroupUserID"));
+            public static readonly PropertyName AddTimeColumn =
+                unchecked(new PropertyName("AddTime"));
+            public static readonly PropertyName UsersColumn =
+                unchecked(new PropertyName("Users"));
+            public static readonly PropertyName ChatGroupColumn =
+                unchecked(new PropertyName("ChatGroup"));
     }
 }

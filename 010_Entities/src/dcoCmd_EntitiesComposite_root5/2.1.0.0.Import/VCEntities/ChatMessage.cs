@@ -14,7 +14,7 @@ namespace Chat.Messages
             {
             }
 
-        protected ChatMessage(global::ObjectDefinition od, global::DataContext apartment, object pkValue)
+        protected ChatMessage(ObjectDefinition od, DataContext apartment, object pkValue)
                 : base(od, apartment, pkValue)
             { }
                 protected ChatMessage(
@@ -22,36 +22,36 @@ namespace Chat.Messages
                     global::System.Runtime.Serialization.StreamingContext context)
                     : base(info, context) { }
 
-            protected override global::EntityRecord CreateWith(global::ObjectDefinition od, global::DataContext apartment, object pkValue)
+            protected override EntityRecord CreateInstance(ObjectDefinition od, DataContext apartment, object pkValue)
             {
                 return new ChatMessage(od, apartment, pkValue);
             }
 
-            protected override global::EntityRecord CloneEntity()
+            protected override EntityRecord CreateCopy()
             {
                 return new ChatMessage(global::App.Core.HolderH.GetDataName(this));
             }
 
-            public global::IntField ChatMessageId()
+            public GuidData ChatMessageId()
             {
                 return
-                    unchecked((global::IntField)(object)(global::App.Core.HolderJ.GetField(
+                    unchecked((GuidData)(object)(global::App.Core.HolderJ.GetField(
                         global::App.Core.HolderI.GetFields(this),
                         "ChatMessageID")));
             }
 
-            public global::DateTimeField MessageTime()
+            public DateTimeField MessageTime()
             {
                 return
-                    unchecked((global::DateTimeField)(object)(global::App.Core.HolderJ.GetField(
+                    unchecked((DateTimeField)(object)(global::App.Core.HolderJ.GetField(
                         global::App.Core.HolderI.GetFields(this),
                         "MessageTime")));
             }
 
-            public global::User UserFrom()
+            public User UserFrom()
             {
                 return
-                    (global::User)
+                    (User)
                     global::App.Core.ObjectConverter.ConvertValue(global::App.Core.HolderJ.GetField(
                         global::App.Core.HolderI.GetFields(this),
                         "UserFrom")); ;
@@ -59,7 +59,7 @@ namespace Chat.Messages
 
 
             public void SetUserFrom(
-                global::User value)
+                User value)
             {
                 global::App.Core.HolderL.SetValue(
                     global::App.Core.HolderJ.GetField(
@@ -68,10 +68,10 @@ namespace Chat.Messages
             }
 
 
-            public global::User UserTo()
+            public User UserTo()
             {
                 return
-                    (global::User)
+                    (User)
                     global::App.Core.ObjectConverter.ConvertValue(global::App.Core.HolderJ.GetField(
                         global::App.Core.HolderI.GetFields(this),
                         "UserTo")); ;
@@ -79,7 +79,7 @@ namespace Chat.Messages
 
 
             public void SetUserTo(
-                global::User value)
+                User value)
             {
                 global::App.Core.HolderL.SetValue(
                     global::App.Core.HolderJ.GetField(
@@ -108,27 +108,27 @@ namespace Chat.Messages
             }
 
 
-            public global::EntityList ChatUserMessages()
+            public EntityList ChatUserMessages()
             {
                 return
-                    (global::EntityList)(object)
+                    (EntityList)(object)
                     global::App.Core.HolderJ.GetField(
                         global::App.Core.HolderI.GetFields(this),
                         "ChatUserMessages"); ;
             }
 
 
-            public static readonly global::PropertyName ChatMessageIdColumn =
-                unchecked(new global::PropertyName("ChatMessageID"));
-            public static readonly global::PropertyName MessageTimeColumn =
-                unchecked(new global::PropertyName("MessageTime"));
-            public static readonly global::PropertyName UserFromColumn =
-                unchecked(new global::PropertyName("UserFrom"));
-            public static readonly global::PropertyName UserToColumn =
-                unchecked(new global::PropertyName("UserTo"));
-            public static readonly global::PropertyName ChatGroupColumn =
-                unchecked(new global::PropertyName("ChatGroup"));
-            public static readonly global::PropertyName ChatUserMessagesColumn =
-                unchecked(new global::PropertyName("ChatUserMessages"));
+            public static readonly PropertyName ChatMessageIdColumn =
+                unchecked(new PropertyName("ChatMessageID"));
+            public static readonly PropertyName MessageTimeColumn =
+                unchecked(new PropertyName("MessageTime"));
+            public static readonly PropertyName UserFromColumn =
+                unchecked(new PropertyName("UserFrom"));
+            public static readonly PropertyName UserToColumn =
+                unchecked(new PropertyName("UserTo"));
+            public static readonly PropertyName ChatGroupColumn =
+                unchecked(new PropertyName("ChatGroup"));
+            public static readonly PropertyName ChatUserMessagesColumn =
+                unchecked(new PropertyName("ChatUserMessages"));
     }
 }
