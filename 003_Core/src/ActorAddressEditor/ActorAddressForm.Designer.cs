@@ -5,7 +5,7 @@ using VCLib.Expressions.Client;
 
 using MELSAREL.Entities;
 
-namespace ActorAddressEditor
+namespace ORG.Client
 {
 	partial class ActorAddressForm
 	{

@@ -8,7 +8,7 @@ using App.BaseForms;
 
 using MELSAREL.Entities;
 
-namespace ActorAddressEditor
+namespace ORG.Client
 {
     #region ActorAddressForm
 
@@ -44,27 +44,27 @@ namespace ActorAddressEditor
 
 		#region Методы
 
-		protected override void BindControls()
+		protected override void InitializeDataBindings()
 		{
-			ActorVCLibLinkBox.Bind(FormBindings.ActorProperty);
+			ActorVCLibLinkBox.Bind(FormBindings.ActorColumn);
 			RegisterControl(ActorVCLibLinkBox);
-			AddressTextDbcTextBox.Bind(FormBindings.AddressTextProperty);
+			AddressTextDbcTextBox.Bind(FormBindings.AddressTextColumn);
 			RegisterControl(AddressTextDbcTextBox);
-			LandCadastreIdDbcTextBox.Bind(FormBindings.LandCadastreIdProperty);
+			LandCadastreIdDbcTextBox.Bind(FormBindings.LandCadastreIdColumn);
 			RegisterControl(LandCadastreIdDbcTextBox);
-			GeoPositionDbcTextBox.Bind(FormBindings.GeoPositionProperty);
+			GeoPositionDbcTextBox.Bind(FormBindings.GeoPositionColumn);
 			RegisterControl(GeoPositionDbcTextBox);
-			DateBeginVCLibDateBox.Bind(FormBindings.DateBeginProperty);
+			DateBeginVCLibDateBox.Bind(FormBindings.DateBeginColumn);
 			RegisterControl(DateBeginVCLibDateBox);
-			DateEndVCLibDateBox.Bind(FormBindings.DateEndProperty);
+			DateEndVCLibDateBox.Bind(FormBindings.DateEndColumn);
 			RegisterControl(DateEndVCLibDateBox);
-			ActorAddressTypeVCLibLinkBox.Bind(FormBindings.ActorAddressTypeProperty);
+			ActorAddressTypeVCLibLinkBox.Bind(FormBindings.ActorAddressTypeColumn);
 			RegisterControl(ActorAddressTypeVCLibLinkBox);
-			codeDbcTextBox.Bind(FormBindings.CodeProperty);
+			codeDbcTextBox.Bind(FormBindings.CodeColumn);
 			RegisterControl(codeDbcTextBox);
-			postIndexDbcTextBox.Bind(FormBindings.PostIndexProperty);
+			postIndexDbcTextBox.Bind(FormBindings.PostIndexColumn);
 			RegisterControl(postIndexDbcTextBox);
-			fiasIdDbcTextBox.Bind(FormBindings.FiasIdProperty);
+			fiasIdDbcTextBox.Bind(FormBindings.FiasIdColumn);
 			RegisterControl(fiasIdDbcTextBox);
 		}
 

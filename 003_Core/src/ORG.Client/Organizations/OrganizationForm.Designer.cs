@@ -1,6 +1,6 @@
-namespace OrganizationEditor
+namespace ORG.Client
 {
-    partial class OrganizationForm
+    partial class OrgRequisitiesForm
     {
         /// <summary>
         /// Required designer variable.
@@ -28,11 +28,11 @@ namespace OrganizationEditor
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OrganizationForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OrgRequisitiesForm));
             System.Windows.Forms.Label DateBeginLabel = new System.Windows.Forms.Label();
-            this.DateBeginVCLibDateBox = new VCLib.Controls.VCLibDateBox();
+            this.DateBeginVCLibDateBox = new VCLibDateBox();
             System.Windows.Forms.Label DateEndLabel = new System.Windows.Forms.Label();
-            this.DateEndVCLibDateBox = new VCLib.Controls.VCLibDateBox();
+            this.DateEndVCLibDateBox = new VCLibDateBox();
             System.Windows.Forms.Label ActorCodesLabel = new System.Windows.Forms.Label();
             this.ActorCodesDbcListView2 = new VCLib.Controls.DbcListView();
             System.Windows.Forms.Label ActorAddressesLabel = new System.Windows.Forms.Label();
@@ -40,11 +40,11 @@ namespace OrganizationEditor
             System.Windows.Forms.Label ActorContactsLabel = new System.Windows.Forms.Label();
             this.ActorContactsDbcListView2 = new VCLib.Controls.DbcListView();
             System.Windows.Forms.Label ActualOrganizationNameLabel = new System.Windows.Forms.Label();
-            this.ActualOrganizationNameVCLibLinkBox = new VCLib.Controls.VCLibLinkBox();
+            this.ActualOrganizationNameVCLibLinkBox = new VCLibLinkBox();
             System.Windows.Forms.Label IsLegalEntityLabel = new System.Windows.Forms.Label();
-            this.IsLegalEntityDbcCheckBox = new VCLib.Controls.CheckBoxControl();
+            this.IsLegalEntityDbcCheckBox = new DbcCheckBox();
             System.Windows.Forms.Label ActorLabel = new System.Windows.Forms.Label();
-            this.ActorVCLibLinkBox = new VCLib.Controls.VCLibLinkBox();
+            this.ActorVCLibLinkBox = new VCLibLinkBox();
             System.Windows.Forms.Label OrganizationNamesLabel = new System.Windows.Forms.Label();
             this.OrganizationNamesDbcListView2 = new VCLib.Controls.DbcListView();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
@@ -249,14 +249,14 @@ namespace OrganizationEditor
 
         #endregion
 
-        private VCLib.Controls.VCLibDateBox DateBeginVCLibDateBox;
-        private VCLib.Controls.VCLibDateBox DateEndVCLibDateBox;
+        private VCLibDateBox DateBeginVCLibDateBox;
+        private VCLibDateBox DateEndVCLibDateBox;
         private VCLib.Controls.DbcListView ActorCodesDbcListView2;
         private VCLib.Controls.DbcListView ActorAddressesDbcListView2;
         private VCLib.Controls.DbcListView ActorContactsDbcListView2;
-        private VCLib.Controls.VCLibLinkBox ActualOrganizationNameVCLibLinkBox;
-        private VCLib.Controls.CheckBoxControl IsLegalEntityDbcCheckBox;
-        private VCLib.Controls.VCLibLinkBox ActorVCLibLinkBox;
+        private VCLibLinkBox ActualOrganizationNameVCLibLinkBox;
+        private DbcCheckBox IsLegalEntityDbcCheckBox;
+        private VCLibLinkBox ActorVCLibLinkBox;
         private VCLib.Controls.DbcListView OrganizationNamesDbcListView2;
     }
 }

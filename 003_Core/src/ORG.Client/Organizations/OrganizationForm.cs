@@ -2,35 +2,35 @@ using App.BaseForms;
 using ORG.Entities;
 using VCLib.Expressions;
 
-namespace OrganizationEditor
+namespace ORG.Client
 {
-    public partial class OrganizationForm : DataFormBase
+    public partial class OrgRequisitiesForm : DataFormBase
     {
-        public OrganizationForm()
+        public OrgRequisitiesForm()
         {
             InitializeComponent();
         }
 
-        protected override void InitializeBindings()
+        protected override void InitializeDataBindings()
         {
-            this.DateBeginVCLibDateBox.Bind(ActorBaseData.DateBegin);
-            this.AddBoundControl(this.DateBeginVCLibDateBox);
-            this.DateEndVCLibDateBox.Bind(ActorBaseData.DateEnd);
-            this.AddBoundControl(this.DateEndVCLibDateBox);
-            this.ActorCodesDbcListView2.Bind(new CollectionBinding(ActorBaseData.ActorCodes));
-            this.AddBoundControl(this.ActorCodesDbcListView2);
-            this.ActorAddressesDbcListView2.Bind(new CollectionBinding(ActorBaseData.ActorAddresses));
-            this.AddBoundControl(this.ActorAddressesDbcListView2);
-            this.ActorContactsDbcListView2.Bind(new CollectionBinding(ActorBaseData.ActorContacts));
-            this.AddBoundControl(this.ActorContactsDbcListView2);
-            this.ActualOrganizationNameVCLibLinkBox.Bind(ActorData.ActualOrganizationName);
-            this.AddBoundControl(this.ActualOrganizationNameVCLibLinkBox);
-            this.IsLegalEntityDbcCheckBox.Bind(ActorData.IsLegalEntity);
-            this.AddBoundControl(this.IsLegalEntityDbcCheckBox);
-            this.ActorVCLibLinkBox.Bind(ActorData.Actor);
-            this.AddBoundControl(this.ActorVCLibLinkBox);
-            this.OrganizationNamesDbcListView2.Bind(new CollectionBinding(ActorData.OrganizationNames));
-            this.AddBoundControl(this.OrganizationNamesDbcListView2);
+            this.DateBeginVCLibDateBox.Bind(ActorBaseData.DateBeginColumn);
+            this.RegisterControl(this.DateBeginVCLibDateBox);
+            this.DateEndVCLibDateBox.Bind(ActorBaseData.DateEndColumn);
+            this.RegisterControl(this.DateEndVCLibDateBox);
+            this.ActorCodesDbcListView2.Bind(new CollectionBinding(ActorBaseData.ActorCodesColumn));
+            this.RegisterControl(this.ActorCodesDbcListView2);
+            this.ActorAddressesDbcListView2.Bind(new CollectionBinding(ActorBaseData.ActorAddressesColumn));
+            this.RegisterControl(this.ActorAddressesDbcListView2);
+            this.ActorContactsDbcListView2.Bind(new CollectionBinding(ActorBaseData.ActorContactsColumn));
+            this.RegisterControl(this.ActorContactsDbcListView2);
+            this.ActualOrganizationNameVCLibLinkBox.Bind(ActorData.ActualOrganizationNameColumn);
+            this.RegisterControl(this.ActualOrganizationNameVCLibLinkBox);
+            this.IsLegalEntityDbcCheckBox.Bind(ActorData.IsLegalEntityColumn);
+            this.RegisterControl(this.IsLegalEntityDbcCheckBox);
+            this.ActorVCLibLinkBox.Bind(ActorData.ActorColumn);
+            this.RegisterControl(this.ActorVCLibLinkBox);
+            this.OrganizationNamesDbcListView2.Bind(new CollectionBinding(ActorData.OrganizationNamesColumn));
+            this.RegisterControl(this.OrganizationNamesDbcListView2);
         }
     }
 }

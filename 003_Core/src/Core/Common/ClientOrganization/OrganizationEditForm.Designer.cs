@@ -1,4 +1,4 @@
-namespace App.OrganizationNameUi
+namespace ORG.Client
 {
     partial class OrganizationNameForm
     {

@@ -4,7 +4,7 @@ using VCLib.Common;
 
 using App.BaseForms;
 
-namespace App.OrganizationNameUi
+namespace ORG.Client
 {
     public partial class OrganizationNameForm : DataFormBase
     {
@@ -13,19 +13,19 @@ namespace App.OrganizationNameUi
             InitializeComponent();
         }
 
-        protected override void BindFields()
+        protected override void InitializeDataBindings()
         {
-            ActorVCLibLinkBox.Bind(CommonField.Actor);
+            ActorVCLibLinkBox.Bind(CommonField.ActorColumn);
             RegisterControl(ActorVCLibLinkBox);
-            DateBeginVCLibDateBox.Bind(CommonField.DateBegin);
+            DateBeginVCLibDateBox.Bind(CommonField.DateBeginColumn);
             RegisterControl(DateBeginVCLibDateBox);
-            DateEndVCLibDateBox.Bind(CommonField.DateEnd);
+            DateEndVCLibDateBox.Bind(CommonField.DateEndColumn);
             RegisterControl(DateEndVCLibDateBox);
-            OrganizationFormVCLibLinkBox.Bind(FormField.OrganizationForm);
+            OrganizationFormVCLibLinkBox.Bind(FormField.OrganizationFormColumn);
             RegisterControl(OrganizationFormVCLibLinkBox);
-            NameFullDbcTextBox.Bind(FormField.NameFull);
+            NameFullDbcTextBox.Bind(FormField.NameFullColumn);
             RegisterControl(NameFullDbcTextBox);
-            NameShortDbcTextBox.Bind(FormField.NameShort);
+            NameShortDbcTextBox.Bind(FormField.NameShortColumn);
             RegisterControl(NameShortDbcTextBox);
         }
     }

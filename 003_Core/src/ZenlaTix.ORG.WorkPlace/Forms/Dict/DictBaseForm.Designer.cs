@@ -1,6 +1,6 @@
-namespace DictionaryForms
+namespace ORG.Client
 {
-    partial class DictionaryEditForm
+    partial class DictBaseForm
     {
         /// <summary> 
         /// Обязательная переменная конструктора.
@@ -28,7 +28,7 @@ namespace DictionaryForms
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DictionaryEditForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DictBaseForm));
             System.Windows.Forms.Label CodeLabel = new System.Windows.Forms.Label();
             this.CodeDbcTextBox = new DbcTextBox();
             System.Windows.Forms.Label NameLabel = new System.Windows.Forms.Label();

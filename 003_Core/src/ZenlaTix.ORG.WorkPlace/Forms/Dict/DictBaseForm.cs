@@ -1,30 +1,30 @@
 using App.BaseForms;
 
-namespace DictionaryForms
+namespace ORG.Client
 {
-    public partial class DictionaryEditForm : DataFormBase
+    public partial class DictBaseForm : DataFormBase
     {
         private ControlProperty CurrentItem
         {
-            get { return (ControlProperty)DataItem; }
+            get { return (ControlProperty)Entity; }
         }
 
-        public DictionaryEditForm()
+        public DictBaseForm()
         {
             InitializeComponent();
         }
 
-        protected override void InitDataBindings()
+        protected override void InitializeDataBindings()
         {
-            CodeDbcTextBox.DataProperty = ControlProperty.CodeProperty;
+            CodeDbcTextBox.Bind(ControlProperty.CodeField);
             RegisterControl(CodeDbcTextBox);
-            NameDbcTextBox.DataProperty = ControlProperty.NameProperty;
+            NameDbcTextBox.Bind(ControlProperty.NameField);
             RegisterControl(NameDbcTextBox);
-            DateBeginVCLibDateBox.DataProperty = ControlProperty.DateBeginProperty;
+            DateBeginVCLibDateBox.Bind(ControlProperty.DateBeginField);
             RegisterControl(DateBeginVCLibDateBox);
-            DateEndVCLibDateBox.DataProperty = ControlProperty.DateEndProperty;
+            DateEndVCLibDateBox.Bind(ControlProperty.DateEndField);
             RegisterControl(DateEndVCLibDateBox);
-            ShortNameDbcTextBox.DataProperty = ControlProperty.ShortNameProperty;
+            ShortNameDbcTextBox.Bind(ControlProperty.ShortNameField);
             RegisterControl(ShortNameDbcTextBox);
         }
     }

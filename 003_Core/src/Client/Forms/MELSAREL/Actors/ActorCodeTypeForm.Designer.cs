@@ -1,21 +1,21 @@
 using App.BaseForms;
-using MELSAREL.Entities;
+using ActorCodeTypes;
 
-namespace ActorCodeTypes
+namespace ORG.Client
 {
     public class ActorCodeTypeForm : DataFormBase
     {
-        private VCLib.Client.DbcTextBox CodeDbcTextBox;
-        private VCLib.Client.DbcTextBox NameDbcTextBox;
-        private VCLib.Controls.VCLibDateBox DateBeginVCLibDateBox;
-        private VCLib.Controls.VCLibDateBox DateEndVCLibDateBox;
-        private VCLib.Client.DbcTextBox ShortNameDbcTextBox;
-        private VCLib.Client.DbcTextBox RegExDbcTextBox;
-        private VCLib.Client.DbcTextBox MaskDbcTextBox;
+        private DbcTextBox CodeDbcTextBox;
+        private DbcTextBox NameDbcTextBox;
+        private VCLibDateBox DateBeginVCLibDateBox;
+        private VCLibDateBox DateEndVCLibDateBox;
+        private DbcTextBox ShortNameDbcTextBox;
+        private DbcTextBox RegExDbcTextBox;
+        private DbcTextBox MaskDbcTextBox;
 
         private ActorCodeType CurrentActorCodeType
         {
-            get { return (ActorCodeType)this.DataObject; }
+            get { return (ActorCodeType)this.Entity; }
         }
 
         private System.ComponentModel.IContainer components = null;
@@ -25,17 +25,17 @@ namespace ActorCodeTypes
             InitializeComponent();
         }
 
-        protected override void InitializeBindings()
+        protected override void InitializeDataBindings()
         {
-            this.CodeDbcTextBox.Bind(ControlProperty.CodeProperty);
+            this.CodeDbcTextBox.Bind(ControlProperty.CodeField);
             this.RegisterControl(this.CodeDbcTextBox);
-            this.NameDbcTextBox.Bind(ControlProperty.NameProperty);
+            this.NameDbcTextBox.Bind(ControlProperty.NameField);
             this.RegisterControl(this.NameDbcTextBox);
-            this.DateBeginVCLibDateBox.Bind(ControlProperty.DateBeginProperty);
+            this.DateBeginVCLibDateBox.Bind(ControlProperty.DateBeginField);
             this.RegisterControl(this.DateBeginVCLibDateBox);
-            this.DateEndVCLibDateBox.Bind(ControlProperty.DateEndProperty);
+            this.DateEndVCLibDateBox.Bind(ControlProperty.DateEndField);
             this.RegisterControl(this.DateEndVCLibDateBox);
-            this.ShortNameDbcTextBox.Bind(ControlProperty.ShortNameProperty);
+            this.ShortNameDbcTextBox.Bind(ControlProperty.ShortNameField);
             this.RegisterControl(this.ShortNameDbcTextBox);
             this.RegExDbcTextBox.Bind(ActorCodeType.RegExProperty);
             this.RegisterControl(this.RegExDbcTextBox);
@@ -56,19 +56,19 @@ namespace ActorCodeTypes
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ActorCodeTypeForm));
             System.Windows.Forms.Label CodeLabel = new System.Windows.Forms.Label();
-            this.CodeDbcTextBox = new VCLib.Client.DbcTextBox();
+            this.CodeDbcTextBox = new DbcTextBox();
             System.Windows.Forms.Label NameLabel = new System.Windows.Forms.Label();
-            this.NameDbcTextBox = new VCLib.Client.DbcTextBox();
+            this.NameDbcTextBox = new DbcTextBox();
             System.Windows.Forms.Label DateBeginLabel = new System.Windows.Forms.Label();
-            this.DateBeginVCLibDateBox = new VCLib.Controls.VCLibDateBox();
+            this.DateBeginVCLibDateBox = new VCLibDateBox();
             System.Windows.Forms.Label DateEndLabel = new System.Windows.Forms.Label();
-            this.DateEndVCLibDateBox = new VCLib.Controls.VCLibDateBox();
+            this.DateEndVCLibDateBox = new VCLibDateBox();
             System.Windows.Forms.Label ShortNameLabel = new System.Windows.Forms.Label();
-            this.ShortNameDbcTextBox = new VCLib.Client.DbcTextBox();
+            this.ShortNameDbcTextBox = new DbcTextBox();
             System.Windows.Forms.Label RegExLabel = new System.Windows.Forms.Label();
-            this.RegExDbcTextBox = new VCLib.Client.DbcTextBox();
+            this.RegExDbcTextBox = new DbcTextBox();
             System.Windows.Forms.Label MaskLabel = new System.Windows.Forms.Label();
-            this.MaskDbcTextBox = new VCLib.Client.DbcTextBox();
+            this.MaskDbcTextBox = new DbcTextBox();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();
             // 
@@ -117,9 +117,9 @@ namespace ActorCodeTypes
             // 
             // DateBeginVCLibDateBox
             // 
-            this.DateBeginVCLibDateBox.DateTimeValue = null;
-            this.DateBeginVCLibDateBox.IsNullable = true;
-            this.DateBeginVCLibDateBox.IsReadOnly = true;
+            this.DateBeginVCLibDateBox.Value = null;
+            this.DateBeginVCLibDateBox.AllowNull = true;
+            this.DateBeginVCLibDateBox.ReadOnly = true;
             this.DateBeginVCLibDateBox.Location = new System.Drawing.Point(240, 60);
             this.DateBeginVCLibDateBox.Name = "DateBeginVCLibDateBox";
             this.DateBeginVCLibDateBox.Property = null;
@@ -137,9 +137,9 @@ namespace ActorCodeTypes
             // 
             // DateEndVCLibDateBox
             // 
-            this.DateEndVCLibDateBox.DateTimeValue = null;
-            this.DateEndVCLibDateBox.IsNullable = true;
-            this.DateEndVCLibDateBox.IsReadOnly = true;
+            this.DateEndVCLibDateBox.Value = null;
+            this.DateEndVCLibDateBox.AllowNull = true;
+            this.DateEndVCLibDateBox.ReadOnly = true;
             this.DateEndVCLibDateBox.Location = new System.Drawing.Point(240, 85);
             this.DateEndVCLibDateBox.Name = "DateEndVCLibDateBox";
             this.DateEndVCLibDateBox.Property = null;

@@ -1,4 +1,4 @@
-namespace ActorContact
+namespace ORG.Client
 {
     public class ActorContactForm : App.BaseForms.DataFormBase
     {
@@ -17,18 +17,18 @@ namespace ActorContact
             this.InitializeComponent();
         }
 
-        protected override void InitializeBindings()
+        protected override void InitializeDataBindings()
         {
-            this.ValueDbcTextBox.DbField = ControlField.ValueField;
-            this.AddDataControl(this.ValueDbcTextBox);
-            this.DateBeginVCLibDateBox.DbField = ControlField.DateBeginField;
-            this.AddDataControl(this.DateBeginVCLibDateBox);
-            this.DateEndVCLibDateBox.DbField = ControlField.DateEndField;
-            this.AddDataControl(this.DateEndVCLibDateBox);
-            this.ActorVCLibLinkBox.DbField = ControlField.ActorField;
-            this.AddDataControl(this.ActorVCLibLinkBox);
-            this.ActorContactTypeVCLibLinkBox.DbField = ControlField.ActorContactTypeField;
-            this.AddDataControl(this.ActorContactTypeVCLibLinkBox);
+            this.ValueDbcTextBox.Bind(ControlField.ValueColumn);
+            this.RegisterControl(this.ValueDbcTextBox);
+            this.DateBeginVCLibDateBox.Bind(ControlField.DateBeginColumn);
+            this.RegisterControl(this.DateBeginVCLibDateBox);
+            this.DateEndVCLibDateBox.Bind(ControlField.DateEndColumn);
+            this.RegisterControl(this.DateEndVCLibDateBox);
+            this.ActorVCLibLinkBox.Bind(ControlField.ActorColumn);
+            this.RegisterControl(this.ActorVCLibLinkBox);
+            this.ActorContactTypeVCLibLinkBox.Bind(ControlField.ActorContactTypeColumn);
+            this.RegisterControl(this.ActorContactTypeVCLibLinkBox);
         }
 
         protected override void Dispose(bool disposing)
@@ -85,8 +85,8 @@ namespace ActorContact
             // DateBeginVCLibDateBox
             // 
             this.DateBeginVCLibDateBox.CustomFormat = null;
-            this.DateBeginVCLibDateBox.IsNull = true;
-            this.DateBeginVCLibDateBox.IsReadOnly = true;
+            this.DateBeginVCLibDateBox.AllowNull = true;
+            this.DateBeginVCLibDateBox.ReadOnly = true;
             this.DateBeginVCLibDateBox.Location = new System.Drawing.Point(240, 35);
             this.DateBeginVCLibDateBox.Name = "DateBeginVCLibDateBox";
             this.DateBeginVCLibDateBox.NullText = null;
@@ -105,8 +105,8 @@ namespace ActorContact
             // DateEndVCLibDateBox
             // 
             this.DateEndVCLibDateBox.CustomFormat = null;
-            this.DateEndVCLibDateBox.IsNull = true;
-            this.DateEndVCLibDateBox.IsReadOnly = true;
+            this.DateEndVCLibDateBox.AllowNull = true;
+            this.DateEndVCLibDateBox.ReadOnly = true;
             this.DateEndVCLibDateBox.Location = new System.Drawing.Point(240, 60);
             this.DateEndVCLibDateBox.Name = "DateEndVCLibDateBox";
             this.DateEndVCLibDateBox.NullText = null;

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using App.BaseForms;
 
-namespace PersonForms
+namespace ORG.Client
 {
 	public partial class PersonForm : DataFormBase
 	{
@@ -15,23 +15,23 @@ namespace PersonForms
 			InitializeComponent();
 		}
 
-		protected override void BindControls()
+		protected override void InitializeDataBindings()
 		{
-			this.DateBeginVCLibDateBox.DataMember = IActorView.DateBegin;
+			this.DateBeginVCLibDateBox.Bind(IActorView.DateBeginColumn);
 			this.RegisterControl(this.DateBeginVCLibDateBox);
-			this.DateEndVCLibDateBox.DataMember = IActorView.DateEnd;
+			this.DateEndVCLibDateBox.Bind(IActorView.DateEndColumn);
 			this.RegisterControl(this.DateEndVCLibDateBox);
-			this.ActorCodesDbcListView2.DataSource = new CollectionSource((PropertyExpression)IActorView.ActorCodes);
+			this.ActorCodesDbcListView2.Bind(new CollectionSource((PropertyExpression)IActorView.ActorCodesColumn));
 			this.RegisterControl(this.ActorCodesDbcListView2);
-			this.ActorAddressesDbcListView2.DataSource = new CollectionSource((PropertyExpression)IActorView.ActorAddresses);
+			this.ActorAddressesDbcListView2.Bind(new CollectionSource((PropertyExpression)IActorView.ActorAddressesColumn));
 			this.RegisterControl(this.ActorAddressesDbcListView2);
-			this.ActorContactsDbcListView2.DataSource = new CollectionSource((PropertyExpression)IActorView.ActorContacts);
+			this.ActorContactsDbcListView2.Bind(new CollectionSource((PropertyExpression)IActorView.ActorContactsColumn));
 			this.RegisterControl(this.ActorContactsDbcListView2);
-			this.ChildActorRelationsDbcListView2.DataSource = new CollectionSource((PropertyExpression)IActorView.ChildActorRelations);
+			this.ChildActorRelationsDbcListView2.Bind(new CollectionSource((PropertyExpression)IActorView.ChildActorRelationsColumn));
 			this.RegisterControl(this.ChildActorRelationsDbcListView2);
-			this.ActualPersonNameVCLibLinkBox.DataMember = IPersonView.ActualPersonName;
+			this.ActualPersonNameVCLibLinkBox.Bind(IPersonView.ActualPersonNameProperty);
 			this.RegisterControl(this.ActualPersonNameVCLibLinkBox);
-			this.PersonNamesDbcListView2.DataSource = new CollectionSource((PropertyExpression)IPersonView.PersonNames);
+			this.PersonNamesDbcListView2.Bind(new CollectionSource((PropertyExpression)IPersonView.PersonNamesProperty));
 			this.RegisterControl(this.PersonNamesDbcListView2);
 		}
 	}

@@ -1,6 +1,6 @@
 #pragma warning disable CS1591
 
-namespace PersonForms
+namespace ORG.Client
 {
     public partial class PersonForm : App.BaseForms.DataFormBase
     {
@@ -70,7 +70,7 @@ namespace PersonForms
             // 
             // DateBeginVCLibDateBox
             // 
-            this.DateBeginVCLibDateBox.DateValue = null;
+            this.DateBeginVCLibDateBox.Value = null;
             this.DateBeginVCLibDateBox.ReadOnly = true;
             this.DateBeginVCLibDateBox.ReadOnlyState = true;
             this.DateBeginVCLibDateBox.Location = new System.Drawing.Point(240, 10);
@@ -90,7 +90,7 @@ namespace PersonForms
             // 
             // DateEndVCLibDateBox
             // 
-            this.DateEndVCLibDateBox.DateValue = null;
+            this.DateEndVCLibDateBox.Value = null;
             this.DateEndVCLibDateBox.ReadOnly = true;
             this.DateEndVCLibDateBox.ReadOnlyState = true;
             this.DateEndVCLibDateBox.Location = new System.Drawing.Point(240, 35);

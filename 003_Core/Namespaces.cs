@@ -1,0 +1,16 @@
+// Namespaces the form files import although nothing of them is used there.
+namespace VCLib.Exceptions { }
+namespace VCLib.Expressions.Client { }
+namespace MELSAREL.Entities { }
+
+// The ORG client modules that OrganizationModule registers by name (dictionaries, organizations); the first commit
+// gives them no members.
+namespace App.Plugins.Primary
+{
+    public class PrimaryPlugin { }
+}
+
+namespace App.Plugins.Secondary
+{
+    public class SecondaryPlugin { }
+}

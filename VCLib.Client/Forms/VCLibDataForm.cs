@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using VCLib.Entities;
+
+namespace VCLib.Client
+{
+    /// <summary>
+    /// The base of every edit form: it holds one entity, binds the registered controls to the entity's fields
+    /// (filling each from its field and writing the user's edits back) and shows the fields' errors.
+    /// </summary>
+    public class VCLibDataForm : UserControl
+    {
+        internal const string RequiredError = "Обязательное поле";
+        internal const string WrongValueError = "Неверное значение";
+
+        protected internal ErrorProvider errorProvider;
+        private readonly List<IDataControl> controls = new List<IDataControl>();
+        private DataRecord entity;
+        private IDataControl writing;
+        private bool bound;
+
+        public VCLibDataForm()
+        {
+            errorProvider = new ErrorProvider(this);
+        }
+
+        /// <summary>The entity the form edits.</summary>
+        public DataRecord Entity
+        {
+            get { return entity; }
+            set
+            {
+                if (entity != null)
+                    entity.PropertyChanged -= OnEntityChanged;
+                entity = value;
+                if (entity != null)
+                    entity.PropertyChanged += OnEntityChanged;
+                RefreshControls();
+            }
+        }
+
+        public ImageList ToolbarImages { get; } = new ImageList();
+        public ImageList ErrorImageList { get; } = new ImageList();
+        /// <summary>How the form's data is fetched when it opens.</summary>
+        public GEst.UI.FetchMode FetchMode { get; set; }
+        /// <summary>The caption of the form's tab in the main window.</summary>
+        public string TabText { get; set; }
+
+        /// <summary>The controls bound to the entity's fields, in the order they were registered.</summary>
+        internal IReadOnlyList<IDataControl> BoundControls => controls;
+
+        /// <summary>The binding hook: the form binds its controls and registers them here, once they exist.</summary>
+        protected virtual void InitializeDataBindings()
+        {
+        }
+
+        /// <summary>Takes a bound control into the form: it shows its field and its edits go to the field.</summary>
+        protected internal void RegisterControl(Control control)
+        {
+            IDataControl data = (IDataControl)control;
+            controls.Add(data);
+            data.ValueEdited += delegate { WriteValue(data); };
+            if (entity != null)
+                ShowField(data);
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (bound)
+                return;
+            bound = true;
+            InitializeDataBindings();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && entity != null)
+                entity.PropertyChanged -= OnEntityChanged;
+            base.Dispose(disposing);
+        }
+
+        /// <summary>Fills every bound control from its field and shows the fields' errors.</summary>
+        public void RefreshControls()
+        {
+            foreach (IDataControl c in controls)
+                ShowField(c);
+        }
+
+        /// <summary>Runs the entity's checks for this form and shows their errors on the controls.</summary>
+        public LinkResult CheckData()
+        {
+            LinkResult result = entity.Check(new SettingEntity { FormName = Name });
+            foreach (IDataControl c in controls)
+                errorProvider.SetError((Control)c, FieldOf(c)?.Error ?? "");
+            return result;
+        }
+
+        private FieldValue FieldOf(IDataControl c)
+        {
+            return entity == null || c.DataKey == null ? null : entity.Fields[c.DataKey];
+        }
+
+        private void ShowField(IDataControl c)
+        {
+            FieldValue field = FieldOf(c);
+            c.ShowValue(field);
+            errorProvider.SetError((Control)c, field?.Error ?? "");
+        }
+
+        private void WriteValue(IDataControl c)
+        {
+            FieldValue field = FieldOf(c);
+            if (field == null)
+                return;
+            string error = null;
+            try
+            {
+                object value = c.EditedValue;
+                if (DataRecord.IsEmptyValue(value) && !(c.AllowEmpty && field.AllowNull))
+                    error = RequiredError;
+                else
+                {
+                    writing = c;
+                    field.Value = value;
+                }
+            }
+            catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException || e is ArgumentException)
+            {
+                error = WrongValueError;
+            }
+            finally
+            {
+                writing = null;
+            }
+            field.Error = error;
+            errorProvider.SetError((Control)c, error ?? "");
+        }
+
+        private void OnEntityChanged(object sender, PropertyChangedEventArgs e)
+        {
+            foreach (IDataControl c in controls)
+                if (c != writing && c.DataKey != null && string.Equals(c.DataKey.Name, e.PropertyName, StringComparison.OrdinalIgnoreCase))
+                    ShowField(c);
+        }
+    }
+
+    /// <summary>A control bound to one field of the form's entity.</summary>
+    public interface IDataControl
+    {
+        /// <summary>The key of the field, set by the control's Bind.</summary>
+        FieldKey DataKey { get; }
+        /// <summary>Whether the control lets the user leave the value empty (the field must allow it too).</summary>
+        bool AllowEmpty { get; }
+        /// <summary>The value the user entered, as the field takes it (throws FormatException when it can't be read).</summary>
+        object EditedValue { get; }
+        /// <summary>Raised when the user changed the value.</summary>
+        event EventHandler ValueEdited;
+        /// <summary>Shows the field's value (null: no field).</summary>
+        void ShowValue(FieldValue field);
+    }
+}
