@@ -34,6 +34,8 @@ namespace Server.Tests.Entities
                 Assert.Equal(d.Type, r.GetType());
                 Assert.Equal(d.DataName, r.DataName);
                 Assert.True(r.IsNew);
+                if (d.Type.BaseType.Assembly == typeof(Actors.Actor).Assembly) // built on a 004 class, which keeps its own entity
+                    Assert.StartsWith("ORG.", ObjectDefinition.Get(d.Type.BaseType).DataName);
                 foreach (MethodInfo m in d.Type.GetMethods(BindingFlags.Instance | BindingFlags.Public).Where(m => m.DeclaringType != typeof(DataRecord) && m.DeclaringType != typeof(object)))
                 {
                     ParameterInfo[] ps = m.GetParameters();
@@ -118,7 +120,7 @@ namespace Server.Tests.Entities
 
             // duplicate dictionary records in a classification setting
             var set = New<ActivitySettings.ActivitySettingsSet>("ZENDEVIA.ACTIVITY_SETTINGS_SET");
-            var dictionary = Target(typeof(EntityCollection));
+            var dictionary = Target(typeof(Dictionaries.DictBase));
             foreach (int i in new[] { 1, 2 })
             {
                 var row = New<ActivityClassificationModels.ActivityClassificationEntity>("ZENDEVIA.ACTIVITY_CLASSIFICATION");

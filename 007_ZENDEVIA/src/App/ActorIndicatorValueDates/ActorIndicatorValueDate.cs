@@ -1,6 +1,7 @@
 using System;
 using VCLib.Entities;
 using VCLib.Common;
+using ORG.Entities;
 using DataModel;
 
 namespace App.ActorIndicatorValueDates

@@ -7,6 +7,7 @@ using VCLib.Common;
 using VCLib.Entities;
 using VCLib.Expressions;
 using VCLib.Globals;
+using ORG.Entities;
 
 namespace Activities
 {

@@ -2,6 +2,7 @@ namespace Medcare.ActorDocumentBase
 {
     using System;
     using System.Runtime.Serialization;
+    using Actors;
     using App.Support;
     using Documents;
     using Records;

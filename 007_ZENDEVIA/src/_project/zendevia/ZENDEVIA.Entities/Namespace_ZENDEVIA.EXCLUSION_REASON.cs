@@ -8,6 +8,7 @@ namespace ExclusionReasons {
     using VCLib;
     using VCLib.Expressions;
     using VCLib.Entities;
+    using ORG.Entities;
     
     
     /// <summary>

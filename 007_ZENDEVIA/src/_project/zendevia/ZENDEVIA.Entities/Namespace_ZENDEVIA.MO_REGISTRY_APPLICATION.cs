@@ -8,6 +8,7 @@ namespace MoRegistryApplications {
     using VCLib;
     using VCLib.Expressions;
     using VCLib.Entities;
+    using ORG.Entities;
     
     
     /// <summary>

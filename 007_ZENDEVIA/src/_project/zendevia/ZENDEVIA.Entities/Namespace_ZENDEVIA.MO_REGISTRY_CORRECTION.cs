@@ -8,6 +8,7 @@ namespace MoRegistryCorrections {
     using VCLib;
     using VCLib.Expressions;
     using VCLib.Entities;
+    using ORG.Entities;
     
     
     /// <summary>

@@ -8,6 +8,7 @@ namespace RegistryRequirements {
     using VCLib;
     using VCLib.Expressions;
     using VCLib.Entities;
+    using ORG.Entities;
     
     
     [Serializable()]

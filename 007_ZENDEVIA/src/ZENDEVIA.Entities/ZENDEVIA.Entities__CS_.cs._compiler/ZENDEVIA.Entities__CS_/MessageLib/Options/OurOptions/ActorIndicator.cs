@@ -1,4 +1,5 @@
 using System;
+using ORG.Entities;
 using static VCLib.Expressions.Expression;
 using App.ActorIndicators;
 
