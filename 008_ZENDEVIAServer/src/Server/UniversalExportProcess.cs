@@ -12,14 +12,14 @@ namespace UniversalExport
 	public sealed class UniversalExportProcess : ProcessFramework.ProcessHandlerBase
 	{
 
-		public override System.Collections.Generic.List<Entries.ProcessDescriptor> GetProcessDescriptors ()
+		public override System.Collections.Generic.List<Entries.ProcessDescriptor> GetProcesses ()
 		{
-			var descriptors = Holders.SlotHolder138.GetBaseProcessDescriptors (this);
+			var descriptors = base.GetProcesses ();
 			descriptors.Add (new Entries.ProcessDescriptor ("UniversalExportProcess", null));
 			return descriptors;
 		}
 
-		public override void Execute (Process process, ProcessOutput output)
+		public override void ExecuteProcess (Process process, ProcessOutput output)
 		{
 			if (Holders.StaticHolder045.AreEqual (Holders.SlotHolder071.GetName (process), "UniversalExportProcess")) {
 				var columns = (List<ExportColumn>)Holders.SlotHolder055.GetData (process);
@@ -108,7 +108,7 @@ namespace UniversalExport
 					}
 				}
 			} else {
-				Holders.StaticHolder122.ExecuteBase (this, process, output);
+				base.ExecuteProcess (process, output);
 			}
 		}
 	}

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using VCLib.Common;
+using ProcessItem = VCLib.Entities.DataRecord;
 
 namespace Processes.Delete
 {
@@ -7,12 +8,12 @@ namespace Processes.Delete
     {
         public override List<Entries.ProcessDescriptor> GetProcesses()
         {
-            List<Entries.ProcessDescriptor> processes = Holders.SlotHolder138.GetBaseHandlerProcesses(this);
+            List<Entries.ProcessDescriptor> processes = base.GetProcesses();
             processes.Add(new Entries.ProcessDescriptor("Delete", null));
             return processes;
         }
 
-        public override void HandleDelete(ProcessStatus status, Process process, ProcessOutput output)
+        public override void Execute(ProcessStatus status, Process process, ProcessOutput output)
         {
             if (status == ProcessStatus.Before && Holders.SlotHolder055.GetValue(process) is ProcessItem)
             {

@@ -9,7 +9,7 @@ namespace Processes.Numbering
     {
         public override List<Entries.ProcessDescriptor> GetProcesses()
         {
-            List<Entries.ProcessDescriptor> processes = Holders.SlotHolder138.GetBaseProcesses(this);
+            List<Entries.ProcessDescriptor> processes = base.GetProcesses();
             processes.Add(new Entries.ProcessDescriptor("ServerConfigurationProcess", null));
             processes.Add(new Entries.ProcessDescriptor("GenerateNumberProcess", null));
             return processes;
@@ -44,7 +44,7 @@ namespace Processes.Numbering
             Holders.SelfHolder095.SetResult(output, process, result);
         }
 
-        public override void RunGenerateNumber(Process process, ProcessOutput output)
+        public override void ExecuteSwapUpdate(Process process, ProcessOutput output)
         {
             CancellationToken cancellationToken = default;
             if (Holders.StaticHolder045.AreEqual(Holders.SlotHolder071.GetName(process), "GenerateNumberProcess"))

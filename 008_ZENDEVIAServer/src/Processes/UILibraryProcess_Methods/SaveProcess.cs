@@ -7,7 +7,7 @@ namespace Processes.Save
     {
         public override List<Entries.ProcessDescriptor> GetProcesses()
         {
-            List<Entries.ProcessDescriptor> processes = Holders.SlotHolder138.GetBaseHandlerProcesses(this);
+            List<Entries.ProcessDescriptor> processes = base.GetProcesses();
             processes.Add(new Entries.ProcessDescriptor("Save", null));
             return processes;
         }

@@ -8,7 +8,7 @@ namespace Processes.ServerVersion
     {
         public override System.Collections.Generic.List<Entries.ProcessDescriptor> GetProcesses()
         {
-            System.Collections.Generic.List<Entries.ProcessDescriptor> processes = Holders.SlotHolder138.GetBaseProcesses(this);
+            System.Collections.Generic.List<Entries.ProcessDescriptor> processes = base.GetProcesses();
             processes.Add(new Entries.ProcessDescriptor("GetServerVersion", null));
             processes.Add(new Entries.ProcessDescriptor("BLANK_PROCESS", null));
             return processes;
@@ -22,7 +22,7 @@ namespace Processes.ServerVersion
             Holders.StaticHolder163.SetHandled(Holders.SlotHolder127.GetTarget(process), true);
         }
 
-        public override void ReadServerVersion(Process process, ProcessOutput output) 
+        public override void ExecuteSwapUpdate(Process process, ProcessOutput output) 
         {
             CancellationToken cancellationToken = default;
             IDbTransaction transaction = Holders.SelfHolder122.GetTransaction(ref cancellationToken);

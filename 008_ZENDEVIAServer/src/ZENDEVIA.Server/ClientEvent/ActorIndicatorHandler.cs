@@ -3,8 +3,8 @@ using VCLib.Common;
 using Holders;
 namespace ZendeviaActorIndicators {
     internal class ActorIndicatorHandler : ProcessFramework.ProcessHandlerBase {
-        public override List<Entries.ProcessDescriptor> GetEntries() {
-            List<Entries.ProcessDescriptor> entries = SlotHolder138.GetBaseEntries(this);
+        public override List<Entries.ProcessDescriptor> GetRegistrations() {
+            List<Entries.ProcessDescriptor> entries = base.GetRegistrations();
             entries.Add(new Entries.ProcessDescriptor("Delete", "ZENDEVIA.ACTOR_INDICATOR_VALUE_GROUP"));
             entries.Add(new Entries.ProcessDescriptor("WebCreateObjectProcess", "ZENDEVIA.ACTOR_INDICATOR_VALUE"));
             return entries;

@@ -3,15 +3,15 @@ namespace ActivityClassifierOrdering {
     
     public sealed class ActivityClassifierOrderProcess : ProcessFramework.ProcessHandlerBase {
         
-        public override System.Collections.Generic.List<Entries.ProcessDescriptor> GetActionList() {
-            System.Collections.Generic.List<Entries.ProcessDescriptor> actions = Holders.SlotHolder138.GetBaseActionList(this);
+        public override System.Collections.Generic.List<Entries.ProcessDescriptor> GetProcesses() {
+            System.Collections.Generic.List<Entries.ProcessDescriptor> actions = base.GetProcesses();
             actions.Add(new Entries.ProcessDescriptor("MOVE_ACTIVITY_CLASSIFIER_DOWN", "ZENDEVIA.ACTIVITY_CLASSIFIER"));
             actions.Add(new Entries.ProcessDescriptor("MOVE_ACTIVITY_CLASSIFIER_UP", "ZENDEVIA.ACTIVITY_CLASSIFIER"));
             actions.Add(new Entries.ProcessDescriptor("SWAP_ACTIVITY_CLASSIFIER_ORDER", (string)null));
             return actions;
         }
         
-        public override void ExecuteOrderChange(VCLib.Common.Process process, VCLib.Common.ProcessOutput output) {
+        public override void ExecuteProcess(VCLib.Common.Process process, VCLib.Common.ProcessOutput output) {
             string p_ProcessName = Holders.SlotHolder071.GetProcessName(process);
             if ((Holders.StaticHolder045.AreEqual(p_ProcessName, "MOVE_ACTIVITY_CLASSIFIER_DOWN") || Holders.StaticHolder045.AreEqual(p_ProcessName, "MOVE_ACTIVITY_CLASSIFIER_UP"))) {
                 PropertyName id = ZENDEVIA.Entities.ActivityClassifier.PreviousProperty;

@@ -5,13 +5,13 @@ namespace ActivityValuePlanProcesses {
     
     internal class WebCreateObjectPlanProcess : ProcessFramework.ProcessHandlerBase {
         
-        public override System.Collections.Generic.List<Entries.ProcessDescriptor> GetCreateObjectActions() {
-            System.Collections.Generic.List<Entries.ProcessDescriptor> actions = Holders.SlotHolder138.GetBaseCreateObjectActions(this);
+        public override System.Collections.Generic.List<Entries.ProcessDescriptor> GetRegistrations() {
+            System.Collections.Generic.List<Entries.ProcessDescriptor> actions = base.GetRegistrations();
             actions.Add(new Entries.ProcessDescriptor("WebCreateObjectProcess", "ZENDEVIA.ACTIVITY_VALUE_PLAN"));
             return actions;
         }
 
-        public override void ExecuteCreateObject(ProcessStatus status, VCLib.Common.Process process, VCLib.Common.ProcessOutput eventArgs) {
+        public override void Execute(ProcessStatus status, VCLib.Common.Process process, VCLib.Common.ProcessOutput eventArgs) {
             if (((status == ProcessStatus.NewObjectPropertiesInserted) 
                         && Holders.StaticHolder045.AreEqual(Holders.SlotHolder071.GetProcessName(process), "WebCreateObjectProcess"))) {
                 ZENDEVIA.Entities.ActivityValuePlan avp = Holders.SlotHolder055.GetTarget(process) as ZENDEVIA.Entities.ActivityValuePlan;

@@ -9,9 +9,9 @@ namespace DocumentWorkflow
 {
     internal class CreateDocumentProcess : ProcessFramework.ProcessHandlerBase
     {
-        public override List<Entries.ProcessDescriptor> EventTriggers()
+        public override List<Entries.ProcessDescriptor> GetRegistrations()
         {
-            var triggers = SlotHolder138.CreateEventTriggers(this);
+            var triggers = base.GetRegistrations();
 
             triggers.Add(new Entries.ProcessDescriptor("WebCreateObjectProcess", "ORG.ACTOR_CODE"));
             triggers.Add(new Entries.ProcessDescriptor("WebCreateObjectProcess", "ORG.ACTOR_ADDRESS"));
@@ -21,16 +21,16 @@ namespace DocumentWorkflow
             return triggers;
         }
 
-        public override List<Entries.ProcessDescriptor> GetDocumentMappings()
+        public override List<Entries.ProcessDescriptor> GetProcesses()
         {
-            var triggers = SlotHolder138.CreateProcessTriggers(this);
+            var triggers = base.GetProcesses();
 
             triggers.Add(new Entries.ProcessDescriptor("CREATE_DOCUMENT_PROCESS", (string)null));
 
             return triggers;
         }
 
-        public override void ExecuteStep(ProcessStatus type, Process process, ProcessOutput output)
+        public override void Execute(ProcessStatus type, Process process, ProcessOutput output)
         {
             Guid uid = default(Guid);
             if (type == ProcessStatus.Saved)
@@ -76,7 +76,7 @@ namespace DocumentWorkflow
             }
         }
 
-        public override void Run(Process process, ProcessOutput output)
+        public override void ExecuteProcess(Process process, ProcessOutput output)
         {
             ProcessInfo definitionInfo = null;
 

@@ -1,0 +1,18 @@
+CREATE SCHEMA IF NOT EXISTS "VCLib";
+CREATE TABLE "VCLib"."ENTITIES" (
+  "EntitiesID" uuid PRIMARY KEY,
+  "Name" text
+);
+CREATE TABLE "VCLib"."ROLES" (
+  "RoleID" uuid PRIMARY KEY,
+  "Name" text
+);
+CREATE TABLE "VCLib"."ROLE_MEMBERS" (
+  "RoleMemberID" uuid PRIMARY KEY,
+  "Role" uuid,
+  "Source" uuid
+);
+CREATE TABLE "VCLib"."USERS_GROUPS" (
+  "UsersGroupID" uuid PRIMARY KEY,
+  "Name" text
+);
