@@ -25,7 +25,7 @@ namespace VCLib
             starter.Modules.Add((ModuleBase)module);
         }
 
-        /// <summary>Each module registers its entities, then its holders; the holders are made; then each module starts.</summary>
+        /// <summary>Each module registers its entities, then its holders; the holders are made; then each module starts; then the holders start.</summary>
         public static void StartModules(ModuleStarter starter)
         {
             foreach (ModuleBase m in starter.Modules)
@@ -35,11 +35,27 @@ namespace VCLib
             starter.Container.CreateHolders();
             foreach (ModuleBase m in starter.Modules)
                 m.OnStarting();
+            // the holders' background work belongs to the server, not to the caller's synchronization context
+            System.Threading.SynchronizationContext caller = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                foreach (Processing.ProcessHolderBase h in starter.Container.Instances.OfType<Processing.ProcessHolderBase>())
+                    h.Start();
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(caller);
+            }
+            starter.IsStarted = true;
         }
 
-        /// <summary>The modules stop, last started first.</summary>
+        /// <summary>The holders stop, then the modules, last started first.</summary>
         public static void StopModules(ModuleStarter starter)
         {
+            starter.IsStarted = false;
+            foreach (Processing.ProcessHolderBase h in starter.Container.Instances.OfType<Processing.ProcessHolderBase>().Reverse())
+                h.Stop();
             foreach (ModuleBase m in Enumerable.Reverse(starter.Modules))
                 m.OnStopping();
         }

@@ -29,11 +29,14 @@ namespace ModuleHosting
         protected ModuleStarter(ModuleStarter root)
         {
             IsWeb = root.IsWeb;
+            IsStarted = root.IsStarted;
             Container = root.Container;
             Modules = root.Modules;
         }
 
         public bool IsWeb { get; }
+        /// <summary>The modules are started (and not stopped since).</summary>
+        public bool IsStarted { get; internal set; }
         public SystemContainer Container { get; } = new SystemContainer();
         public List<ModuleFramework.ModuleBase> Modules { get; } = new List<ModuleFramework.ModuleBase>();
     }
@@ -60,12 +63,17 @@ namespace ModuleFramework
         public virtual void OnStopping() { }
         public virtual void OnResuming() { }
 
-        /// <summary>Registers the entity classes of the module's entity assembly (Prefix + ".Entities"): its RegisterEntityTypes(ManagerEntity) methods are run.</summary>
+        /// <summary>
+        /// Registers the entity classes of the module's entity assembly (Prefix + ".Entities") and of the entity assemblies
+        /// it is built on (referenced ones named "*.Entities", first): their RegisterEntityTypes/RegisterTypes(ManagerEntity) methods are run.
+        /// </summary>
         protected void RegisterEntityTypes(SystemContainer container)
         {
-            foreach (MethodInfo m in Assembly.Load(Prefix + ".Entities").GetTypes().SelectMany(t => t.GetMethods(BindingFlags.Public | BindingFlags.Static)))
-                if (m.Name == "RegisterEntityTypes" && m.GetParameters().Select(p => p.ParameterType).SequenceEqual(new[] { typeof(ManagerEntity) }))
-                    m.Invoke(null, new object[] { container.Entities });
+            Assembly entities = Assembly.Load(Prefix + ".Entities");
+            foreach (Assembly a in entities.GetReferencedAssemblies().Where(n => n.Name.EndsWith(".Entities")).Select(Assembly.Load).Append(entities))
+                foreach (MethodInfo m in a.GetTypes().SelectMany(t => t.GetMethods(BindingFlags.Public | BindingFlags.Static)))
+                    if ((m.Name == "RegisterEntityTypes" || m.Name == "RegisterTypes") && m.GetParameters().Select(p => p.ParameterType).SequenceEqual(new[] { typeof(ManagerEntity) }))
+                        m.Invoke(null, new object[] { container.Entities });
         }
 
         protected void RegisterLexem(string kind, string name, Type type) => LexemRegistry.Register(name, type);

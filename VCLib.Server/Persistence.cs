@@ -162,7 +162,7 @@ namespace VCLib.Server
                     Delete(child);
                 foreach (DataRecord child in c)
                 {
-                    LinkField back = child.Fields.OfType<LinkField>().FirstOrDefault(l => l.TargetType.IsInstanceOfType(r) && l.Value == null);
+                    LinkField back = child.Fields.OfType<LinkField>().Any(l => l.Value == r) ? null : child.Fields.OfType<LinkField>().FirstOrDefault(l => l.TargetType.IsInstanceOfType(r) && l.Value == null);
                     if (back != null)
                         back.Value = r;
                     Save(child, saved);
@@ -186,7 +186,7 @@ namespace VCLib.Server
         }
 
         /// <summary>Reads the stored fields of a record that carries only its key.</summary>
-        private static void LoadFields(DataRecord r)
+        public static void LoadFields(DataRecord r)
         {
             List<FieldDefinition> columns = Columns(r.Definition).ToList();
             using (NpgsqlCommand cmd = DbSession.Current.Command("SELECT " + string.Join(", ", columns.Select(c => Quote(c.Name))) + " FROM "

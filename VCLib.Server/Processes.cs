@@ -68,10 +68,12 @@ namespace VCLib.Server
 {
     /// <summary>
     /// The process pipeline: a process goes to the registered handlers that name it (for its entity's DataName), step by
-    /// step, in one database transaction; an error stops it and rolls back. A process no handler names is an error.
+    /// step, in one database transaction; its sub-processes run after its database step, in the same transaction; an error
+    /// stops it and rolls back. A process no handler names (and without sub-processes) is an error.
     /// </summary>
     public class ProcessPipeline : IProcessingObject
     {
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Process, ProcessOutput> outputs = new System.Runtime.CompilerServices.ConditionalWeakTable<Process, ProcessOutput>();
         private readonly SystemContainer container;
 
         public ProcessPipeline(SystemContainer container)
@@ -98,11 +100,15 @@ namespace VCLib.Server
         /// <summary>The DataName a process is about: of its entity, else its "DataName" parameter.</summary>
         public static string GetDataName(Process process) => (process.Value as DataRecord)?.DataName ?? process["DataName"] as string;
 
+        /// <summary>The output of a process being run (a handler reports the process's errors to it).</summary>
+        public static ProcessOutput OutputOf(Process process) => outputs.TryGetValue(process, out ProcessOutput output) ? output : null;
+
         private void Run(Process process, ProcessOutput output)
         {
+            outputs.AddOrUpdate(process, output);
             string name = process.ProcessDefinitionName, dataName = GetDataName(process);
             List<ProcessFramework.ProcessHandlerBase> handlers = container.Instances.OfType<ProcessFramework.ProcessHandlerBase>().Where(h => h.Handles(name, dataName)).ToList();
-            if (handlers.Count == 0)
+            if (handlers.Count == 0 && process.SubProcesses.Count == 0)
             {
                 output.AddError("Неизвестный процесс: " + name + (dataName == null ? "" : " (" + dataName + ")"));
                 return;
@@ -111,12 +117,14 @@ namespace VCLib.Server
             {
                 List<Action> steps = new List<Action>
                 {
+                    () => RequestSession.Open(process),
                     () => handlers.ForEach(h => h.Execute(ProcessStatus.Before, process, output)),
                     () => handlers.ForEach(h => h.Execute(ProcessStatus.Starting, process, output)),
                     () => handlers.ForEach(h => h.ExecuteProcess(process, output)),
                     () => { if (name == EntityProcessHandler.Create) handlers.ForEach(h => h.Execute(ProcessStatus.NewObjectPropertiesInserted, process, output)); },
                     () => handlers.ForEach(h => h.Execute(ProcessStatus.Started, process, output)),
                     () => handlers.ForEach(h => h.ExecuteSwapUpdate(process, output)),
+                    () => process.SubProcesses.ForEach(p => { if (!output.HasErrors) Run(p, output); }),
                     () => handlers.ForEach(h => h.Execute(name == EntityProcessHandler.Delete ? ProcessStatus.Remove : ProcessStatus.Saved, process, output)),
                     db.Commit,
                     () => handlers.ForEach(h => h.BuildKernelInsert(process, output)),
@@ -128,6 +136,7 @@ namespace VCLib.Server
                     if (output.HasErrors)
                         return;
                 }
+                API.ProcessQueue.RunSuccessor(process);
             }
         }
     }

@@ -9,6 +9,7 @@ using HolderRegistration;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using ModuleFramework;
 using ModuleHosting;
@@ -30,7 +31,7 @@ namespace VCLib.Server
 
         public override void RegisterEntities()
         {
-            foreach (Type t in new[] { typeof(EntityCollection), typeof(UsersGroup), typeof(RoleCollection), typeof(RoleMember) })
+            foreach (Type t in new[] { typeof(EntityCollection), typeof(UsersGroup), typeof(RoleCollection), typeof(RoleMember), typeof(PeopleObject), typeof(CompanyObject), typeof(Login), typeof(User) })
                 Container.Entities.Register(ObjectDefinition.Get(t).DataName, t);
         }
 
@@ -41,7 +42,10 @@ namespace VCLib.Server
         }
     }
 
-    /// <summary>Reads a <see cref="Process"/> as the client writes it: name, value and parameters; an object with a DataName is an entity.</summary>
+    /// <summary>
+    /// Reads a <see cref="Process"/> as the client writes it: name, value and parameters; an object with a DataName is an
+    /// entity, one with a "$type" an object of that type (a message of the chat, ...).
+    /// </summary>
     public static class ProcessJson
     {
         public static Process Read(string json)
@@ -59,10 +63,14 @@ namespace VCLib.Server
             {
                 case JObject o when o["DataName"] != null:
                     return o.ToObject<DataRecord>();
+                case JObject o when o["$type"] != null:
+                    return o.ToObject<object>(JsonSerializer.Create(new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }));
                 case JObject o:
                     return o.Properties().ToDictionary(x => x.Name, x => ToValue(x.Value));
                 case JArray a:
                     return a.Select(ToValue).ToList();
+                case JValue v when v.Value is long l && l >= int.MinValue && l <= int.MaxValue:
+                    return (int)l;
                 default:
                     return (t as JValue)?.Value;
             }
@@ -102,7 +110,10 @@ namespace VCLib.WebApi
 {
     public enum WebApiMode { Full }
 
-    /// <summary>The web host on 127.0.0.1 (port "ServerPort"): POST /process takes a serialized Process and returns its ProcessOutput.</summary>
+    /// <summary>
+    /// The web host on 127.0.0.1 (port "ServerPort"): POST /process takes a serialized Process and returns its ProcessOutput;
+    /// the controllers of the assemblies the "WebApiHolder" holder adds answer their routes.
+    /// </summary>
     public class WebApiStarter : ModuleBase
     {
         private WebApplication app;
@@ -115,12 +126,20 @@ namespace VCLib.WebApi
         public WebApiMode Mode { get; }
         public override string Prefix => "WebApi";
 
+        public override void RegisterHolders()
+        {
+            RegisterHolder(Container, new HolderKey("VCLib", "WebApiHolder"), typeof(Holders.WebApiHolder));
+        }
+
         public override void OnStarting()
         {
             WebApplicationBuilder builder = WebApplication.CreateSlimBuilder();
             builder.Logging.ClearProviders();
             builder.WebHost.UseKestrel(k => k.Listen(IPAddress.Loopback, ServerSettings.Port));
+            builder.Services.AddSingleton<Providers.WebAppNameProvider>();
+            Starter.Container.Instances.OfType<Holders.WebApiHolder>().Single().Configure(builder.Services.AddControllers());
             app = builder.Build();
+            app.MapControllers();
             app.MapPost("/process", async context =>
             {
                 string body = await new StreamReader(context.Request.Body).ReadToEndAsync();

@@ -1,4 +1,7 @@
-// Writes the placeholder resources (1x1 pictures) of ActorAddressForm and of MELSAREL.Client.Properties.Resources:
+// Writes the placeholder resources (1x1 pictures) of ActorAddressForm and of MELSAREL.Client.Properties.Resources, and
+// those of 006's DocumentSettingsForm, MainForm, TreeListView and GradientTreeView (006_Client/Resources; 006's other
+// forms embed ActorAddressForm's), of 009's IxbeVel.Client.Properties.Resources and the toolbar icons of 009 (Save.ico,
+// also 006's export button) and VCLib.Client (the move buttons):
 //   mcs make-resources.cs -r:System.Windows.Forms -r:System.Drawing && mono make-resources.exe
 using System.Drawing;
 using System.IO;
@@ -35,6 +38,21 @@ static class MakeResources
             w.AddResource("ToolbarImages.ImageStream", Images(4));
             w.AddResource("ErrorImageList.ImageStream", Images(1));
         }
+        using (ResourceWriter w = new ResourceWriter("../../006_Client/Resources/DocumentSettingsForm.resources"))
+            foreach (string button in new[] { "addButton", "dellButton", "downButton", "upButton" })
+                w.AddResource(button + ".Image", Pixel());
+        using (ResourceWriter w = new ResourceWriter("../../006_Client/Resources/MainForm.resources"))
+            w.AddResource("$this.Icon", Icon.FromHandle(Pixel().GetHicon()));
+        using (ResourceWriter w = new ResourceWriter("../../006_Client/Resources/TreeListView.resources"))
+            w.AddResource("TreeListViewImageList.ImageStream", Images(5));
+        using (ResourceWriter w = new ResourceWriter("../../006_Client/Resources/GradientTreeView.resources"))
+            foreach (string picture in new[] { "Expanded", "Collapsed" })
+                w.AddResource(picture, Pixel());
+        using (ResourceWriter w = new ResourceWriter("../../009_Source/Resources/Resources.resources"))
+            w.AddResource("Save", Icon.FromHandle(Pixel().GetHicon()));
+        foreach (string icon in new[] { "../../009_Source/Resources/Save.ico", "../../VCLib.Client/Resources/blue_up.ico", "../../VCLib.Client/Resources/blue_down.ico" })
+            using (FileStream f = File.Create(icon))
+                Icon.FromHandle(Pixel().GetHicon()).Save(f);
         // one resource per property of the resource class, of the property's type
         using (ResourceWriter w = new ResourceWriter("Resources.resources"))
             foreach (string line in File.ReadAllLines("../src/MELSAREL.Client/Properties/Resources.Designer.cs"))

@@ -32,12 +32,12 @@ namespace EntityActualizationForms
         /// <summary>
         /// Инициализация элементов формы
         /// </summary>
-        protected override void BindData()
+        protected override void InitializeDataBindings()
         {
-            EntitiesVCLibLinkBox.AttributeName = EntityDescriptor.VCLIB_CLASSCODE_ATTR;
-            LinkGUIBinding(EntitiesVCLibLinkBox);
-            MainObjectPathDbcTextBox.AttributeName = EntityDescriptor.DICT_OBJECT_PATH_ATTR;
-            LinkGUIBinding(MainObjectPathDbcTextBox);
+            EntitiesVCLibLinkBox.Bind(EntityDescriptor.EntitiesColumn);
+            RegisterControl(EntitiesVCLibLinkBox);
+            MainObjectPathDbcTextBox.Bind(EntityDescriptor.PathToObjectColumn);
+            RegisterControl(MainObjectPathDbcTextBox);
         }
 
         public override event EventHandler DataChanged
@@ -46,21 +46,21 @@ namespace EntityActualizationForms
             remove { changeNotifier.Changed -= value; }
         }
 
-        public override void RaiseReady()
+        public override void OnLoaded()
         {
             EntitiesVCLibLinkBox_ValueChanged(this, EventArgs.Empty);
-            base.RaiseReady();
+            base.OnLoaded();
         }
 
         #region EVENTS
 
         private void EntitiesVCLibLinkBox_ValueChanged(object sender, EventArgs e)
         {
-            SetDAttrButton.Enabled = _actTriggerEntity.VCLIB_CLASS != null;
-            MainObjectPathDbcTextBox.Enabled = _actTriggerEntity.VCLIB_CLASS == null;
+            SetDAttrButton.Enabled = _actTriggerEntity.Entities != null;
+            MainObjectPathDbcTextBox.Enabled = _actTriggerEntity.Entities == null;
             if (sender != this)
             {
-                ValueHelper.ClearObjectLinkProps(_actTriggerEntity.VCLIB_CLASSCODE, true);
+                _actTriggerEntity.PathToObject.Value = null;
                 MainObjectPathDbcTextBox.Clear();
             }
         }
@@ -70,30 +70,30 @@ namespace EntityActualizationForms
             EntityUnitOfWork cls = new EntityUnitOfWork();
             try
             {
-                cls.IMPL_TYPE = false;
-                cls.OGUID = false;
-                cls.PATH = false;
-                cls.CLASSCODE = true;
-                cls.PATHATTRIBUTE = false;
+                cls.ShowVirtualColumns = false;
+                cls.ShowSystemColumns = false;
+                cls.ShowCollections = false;
+                cls.ReferencesOnly = true;
+                cls.AllowMultiSelect = false;
                 ColumnBinding composition = null;
 
-                if (!STAND.Assistants.StringUtils.IsNullOrEmpty(_actTriggerEntity.VCLIB_CLASSCODE))
+                if (!string.IsNullOrEmpty((string)_actTriggerEntity.PathToObject.Value))
                 {
                     try
                     {
-                        composition = STAND.CompositionDAO.ClassObjects(_actTriggerEntity.VCLIB_CLASSCODE).MainBinding;
+                        composition = ColumnBinding.Parse((string)_actTriggerEntity.PathToObject.Value);
                     }
                     catch (Exception x)
                     {
-                        MainApp.ShowError(x.ToString(), "SetDAttrButton_Click");
+                        ErrorHandler.Show(x.ToString(), "SetDAttrButton_Click");
                     }
                 }
 
-                cls.Prepare(_actTriggerEntity.VCLIB_CLASS?.Code, composition);
-                var dictAttribute = cls.Execute(true) as ColumnBinding;
+                cls.Initialize((string)_actTriggerEntity.Entities?.Name.Value, composition);
+                var dictAttribute = cls.Select(true) as ColumnBinding;
                 if (dictAttribute != null)
                 {
-                    MainObjectPathDbcTextBox.Text = dictAttribute.PATH;
+                    MainObjectPathDbcTextBox.Text = dictAttribute.Path;
                 }
             }
             finally
@@ -151,7 +151,7 @@ namespace EntityActualizationForms
             this.EntitiesVCLibLinkBox.Name = "EntitiesVCLibLinkBox";
             this.EntitiesVCLibLinkBox.Size = new System.Drawing.Size(224, 20);
             this.EntitiesVCLibLinkBox.TabIndex = 3;
-            this.EntitiesVCLibLinkBox.ValueChanged += new System.EventHandler(this.EntitiesVCLibLinkBox_ValueChanged);
+            this.EntitiesVCLibLinkBox.ValueEdited += new System.EventHandler(this.EntitiesVCLibLinkBox_ValueChanged);
             // 
             // SetDAttrButton
             // 
@@ -188,7 +188,7 @@ namespace EntityActualizationForms
             this.Controls.Add(this.MainObjectPathDbcTextBox);
             this.Controls.Add(this.EntitiesLabel);
             this.Controls.Add(this.EntitiesVCLibLinkBox);
-            this.Mode = GEst.UI.FetchMode.None;
+            this.FetchMode = GEst.UI.FetchMode.None;
             this.MinimumSize = new System.Drawing.Size(416, 52);
             this.Name = "ActualizationTriggerEntityForm";
             this.Size = new System.Drawing.Size(416, 52);

@@ -10,6 +10,12 @@ namespace VCLib.Client
     /// <summary>A grid over a child collection of the entity: one row per child record.</summary>
     public class DbcDataGridView : DataGridView, IDataControl
     {
+        public DbcDataGridView()
+        {
+            // the rows are the collection's records (and Mono's column autosizing fails on the new-row line)
+            AllowUserToAddRows = false;
+        }
+
         public FieldKey DataKey { get; private set; }
         public object DisplayedExpression { get; set; }
         public object OrderExpression { get; set; }
@@ -31,8 +37,42 @@ namespace VCLib.Client
                 Columns.Add("Record", "");
             if (field is AttachmentCollection children)
                 foreach (DataRecord child in children)
-                    Rows[Rows.Add(child.DisplayValue)].Tag = child;
+                    Rows[Rows.Add(Columns.Cast<DataGridViewColumn>().Select(c => ((c as IBoundColumn)?.Display ?? null)?.GetValue(child) ?? (c.Index == 0 ? child.DisplayValue : null)).ToArray())].Tag = child;
         }
+    }
+
+    /// <summary>A grid column that shows a path of fields of the row's record.</summary>
+    public interface IBoundColumn
+    {
+        CollectionBinding Display { get; }
+    }
+
+    /// <summary>A grid column of a link: shows the linked record's field (display) and links through the value binding, picked with the editor.</summary>
+    public class EntityLinkBoxColumn : DataGridViewTextBoxColumn, IBoundColumn
+    {
+        public EntityLinkBoxColumn(CollectionBinding display, CollectionBinding value, Type editor)
+        {
+            Display = display;
+            Value = value;
+            Editor = editor;
+            ReadOnly = true;
+        }
+
+        public CollectionBinding Display { get; }
+        public CollectionBinding Value { get; }
+        public Type Editor { get; }
+    }
+
+    /// <summary>A grid column of a yes/no field of the row's record.</summary>
+    public class DbcCheckBoxColumn : DataGridViewCheckBoxColumn, IBoundColumn
+    {
+        public DbcCheckBoxColumn(CollectionBinding binding)
+        {
+            Display = binding;
+            ReadOnly = true;
+        }
+
+        public CollectionBinding Display { get; }
     }
 
     /// <summary>
@@ -56,6 +96,12 @@ namespace VCLib.Client
         bool IDataControl.AllowEmpty => true;
         object IDataControl.EditedValue => links;
         event EventHandler IDataControl.ValueEdited { add { } remove { } }
+
+        /// <summary>The items are shown by the path's value (else their display value).</summary>
+        public void SetDisplayBinding(CollectionBinding binding)
+        {
+            Format += (sender, e) => e.Value = Convert.ToString(binding.GetValue((DataRecord)e.ListItem));
+        }
 
         void IDataControl.ShowValue(FieldValue field)
         {

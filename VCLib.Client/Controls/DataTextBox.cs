@@ -15,6 +15,11 @@ namespace VCLib.Client
         private bool filling;
 
         public FieldKey DataKey { get; private set; }
+        // kept for the designer
+        public string BoundPropertyName { get; set; }
+        public object CustomFormatter { get; set; }
+        public object Domain { get; set; }
+        public object PropertyDescription { get; set; }
 
         public event EventHandler ValueEdited;
 

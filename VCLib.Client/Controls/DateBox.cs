@@ -22,6 +22,22 @@ namespace DateBoxes
         public bool isSynchronizedWith { get; set; }
         public bool IsReleatedDatesCorrectionAllowed { get; set; }
         public object Property { get; set; }
+        public bool CanShowHintIfEmpty { get; set; }
+        public bool IsButtonCalendarShow { get; set; }
+        public bool ShowPopupButton { get; set; }
+        public bool ShowCheckBox { get; set; }
+        public bool CheckForClearInputBox { get; set; }
+        public bool DateOnly { get; set; }
+        public bool visibleTime { get; set; }
+        public object NumericUpDown { get; set; }
+
+        // other spellings in the designers: the date may be empty, the box read-only, the text of the empty date
+        public bool IsNullable { get => AllowNull; set => AllowNull = value; }
+        public bool IsEmptyAllowed { get => AllowNull; set => AllowNull = value; }
+        public bool AllowEmpty { get => AllowNull; set => AllowNull = value; }
+        public bool UseNullDate { get => AllowNull; set => AllowNull = value; }
+        public bool IsReadOnly { get => ReadOnly; set => ReadOnly = value; }
+        public object NullValue { get => NullText; set => NullText = (string)value; }
 
         /// <summary>Without a border.</summary>
         public bool BorderlessMode

@@ -13,6 +13,7 @@ namespace CheckBoxes
         public FieldKey DataKey { get; private set; }
         /// <summary>The value written when the box is in its third (indeterminate) state.</summary>
         public object NullValue { get; set; }
+        public object CustomFormatter { get; set; }
 
         public event EventHandler ValueEdited;
 

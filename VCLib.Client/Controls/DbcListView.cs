@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using VCLib.Client;
 using VCLib.Entities;
@@ -6,14 +8,82 @@ using VCLib.Expressions;
 
 namespace VCLib.Controls
 {
-    /// <summary>A list view over a child collection of the entity: one row per child record.</summary>
+    /// <summary>
+    /// A list view over a child collection of the entity: one row per child record (those the where condition
+    /// selects, in the sort order), one column per display column (else the record's display value). The selected
+    /// child is shown in the detail controls; the add and delete buttons add a new child and remove the selected one.
+    /// </summary>
     public class DbcListView : ListView, IDataControl
     {
+        private readonly List<Control> details = new List<Control>();
+        private AttachmentCollection children;
+        private Control addButton, deleteButton;
+
+        public DbcListView()
+        {
+            SelectedIndexChanged += delegate { ShowDetails(); };
+        }
+
         public FieldKey DataKey { get; private set; }
+        /// <summary>The columns shown, each a path from the child record.</summary>
+        public FieldList DisplayColumns { get; set; }
+        public SortExpression Sorting { get; set; }
+        /// <summary>The children shown are those the condition selects.</summary>
+        public IExpression WhereCondition { get; set; }
+        /// <summary>The selected child record.</summary>
+        public DataRecord SelectedObject => SelectedItems.Count == 0 ? null : (DataRecord)SelectedItems[0].Tag;
+
+        public event EventHandler<ItemsEventArgs> ItemAdded;
+        public event EventHandler<ItemsEventArgs> ItemRemoved;
+        /// <summary>Raised when the rows were filled.</summary>
+        public event EventHandler DataLoaded;
+
+        // kept for the designer
+        public bool AllowDelete { get; set; }
+        public bool AllowEdit { get; set; }
+        public bool FreeEdit { get; set; }
+        public bool AllowMultipleItemDrag { get; set; }
+        public bool ExistingItemDrag { get; set; }
+        public bool AutoInsertFormIterator { get; set; }
+        public string KeyField { get; set; }
+        public object OrderExpression { get; set; }
+        public object SourceExpression { get; set; }
+        public object ObjectLocator { get; set; }
+        public object Style { get; set; }
+        public object OwnerForm { get; set; }
+        public object Source { get; set; }
+        public object Validator { get; set; }
+        public object ParentObject { get; set; }
+        public object Sorter { get; set; }
+
+        /// <summary>A click on it adds a new child record to the collection.</summary>
+        public Control AddButton
+        {
+            get { return addButton; }
+            set { addButton = value; value.Click += delegate { AddChild(); }; }
+        }
+
+        /// <summary>A click on it removes the selected child record from the collection.</summary>
+        public Control DeleteButton
+        {
+            get { return deleteButton; }
+            set { deleteButton = value; value.Click += delegate { RemoveChild(); }; }
+        }
 
         public void Bind(CollectionBinding binding)
         {
             DataKey = binding.Collection;
+        }
+
+        public void Bind(FieldKey collection)
+        {
+            DataKey = collection;
+        }
+
+        /// <summary>The control shows the selected child record (a form: the record; a bound control: the record's field).</summary>
+        public void AddDetailControl(Control control)
+        {
+            details.Add(control);
         }
 
         bool IDataControl.AllowEmpty => true;
@@ -22,14 +92,107 @@ namespace VCLib.Controls
 
         void IDataControl.ShowValue(FieldValue field)
         {
+            children = field as AttachmentCollection;
+            RefreshItems();
+        }
+
+        /// <summary>Fills the rows again from the collection.</summary>
+        public void RefreshItems()
+        {
             BeginUpdate();
             Items.Clear();
             if (Columns.Count == 0)
-                Columns.Add("", Math.Max(ClientSize.Width - 4, 60));
-            if (field is AttachmentCollection children)
-                foreach (DataRecord child in children)
-                    Items.Add(new ListViewItem(child.DisplayValue) { Tag = child });
+                foreach (string header in DisplayColumns?.Select(c => c.ToString()) ?? new[] { "" })
+                    Columns.Add(header, Math.Max(ClientSize.Width / Math.Max(DisplayColumns?.Count ?? 1, 1) - 4, 60));
+            IEnumerable<DataRecord> rows = children?.Where(r => WhereCondition?.IsTrue(r) != false) ?? Enumerable.Empty<DataRecord>();
+            if (Sorting != null)
+                rows = Sorting.Sort(rows);
+            foreach (DataRecord child in rows)
+                Items.Add(new ListViewItem(DisplayColumns == null ? new[] { child.DisplayValue } : DisplayColumns.Select(c => Convert.ToString(c.GetValue(child))).ToArray()) { Tag = child });
             EndUpdate();
+            ShowDetails();
+            DataLoaded?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void ShowDetails()
+        {
+            foreach (Control c in details)
+            {
+                if (c is VCLibDataForm form)
+                    form.Entity = SelectedObject;
+                else if (c is IDataControl data)
+                    data.ShowValue(SelectedObject == null || data.DataKey == null ? null : SelectedObject.Fields[data.DataKey]);
+            }
+        }
+
+        private void AddChild()
+        {
+            DataRecord parent = children?.Owner;
+            ObjectDefinition child = parent == null ? null : ObjectDefinition.ChildTable(parent.Definition, DataKey.Name, out _);
+            if (child == null)
+                return;
+            DataRecord record = child.CreateNew();
+            children.Add(record);
+            ItemAdded?.Invoke(this, new ItemsEventArgs(record));
+            RefreshItems();
+        }
+
+        private void RemoveChild()
+        {
+            DataRecord record = SelectedObject;
+            if (record == null)
+                return;
+            children.Remove(record);
+            ItemRemoved?.Invoke(this, new ItemsEventArgs(record));
+            RefreshItems();
+        }
+    }
+
+    /// <summary>The records added to or removed from a list.</summary>
+    public class ItemsEventArgs : EventArgs
+    {
+        public ItemsEventArgs(params DataRecord[] items)
+        {
+            Items = items;
+        }
+
+        public DataRecord[] Items { get; }
+    }
+
+    /// <summary>The columns a list shows: each a path of fields from the row's record.</summary>
+    public class FieldList : List<CollectionBinding>
+    {
+        public FieldList(params FieldKey[] fields) : base(fields.Select(f => new CollectionBinding(f))) { }
+        public FieldList(params CollectionBinding[] columns) : base(columns) { }
+    }
+
+    /// <summary>An order of records: by a field, ascending or not.</summary>
+    public class SortItem
+    {
+        public SortItem(FieldKey field, bool ascending)
+        {
+            Field = field;
+            Ascending = ascending;
+        }
+
+        public FieldKey Field { get; }
+        public bool Ascending { get; }
+    }
+
+    /// <summary>The order of a list's rows.</summary>
+    public class SortExpression
+    {
+        public SortExpression(SortItem item)
+        {
+            Item = item;
+        }
+
+        public SortItem Item { get; }
+
+        public IEnumerable<DataRecord> Sort(IEnumerable<DataRecord> records)
+        {
+            Func<DataRecord, object> key = r => r[Item.Field.Name].Value;
+            return Item.Ascending ? records.OrderBy(key) : records.OrderByDescending(key);
         }
     }
 }
@@ -39,11 +202,44 @@ namespace VCLib.Expressions
     /// <summary>The binding of a control to a child collection of the entity.</summary>
     public class CollectionBinding
     {
-        public CollectionBinding(FieldKey collection)
+        /// <param name="path">the keys from the record through its links: a collection, or a column at the end of the path</param>
+        public CollectionBinding(params FieldKey[] path)
         {
-            Collection = collection;
+            Keys = path;
         }
 
-        public FieldKey Collection { get; }
+        public FieldKey[] Keys { get; }
+        public FieldKey Collection => Keys[0];
+        /// <summary>The path as text ("Link.Field").</summary>
+        public string Path => string.Join(".", (object[])Keys);
+
+        /// <summary>The entity at the end of the path from the entity's records (the path's links followed).</summary>
+        public ObjectDefinition Resolve(ObjectDefinition entity)
+        {
+            foreach (FieldKey key in Keys)
+            {
+                FieldDefinition field = entity.Fields.FirstOrDefault(f => string.Equals(f.Name, key.Name, StringComparison.OrdinalIgnoreCase));
+                if (field == null || !field.IsLink)
+                    throw new ArgumentException("Нет ссылки " + key.Name + " в " + entity.DataName);
+                entity = ObjectDefinition.Get(field.TargetType);
+            }
+            return entity;
+        }
+
+        /// <summary>The binding of a dotted path ("Link.Field").</summary>
+        public static CollectionBinding Parse(string path) => new CollectionBinding(path.Split('.').Select(k => new FieldKey(k.Trim())).ToArray());
+
+        /// <summary>The value at the end of the path from the record (null where a link on the way is empty).</summary>
+        public object GetValue(DataRecord record)
+        {
+            object value = record;
+            foreach (FieldKey key in Keys)
+                value = (value as DataRecord)?[key.Name].Value;
+            return value;
+        }
+
+        public override bool Equals(object obj) => obj is CollectionBinding b && Keys.SequenceEqual(b.Keys);
+        public override int GetHashCode() => Keys.Length == 0 ? 0 : Keys[0].GetHashCode();
+        public override string ToString() => Path;
     }
 }

@@ -11,6 +11,8 @@ namespace TextBoxes
         public string SearchString { get; set; }
         public string LargeTextBoxDialogTitle { get; set; }
         public object Property { get; set; }
+        /// <summary>The text of an empty value (kept for the designer).</summary>
+        public object NullValue { get; set; }
 
         protected override bool AllowsEmpty => AllowDbNull;
         protected override object Parse(string text) => text;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using VCLib.Client;
 using VCLib.Entities;
@@ -35,12 +36,47 @@ namespace CustomControls
         /// <summary>Whether the link may stay empty (the field must allow it too).</summary>
         public bool AllowDbNull { get; set; } = true;
         public string ErrorText { get; set; }
+        /// <summary>The records offered are those the filter selects.</summary>
+        public VCLib.Client.IExpression Filter { get; set; }
+        /// <summary>Unbound: the entity (DataName) whose records are offered.</summary>
+        public string TableName { get; set; }
+        /// <summary>What the records offered are read with.</summary>
+        public FormSettingsData ItemSettings { get; set; }
+        /// <summary>The text shown when there is no record.</summary>
+        public string EmptyText { get; set; }
+        /// <summary>When the box edits a grid cell: the column's binding and the row's record.</summary>
+        public VCLib.Expressions.CollectionBinding Binding { get; set; }
+        public object DataItem { get; set; }
+        // kept for the designer
+        public string NotAssigned { get; set; }
+        public bool AllowEdit { get; set; }
+        public bool AllowClear { get; set; }
+        public string Caption { get; set; }
+        public string DisplayMember { get; set; }
+        public object ExternalAction { get; set; }
+        public object LinkExpression { get; set; }
+        public Font LinkFont { get; set; }
+        public string EntityClassFullName { get; set; }
 
         /// <summary>The linked entity shown.</summary>
         public DataRecord Value
         {
             get { return value; }
-            set { this.value = value; text.Text = value?.DisplayValue ?? ""; }
+            set { this.value = value; text.Text = Text = value?.DisplayValue ?? EmptyText ?? ""; }
+        }
+
+        /// <summary>The record shown, as the object it stands for.</summary>
+        public ModuleDescriptor SelectedObject
+        {
+            get { return value; }
+            set { Value = value?.Record; }
+        }
+
+        /// <summary>The user may only look at the record, not pick another.</summary>
+        public bool ReadOnly
+        {
+            get { return !button.Enabled; }
+            set { button.Enabled = !value; }
         }
 
         /// <summary>The list of records to pick from, when open.</summary>
@@ -65,11 +101,13 @@ namespace CustomControls
         /// <summary>Opens the list of the records the source offers for the field; a click on one links it.</summary>
         public void ShowRecords()
         {
-            if (field == null || RecordSource == null)
+            IEnumerable<DataRecord> records = field != null && RecordSource != null ? RecordSource(field)
+                : TableName != null ? new CommandEntity(TableName).GetEntities() : null;
+            if (records == null)
                 return;
             Menu?.Dispose();
             Menu = new ContextMenuStrip();
-            foreach (DataRecord record in RecordSource(field))
+            foreach (DataRecord record in records.Where(r => Filter?.IsTrue(r) != false))
             {
                 DataRecord picked = record;
                 Menu.Items.Add(record.DisplayValue, null, delegate { Pick(picked); });

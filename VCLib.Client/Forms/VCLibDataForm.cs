@@ -10,7 +10,7 @@ namespace VCLib.Client
     /// The base of every edit form: it holds one entity, binds the registered controls to the entity's fields
     /// (filling each from its field and writing the user's edits back) and shows the fields' errors.
     /// </summary>
-    public class VCLibDataForm : UserControl
+    public class VCLibDataForm : UserControl, IDataControl, HostForms.ErrorProviderHost
     {
         internal const string RequiredError = "Обязательное поле";
         internal const string WrongValueError = "Неверное значение";
@@ -20,6 +20,7 @@ namespace VCLib.Client
         private DataRecord entity;
         private IDataControl writing;
         private bool bound;
+        private FieldKey dataKey;
 
         public VCLibDataForm()
         {
@@ -38,8 +39,35 @@ namespace VCLib.Client
                 if (entity != null)
                     entity.PropertyChanged += OnEntityChanged;
                 RefreshControls();
+                if (bound && entity != null)
+                    OnLoaded();
             }
         }
+
+        /// <summary>Tells the form's changes (the edits of its bound controls, and <see cref="OnDataChanged"/>).</summary>
+        protected readonly ChangeNotifier changeNotifier = new ChangeNotifier();
+
+        /// <summary>Raised when the form's data changed.</summary>
+        public virtual event EventHandler DataChanged
+        {
+            add { changeNotifier.Changed += value; }
+            remove { changeNotifier.Changed -= value; }
+        }
+
+        /// <summary>Raised when the form's record was saved.</summary>
+        public event EventHandler DataSaved;
+
+        /// <summary>The bound controls only show their fields.</summary>
+        public bool ReadOnly { get; set; }
+        /// <summary>How the form is shown, fetches and saves its data when it is nested in another (kept for the designer).</summary>
+        public object DataSource { get; set; }
+        public System.Data.IsolationLevel IsolationLevel { get; set; }
+        public bool FetchOnLoad { get; set; }
+        public bool EnableTransactions { get; set; }
+        public bool Nested { get; set; }
+        public bool IsEditing { get; set; }
+        public bool ShowCaption { get; set; }
+        public FormButtonKind FormButton { get; set; }
 
         public ImageList ToolbarImages { get; } = new ImageList();
         public ImageList ErrorImageList { get; } = new ImageList();
@@ -50,6 +78,28 @@ namespace VCLib.Client
 
         /// <summary>The controls bound to the entity's fields, in the order they were registered.</summary>
         internal IReadOnlyList<IDataControl> BoundControls => controls;
+
+        /// <summary>Called when the form shows its record, its controls bound.</summary>
+        public virtual void OnLoaded()
+        {
+        }
+
+        /// <summary>What the form reads of its record: the entity and the columns.</summary>
+        public virtual FormSettingsData CreateQuery(SettingsContext context)
+        {
+            return new FormSettingsData(null) { EntityName = context.Record?.EntityName ?? entity?.DataName };
+        }
+
+        /// <summary>Tells the form's data changed.</summary>
+        protected void OnDataChanged(object sender = null, EventArgs e = null)
+        {
+            changeNotifier.Raise(sender ?? this, e ?? EventArgs.Empty);
+        }
+
+        internal void OnDataSaved()
+        {
+            DataSaved?.Invoke(this, EventArgs.Empty);
+        }
 
         /// <summary>The binding hook: the form binds its controls and registers them here, once they exist.</summary>
         protected virtual void InitializeDataBindings()
@@ -73,6 +123,8 @@ namespace VCLib.Client
                 return;
             bound = true;
             InitializeDataBindings();
+            if (entity != null)
+                OnLoaded();
         }
 
         protected override void Dispose(bool disposing)
@@ -98,6 +150,19 @@ namespace VCLib.Client
             return result;
         }
 
+        FieldKey IDataControl.DataKey => dataKey;
+        bool IDataControl.AllowEmpty => true;
+        object IDataControl.EditedValue => entity;
+        event EventHandler IDataControl.ValueEdited { add { } remove { } }
+        void IDataControl.ShowValue(FieldValue field) => Entity = field?.Value as DataRecord;
+        ErrorProvider HostForms.ErrorProviderHost.errorProvider => errorProvider;
+
+        /// <summary>Binds the form, nested in another, to a link field of that form's record: it shows the linked record.</summary>
+        public void Bind(FieldKey key)
+        {
+            dataKey = key;
+        }
+
         private FieldValue FieldOf(IDataControl c)
         {
             return entity == null || c.DataKey == null ? null : entity.Fields[c.DataKey];
@@ -106,6 +171,8 @@ namespace VCLib.Client
         private void ShowField(IDataControl c)
         {
             FieldValue field = FieldOf(c);
+            if (ReadOnly)
+                ((Control)c).Enabled = false;
             c.ShowValue(field);
             errorProvider.SetError((Control)c, field?.Error ?? "");
         }
@@ -137,6 +204,8 @@ namespace VCLib.Client
             }
             field.Error = error;
             errorProvider.SetError((Control)c, error ?? "");
+            if (error == null)
+                OnDataChanged();
         }
 
         private void OnEntityChanged(object sender, PropertyChangedEventArgs e)
@@ -145,6 +214,31 @@ namespace VCLib.Client
                 if (c != writing && c.DataKey != null && string.Equals(c.DataKey.Name, e.PropertyName, StringComparison.OrdinalIgnoreCase))
                     ShowField(c);
         }
+    }
+
+    /// <summary>Raises the changes of a form.</summary>
+    public class ChangeNotifier
+    {
+        public event EventHandler Changed;
+
+        public void Raise(object sender, EventArgs e) => Changed?.Invoke(sender, e);
+    }
+
+    public enum FormButtonKind
+    {
+        OkCancel,
+        YesNoCancel
+    }
+
+    /// <summary>What a form's record is read for: the record.</summary>
+    public class SettingsContext
+    {
+        public SettingsContext(ModuleDescriptor record)
+        {
+            Record = record;
+        }
+
+        public ModuleDescriptor Record { get; }
     }
 
     /// <summary>A control bound to one field of the form's entity.</summary>
@@ -160,5 +254,14 @@ namespace VCLib.Client
         event EventHandler ValueEdited;
         /// <summary>Shows the field's value (null: no field).</summary>
         void ShowValue(FieldValue field);
+    }
+}
+
+namespace HostForms
+{
+    /// <summary>A form that shows its controls' errors with an error provider.</summary>
+    public interface ErrorProviderHost
+    {
+        System.Windows.Forms.ErrorProvider errorProvider { get; }
     }
 }

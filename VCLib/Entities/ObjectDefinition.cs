@@ -13,7 +13,7 @@ namespace VCLib.Entities
     /// returning a field kind or an entity) is run once on a blank instance, and every name it asks for is taken with
     /// the accessor's type; static <see cref="FieldKey"/>s without an accessor give untyped fields.
     /// </summary>
-    public class ObjectDefinition
+    public partial class ObjectDefinition
     {
         private static readonly ConcurrentDictionary<Type, ObjectDefinition> byType = new ConcurrentDictionary<Type, ObjectDefinition>();
         private static readonly ConcurrentDictionary<string, ObjectDefinition> byName = new ConcurrentDictionary<string, ObjectDefinition>(StringComparer.OrdinalIgnoreCase);

@@ -13,6 +13,9 @@ namespace VCLib.Entities
         protected User(SerializationInfo info, StreamingContext context) : base(info, context) { }
         protected internal override DataRecord CreateInstance(ObjectDefinition od, SessionContext apartment, object pkValue) => new User(od, apartment, pkValue);
 
-        public IdField BaseUsersId => (IdField)Fields["BaseUsersID"];
+        public IdField UsersId => (IdField)Fields["UsersID"];
+        /// <summary>The login name.</summary>
+        public PropertyValue Name => (PropertyValue)Fields["Name"];
+        public PropertyValue FullName => (PropertyValue)Fields["FullName"];
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 
 namespace VCLib.Entities
 {
@@ -6,8 +7,22 @@ namespace VCLib.Entities
     [Serializable]
     public class SessionContext
     {
-        /// <summary>The session of this program (client) or of the request being served.</summary>
-        public static SessionContext Current { get; set; } = new SessionContext();
+        private static SessionContext program = new SessionContext();
+        private static readonly AsyncLocal<SessionContext> request = new AsyncLocal<SessionContext>();
+
+        /// <summary>The session of this program (client) or of the request being served (<see cref="Request"/>, when set).</summary>
+        public static SessionContext Current
+        {
+            get => request.Value ?? program;
+            set => program = value;
+        }
+
+        /// <summary>The session of the request being served (server), for the rest of the request.</summary>
+        public static SessionContext Request
+        {
+            get => request.Value;
+            set => request.Value = value;
+        }
 
         public Guid UserId { get; set; }
         public string UserName { get; set; }

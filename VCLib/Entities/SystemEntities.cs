@@ -22,13 +22,21 @@ namespace VCLib.Entities
         public static readonly FieldKey NameField = new FieldKey("Name");
     }
 
-    /// <summary>The base of records kept as stored objects of another record (files, attachments).</summary>
+    /// <summary>The base of records kept as stored objects of another record (files, attachments): a file's name and content.</summary>
     [Serializable]
     public class PersistentObject : BusinessObjectBase
     {
         protected PersistentObject(string DataName) : base(DataName) { }
         protected PersistentObject(ObjectDefinition od, SessionContext apartment, object pkValue) : base(od, apartment, pkValue) { }
         protected PersistentObject(SerializationInfo info, StreamingContext context) : base(info, context) { }
+
+        public IdField ObjectId => (IdField)Fields["ObjectID"];
+        public PropertyValue FileName => (PropertyValue)Fields["FileName"];
+        public BinaryValue Content => (BinaryValue)Fields["Content"];
+
+        public static readonly FieldKey ObjectIdField = new FieldKey("ObjectID");
+        public static readonly FieldKey FileNameField = new FieldKey("FileName");
+        public static readonly FieldKey ContentField = new FieldKey("Content");
     }
 }
 

@@ -10,6 +10,24 @@ namespace VCLib.Entities
         protected RestrictedOrganisationLevelData(string DataName) : base(DataName) { }
         protected RestrictedOrganisationLevelData(ObjectDefinition od, SessionContext apartment, object pkValue) : base(od, apartment, pkValue) { }
         protected RestrictedOrganisationLevelData(SerializationInfo info, StreamingContext context) : base(info, context) { }
+
+        public IdField UsersId => (IdField)Fields["UsersID"];
+        /// <summary>The person the user is (his logins are the person's children).</summary>
+        public new PeopleObject Parent
+        {
+            get => (PeopleObject)Fields["Parent"].Value;
+            set => Fields["Parent"].Value = value;
+        }
+
+        /// <summary>The organisation the user works in.</summary>
+        public CompanyObject Company
+        {
+            get => (CompanyObject)Fields["Company"].Value;
+            set => Fields["Company"].Value = value;
+        }
+
+        /// <summary>Bit 1: the user is active.</summary>
+        public CodeValue Flags => (CodeValue)Fields["Flags"];
     }
 
     /// <summary>A group of users (VCLib.USERS_GROUPS).</summary>

@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace VCLib.Common
 {
     /// <summary>A command for the server: its name, a value (often an entity) and named parameters.</summary>
     [Serializable]
-    public class Process
+    public partial class Process
     {
         public Process(string processDefinitionName)
         {
@@ -30,6 +31,15 @@ namespace VCLib.Common
         public void AddParameter(string name, object value)
         {
             Parameters[name] = value;
+        }
+
+        /// <summary>The processes run as part of this one, after its own database step, in its transaction (on the server only).</summary>
+        [JsonIgnore]
+        public List<Process> SubProcesses { get; } = new List<Process>();
+
+        public void AddSubProcess(Process process)
+        {
+            SubProcesses.Add(process);
         }
 
         /// <summary>Runs the process through the executor (on the client: the proxy to the server) and returns its result.</summary>

@@ -8,20 +8,20 @@ namespace ReportModules {
         ModuleStarter starter) : base(starter) {
         }
 
-        public override string GetModuleCode() {
+        public override string ModuleCode { get {
             return "ORG";
-        }
+        } }
 
-        public override void RegisterServices() {
+        public override void RegisterDataProviders() {
             Registrations.Clear();
         }
 
-        public override void RegisterClientModules() {
+        public override void RegisterUIComponents() {
             RegisterModule("DictionariesClientModule", typeof(PrimaryPlugin));
             RegisterModule("OrganizationClientModule", typeof(SecondaryPlugin));
         }
 
-        public override void Initialize()
+        public override void Startup()
         {
             
         }
@@ -31,7 +31,7 @@ namespace ReportModules {
             
         }
 
-        public override void Refresh()
+        public override void Reset()
         {
             
         }

@@ -4,16 +4,16 @@ using Drawing = System.Drawing;
 using VCLib.Common;
 using VCLib.Client;
 using App.Shared;
-namespace ActivityMove {
+namespace ActivityMove { using ActivityClassifier = ActivityClassifierModels.ActivityClassifierEntity;
 	internal class ActivityMoveProcess : ProcessBase, IButtonProvider {
 		public override void Execute(TreeNode2 node, Hashtable parameters) { }
-		public void AddMoveButtons(TreeNode2 node, ModuleDescriptor module, string key, OperationMode mode) {
-		ActivityClassifier classifier = module as ActivityClassifier;
+		public void AddButtons(TreeNode2 node, ModuleDescriptor module, string key, OperationMode mode) {
+		ActivityClassifier classifier = module.Record as ActivityClassifier;
 			if (classifier == null) { return; }
 			ActivityClassifier previous = null, next = null;
 			if (mode == OperationMode.Update) {
-				previous = SingletonHolder072.GetRelated(classifier, ActivityClassifier.PrevClassifier) as ActivityClassifier;
-				next = SingletonHolder072.GetRelated(classifier, ActivityClassifier.NextClassifier) as ActivityClassifier;
+				previous = SingletonHolder072.GetRelated(classifier, ActivityClassifier.PrevActivityClassifierColumn) as ActivityClassifier;
+				next = SingletonHolder072.GetRelated(classifier, ActivityClassifier.NextActivityClassifierColumn) as ActivityClassifier;
 			}
 			if (mode == OperationMode.Select || previous != null) {
 				SingletonHolder0152.AddButton(node, SingletonHolder0352.CreateCommand("Вверх", "MOVE_ACTIVITY_CLASSIFIER_UP"), "VCLib.Client", "VCLib.Client.Resources.blue_up.ico", ButtonGroup.Dependence);

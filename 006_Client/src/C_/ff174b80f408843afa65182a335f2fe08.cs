@@ -11,14 +11,14 @@ namespace XmlExport {
 		public override void Execute(TreeNode2 node, Hashtable parameters) { }
 
 		public override List<ProcessDescriptor> GetProcessDescriptors() {
-			List<ProcessDescriptor> descriptors = SingletonHolder0012.BaseGetProcessDescriptors(this);
-			descriptors.Add(new ProcessDescriptor("UniversalExportProcess", (string)null));
+			List<ProcessDescriptor> descriptors = base.GetProcessDescriptors();
+			descriptors.Add(new ProcessDescriptor("EntityDataExportProcess", (string)null));
 			return descriptors;
 		}
 
 		public override void HandleExport(Process process, ProcessOutput output) { 
 			string processName = SingletonHolder0162.GetName(process);
-			if (SingletonHolder0472.AreEqual(processName, "UniversalExportProcess")) {
+			if (SingletonHolder0472.AreEqual(processName, "EntityDataExportProcess")) {
 				SingletonHolder0014.SetCanContinue(process, false);
 				if (SingletonHolder012.GetParameter(SingletonHolder0933.GetParentProcess(process), SingletonHolder0162.GetName(process)) != null) {
           return;
@@ -39,23 +39,23 @@ namespace XmlExport {
 				SingletonHolder1674.SetExportItems(process, items);
 				return;
 			} 
-			SingletonHolder1354.BaseHandleExport(this, process, output);
+			base.HandleExport(process, output);
 		}
 
 		public override void HandleExportResult(Process process, ProcessOutput output) { 
 			string processName = SingletonHolder0162.GetName(process);
-			if (SingletonHolder0472.AreEqual(processName, "UniversalExportProcess")) { 
+			if (SingletonHolder0472.AreEqual(processName, "EntityDataExportProcess")) { 
 				string path = (string)SingletonHolder012.GetParameter(process, "ExportSettingsPath"); 
 				if (!SingletonHolder0722.IsNullOrEmpty(path) && SingletonHolder1564.GetResult(output, process) is byte[] data) { 
 					SingletonHolder094.WriteAllBytes(path, data); 
 				}
 				return; 
 			} 
-			SingletonHolder1354.BaseHandleExportResult(this, process, output); 
+			base.HandleExportResult(process, output); 
 		}
 
-		public void AddExportButton(TreeNode2 node, ModuleDescriptor module, string key, OperationMode mode) {
-			SingletonHolder113.AddButton(node, SingletonHolder0352.CreateCommand("Сохранить в xml", "UniversalExportProcess"), "ZENDEVIA.Client", "ZENDEVIA.Client.Resources.Save.ico");
+		public void AddButtons(TreeNode2 node, ModuleDescriptor module, string key, OperationMode mode) {
+			SingletonHolder113.AddButton(node, SingletonHolder0352.CreateCommand("Сохранить в xml", "EntityDataExportProcess"), "ZENDEVIA.Client", "ZENDEVIA.Client.Resources.Save.ico");
 		}
 	}
 }

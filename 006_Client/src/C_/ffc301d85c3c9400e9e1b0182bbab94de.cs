@@ -6,7 +6,7 @@ using GEst.Common;
 using Drawing = System.Drawing;
 using VCLib.Common;
 using App.Shared;
-namespace WebAlias {
+namespace WebAlias { using ParameterItem = System.Object;
 	[Serializable]
 	public class WebAliasEntity : FunctionLexem {
 		public static FunctionDescriptor Instance;
@@ -42,7 +42,7 @@ namespace WebAlias {
 		}
 		public override void Accept(LexemVisitor visitor) {
 			SingletonHolder0934.WriteStartElement(SingletonHolder0154.GetWriter(visitor), "lx", "WebAlias", "lexem");
-			SingletonHolder1694.AcceptBase(this, visitor);
+			base.Accept(visitor);
 			SingletonHolder0043.WriteEndElement(SingletonHolder0154.GetWriter(visitor));
 		}
 		public override string DisplayName() { return "Веб сущность"; }

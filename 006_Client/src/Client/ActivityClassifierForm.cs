@@ -14,7 +14,7 @@ namespace ActivityClassifier
 
 	using TextBoxes;
 
-	using ActivityType = ORG.Entities.ActivityType;
+	using ActivityType = ActivityClassifierModels.ActivityClassifierEntity;
 
 	using GEst.UI;
 
@@ -33,7 +33,7 @@ namespace ActivityClassifier
 
 		private ActivityType TypedEntity
 		{
-			get { return (ActivityType)EditedObject; }
+			get { return (ActivityType)Entity; }
 		}
 
 		#endregion
@@ -42,20 +42,20 @@ namespace ActivityClassifier
 
 		protected override void InitializeDataBindings()
 		{
-			EntitiesVCLibLinkBox.DataProperty = ActivityType.EntityNameProperty;
+			EntitiesVCLibLinkBox.Bind(ActivityType.EntitiesColumn);
 			EntitiesVCLibLinkBox.Filter = new Condition(
-				LexemRecord.ClassName
+				LexemRecord.NameField
 				, new ConstantValue("ORG.DICT_BASE")
 				, ConditionOperator.Inherits);
 			RegisterControl(EntitiesVCLibLinkBox);
 
-			IsRequiredDbcCheckBox.DataProperty = ActivityType.IsRequiredProperty;
+			IsRequiredDbcCheckBox.Bind(ActivityType.IsRequiredColumn);
 			RegisterControl(IsRequiredDbcCheckBox);
 
-			IsActiveDbcCheckBox.DataProperty = ActivityType.IsActiveProperty;
+			IsActiveDbcCheckBox.Bind(ActivityType.IsActiveColumn);
 			RegisterControl(IsActiveDbcCheckBox);
 
-			AliasDbcTextBox.DataProperty = ActivityType.AliasProperty;
+			AliasDbcTextBox.Bind(ActivityType.AliasColumn);
 			RegisterControl(AliasDbcTextBox);
 		}
 
@@ -63,13 +63,13 @@ namespace ActivityClassifier
 
 		private void EntitiesVCLibLinkBox_TextChanged(object sender, EventArgs e)
 		{
-			if (Entity.EntityName != null)
+			if (TypedEntity.Entities() != null)
 			{
-				var ids = Entity.EntityName.ToString().Trim().Split(
+				var ids = TypedEntity.Entities().Name.Value.ToString().Trim().Split(
 					new[] { '_' }
 					, StringSplitOptions.RemoveEmptyEntries);
 
-				Entity.Attribute.Alias = string.Join(",", ids.Select(s => s.Substring(0, 1).ToUpper() + s.ToLower().Substring(1)));
+				TypedEntity.Alias().Value = string.Join(",", ids.Select(s => s.Substring(0, 1).ToUpper() + s.ToLower().Substring(1)));
 			}
 
 			AliasDbcTextBox.Refresh();

@@ -1,6 +1,7 @@
 using App.Components;
 using App.Shared;
 using CustomControls;
+using IActorIndicator = Indicators.ValueDetail.ActorIndicatorValueDetail;
 
 namespace ActorIndicators
 {
@@ -27,11 +28,11 @@ namespace ActorIndicators
 
 		protected override void InitializeDataBindings()
 		{
-			SingletonHolder1543.BindProperty(this.ActorIndicatorValueRaldaViaLinkBox, IActorIndicator.ActorIndicatorValueProperty);
+			SingletonHolder1543.BindProperty(this.ActorIndicatorValueRaldaViaLinkBox, IActorIndicator.ActorIndicatorValueName);
 			SingletonHolder1032.RegisterLinkBox(this, this.ActorIndicatorValueRaldaViaLinkBox);
-			SingletonHolder1543.BindProperty(this.ActorIndicatorDetailRaldaViaLinkBox, IActorIndicator.ActorIndicatorDetailProperty);
+			SingletonHolder1543.BindProperty(this.ActorIndicatorDetailRaldaViaLinkBox, IActorIndicator.ActorIndicatorDetailName);
 			SingletonHolder1032.RegisterLinkBox(this, this.ActorIndicatorDetailRaldaViaLinkBox);
-			SingletonHolder1543.BindProperty(this.ActivityRaldaViaLinkBox, IActorIndicator.ActivityProperty);
+			SingletonHolder1543.BindProperty(this.ActivityRaldaViaLinkBox, IActorIndicator.ActivityName);
 			SingletonHolder1032.RegisterLinkBox(this, this.ActivityRaldaViaLinkBox);
 		}
 

@@ -15,10 +15,10 @@ using CheckBoxes;
 using Columns;
 using CustomControls;
 using DateBoxes;
-using DocumentModel;
-using LicenseModel;
-using Licensing;
-using ListViews;
+using DocumentFields = Documents.Document;
+using LicenseFields = LicenseData.LicenseEntity;
+using ILicenseContext = LicenseData.LicenseEntity;
+using ListViews = VCLib.Controls;
 using TextBoxes;
 
 namespace ZENDEVIA.Client
@@ -42,7 +42,7 @@ namespace ZENDEVIA.Client
         // Контекст данных лицензии
         private ILicenseContext LicenseContext
         {
-            get { return (ILicenseContext)DataContext; }
+            get { return (ILicenseContext)Entity; }
         }
 
         public LicenseForm()
@@ -55,40 +55,40 @@ namespace ZENDEVIA.Client
         #region Привязка данных
 
         // Привязка элементов управления формы к свойствам документа
-        protected override void SetupDataBindings()
+        protected override void InitializeDataBindings()
         {
-            DocDateVCLibDateBox.Bind(DocumentFields.DocDate);
-            AddBoundControl(DocDateVCLibDateBox);
+            DocDateVCLibDateBox.Bind(DocumentFields.DocDateProperty);
+            RegisterControl(DocDateVCLibDateBox);
 
-            DocNumberDbcTextBox.Bind(DocumentFields.DocNumber);
-            AddBoundControl(DocNumberDbcTextBox);
+            DocNumberDbcTextBox.Bind(DocumentFields.DocNumberProperty);
+            RegisterControl(DocNumberDbcTextBox);
 
-            ActorDocumentFilesDbcListView2.Bind(new ColumnBinding((ColumnDataType)DocumentFields.ActorDocumentFiles));
-            AddBoundControl(ActorDocumentFilesDbcListView2);
+            ActorDocumentFilesDbcListView2.Bind(new ColumnBinding((ColumnDataType)DocumentFields.ActorDocumentFilesProperty));
+            RegisterControl(ActorDocumentFilesDbcListView2);
 
-            DocumentItemsDbcListView2.Bind(new ColumnBinding((ColumnDataType)DocumentFields.Items));
-            AddBoundControl(DocumentItemsDbcListView2);
+            DocumentItemsDbcListView2.Bind(new ColumnBinding((ColumnDataType)DocumentFields.DocumentItemsProperty));
+            RegisterControl(DocumentItemsDbcListView2);
 
-            DocumentPreviewItemsDbcListView2.Bind(new ColumnBinding((ColumnDataType)DocumentFields.PreviewItems));
-            AddBoundControl(DocumentPreviewItemsDbcListView2);
+            DocumentPreviewItemsDbcListView2.Bind(new ColumnBinding((ColumnDataType)DocumentFields.DocumentPreviewItemsProperty));
+            RegisterControl(DocumentPreviewItemsDbcListView2);
 
-            RecalcPreviewDbcCheckBox.Bind(DocumentFields.RecalcPreview);
-            AddBoundControl(RecalcPreviewDbcCheckBox);
+            RecalcPreviewDbcCheckBox.Bind(DocumentFields.RecalcPreviewProperty);
+            RegisterControl(RecalcPreviewDbcCheckBox);
 
-            DocumentPreviewGroupsDbcListView2.Bind(new ColumnBinding((ColumnDataType)DocumentFields.Groups));
-            AddBoundControl(DocumentPreviewGroupsDbcListView2);
+            DocumentPreviewGroupsDbcListView2.Bind(new ColumnBinding((ColumnDataType)DocumentFields.DocumentPreviewGroupsProperty));
+            RegisterControl(DocumentPreviewGroupsDbcListView2);
 
-            ActorVCLibLinkBox.Bind(LicenseFields.Actor);
-            AddBoundControl(ActorVCLibLinkBox);
+            ActorVCLibLinkBox.Bind(LicenseFields.ActorKey);
+            RegisterControl(ActorVCLibLinkBox);
 
-            DateBeginVCLibDateBox.Bind(LicenseFields.DateBegin);
-            AddBoundControl(DateBeginVCLibDateBox);
+            DateBeginVCLibDateBox.Bind(LicenseFields.DateBeginKey);
+            RegisterControl(DateBeginVCLibDateBox);
 
-            DateEndVCLibDateBox.Bind(LicenseFields.DateEnd);
-            AddBoundControl(DateEndVCLibDateBox);
+            DateEndVCLibDateBox.Bind(LicenseFields.DateEndKey);
+            RegisterControl(DateEndVCLibDateBox);
 
-            OrgLicenseServiceLocationsDbcListView2.Bind(new ColumnBinding((ColumnDataType)LicenseFields.ServiceLocations));
-            AddBoundControl(OrgLicenseServiceLocationsDbcListView2);
+            OrgLicenseServiceLocationsDbcListView2.Bind(new ColumnBinding((ColumnDataType)LicenseFields.OrgLicenseServiceLocationsKey));
+            RegisterControl(OrgLicenseServiceLocationsDbcListView2);
         }
 
         #endregion

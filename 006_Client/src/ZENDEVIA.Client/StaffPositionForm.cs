@@ -1,5 +1,5 @@
 using App.Components;
-using BoundProperties;
+using PropertyName = StaffPositions.StaffPosition;
 using CustomControls;
 using DateBoxes;
 using NumberBoxes;
@@ -16,20 +16,20 @@ namespace StaffPositions
 			InitializeComponent();
 		}
 
-		protected override void InitializeDataComponents()
+		protected override void InitializeDataBindings()
 		{
-			organizationVCLibLinkBox.BoundProperty = PropertyName.Organization;
-			RegisterBoundControl(organizationVCLibLinkBox);
-			staffPositionTypeVCLibLinkBox.BoundProperty = PropertyName.StaffPositionType;
-			RegisterBoundControl(staffPositionTypeVCLibLinkBox);
-			nameDbcTextBox.BoundProperty = PropertyName.Name;
-			RegisterBoundControl(nameDbcTextBox);
-			rateZENDEVIANumBox.BoundProperty = PropertyName.Rate;
-			RegisterBoundControl(rateZENDEVIANumBox);
-			DateBeginVCLibDateBox.BoundProperty = PropertyName.DateBegin;
-			RegisterBoundControl(DateBeginVCLibDateBox);
-			DateEndVCLibDateBox.BoundProperty = PropertyName.DateEnd;
-			RegisterBoundControl(DateEndVCLibDateBox);
+			organizationVCLibLinkBox.Bind(PropertyName.OrganizationColumn);
+			RegisterControl(organizationVCLibLinkBox);
+			staffPositionTypeVCLibLinkBox.Bind(PropertyName.StaffPositionTypeColumn);
+			RegisterControl(staffPositionTypeVCLibLinkBox);
+			nameDbcTextBox.Bind(PropertyName.NameColumn);
+			RegisterControl(nameDbcTextBox);
+			rateZENDEVIANumBox.Bind(PropertyName.RateColumn);
+			RegisterControl(rateZENDEVIANumBox);
+			DateBeginVCLibDateBox.Bind(PropertyName.DateBeginColumn);
+			RegisterControl(DateBeginVCLibDateBox);
+			DateEndVCLibDateBox.Bind(PropertyName.DateEndColumn);
+			RegisterControl(DateEndVCLibDateBox);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -10,7 +10,7 @@ namespace Zendevia.Messaging
     /// RabbitMQ发送实体
     /// </summary>
     [Serializable]
-    public class RabbitSendObject : DataEntity
+    public partial class RabbitSendObject : DataEntity
     {
         /// <summary>
         /// Initial Data Object.

@@ -41,10 +41,10 @@ namespace Indicators.ValueGroup
 			}
 		
 
-			public  f16e816c7b7bc40f2bba29265f7abd627.PropertyValue ValueGroupId
+			public  f90a29ff2cb38477cacd597b482d7216a.IdField ValueGroupId
 			{
 				get {
-													return (f16e816c7b7bc40f2bba29265f7abd627.PropertyValue)App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "ActorIndicatorValueGroupID");}
+													return (f90a29ff2cb38477cacd597b482d7216a.IdField)App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "ActorIndicatorValueGroupID");}
 			}
 			
 

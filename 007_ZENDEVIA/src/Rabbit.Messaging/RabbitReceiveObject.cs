@@ -8,7 +8,7 @@ namespace Rabbit.Messaging
     /// Represents an instance of the RABBIT_RECEIVE_OBJECT data object
     /// </summary>
     [System.Serializable()]
-    public class RabbitReceiveObject : DataEntity
+    public partial class RabbitReceiveObject : DataEntity
     {
         public RabbitReceiveObject () : 
                 base("ZENDEVIA.RABBIT_RECEIVE_OBJECT")

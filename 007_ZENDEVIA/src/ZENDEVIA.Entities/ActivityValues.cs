@@ -1,7 +1,7 @@
 // The four activity classes that EntityMappingRegistry.cs (ACTIVITY_UNIT, ACTIVITY_VALUE, ACTIVITY_VALUE_PLAN,
 // ACTIVITY_VALUE_FACT) and DocumentItemActivity name but no file of the first commit holds. Their fields are the ones
 // their callers use: the 006 ActivityValueForm (Activity, ActivityUnit, Value), the Activity's ActivityUnits collection,
-// the 008 plan check (PlanDate of a plan value).
+// the 008 plan check (PlanDate and the plan item of a plan value).
 using System;
 using System.Runtime.Serialization;
 using App.Support;
@@ -66,8 +66,11 @@ namespace ActivityValuePlans
 		protected override DataRecord CreateCopy() => new ActivityValuePlan(Wrapper.GetDataName(this));
 
 		public DateTimeValue PlanDate => (DateTimeValue)Registry.GetField(Dispatcher.GetFields(this), "PlanDate");
+		/// <summary>The dated setting of the activity the plan value falls in (set by the server when the value is created).</summary>
+		public ActivitySettings.ActivitySettingsSet PlanItem { get => (ActivitySettings.ActivitySettingsSet)Finder.GetValue(Registry.GetField(Dispatcher.GetFields(this), "ActivitySettingsSet")); set => Recorder.SetValue(Registry.GetField(Dispatcher.GetFields(this), "ActivitySettingsSet"), value); }
 
 		public static readonly FieldKey PlanDateKey = new FieldKey("PlanDate");
+		public static readonly FieldKey PlanItemKey = new FieldKey("ActivitySettingsSet");
 	}
 }
 

@@ -13,24 +13,24 @@ namespace App.Persistence
         protected override ProcessInfo CreateFieldMappings()
         {
             ProcessInfo messageTable = ZENDEVIA.WebMessageTables.WebMessageTableFactory.GetWebMessageTable_PublicationServerHIntegrationZENDEVIA(this);
-            messageTable.AddContract(new ParameterSet(new QueryNode[] {
+            messageTable.AddPath(new ParameterSet(new QueryNode[] {
                 UserEntity.Account,
                 AccountNodes.Person,
                 PersonNodes.Contacts,
                 ContactNodes.Phone,
                 PhoneNodes.Number }));
-            messageTable.AddContract(new ParameterSet(new QueryNode[] {
+            messageTable.AddPath(new ParameterSet(new QueryNode[] {
                 UserEntity.Account,
                 AccountNodes.Person,
                 PersonNodes.Contacts,
                 ContactNodes.Phone,
                 PhoneNodes.Extension,
                 ExtensionNodes.Value }));
-            messageTable.AddContract(new ParameterSet(new QueryNode[] {
+            messageTable.AddPath(new ParameterSet(new QueryNode[] {
                 UserEntity.Account,
                 AccountNodes.Person,
                 PersonNodes.Roles }));
-            messageTable.AddContract(new ParameterSet(new QueryNode[] {
+            messageTable.AddPath(new ParameterSet(new QueryNode[] {
                 UserEntity.Account,
                 AccountNodes.Person,
                 PersonNodes.Settings }));

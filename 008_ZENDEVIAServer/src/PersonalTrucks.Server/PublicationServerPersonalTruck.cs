@@ -72,14 +72,14 @@ namespace App.VersionTracking
 			}
 		}
 		
-		public override void OnProcessFinished(ProcessStatus kind, VCLib.Common.Process process, VCLib.Common.ProcessOutput outputInfo)
+		public override void Execute(ProcessStatus kind, VCLib.Common.Process process, VCLib.Common.ProcessOutput outputInfo)
 		{
 			if (kind == ProcessStatus.Remove)
 			{
-				ProcessItem timer = process.Item as ProcessItem;
+				ProcessItem timer = process.Value as ProcessItem;
 				if (timer != null)
 				{
-					string key = timer.ServerKey;
+					string key = timer.DataName;
 					this.AcquireReaderLock();
 					try
 					{
@@ -111,9 +111,9 @@ namespace App.VersionTracking
 			}
 		}
 
-		public override List<ProcessDescriptor> GetOperations()
+		public override List<ProcessDescriptor> GetRegistrations()
 		{
-			List<ProcessDescriptor> records = base.GetOperations();
+			List<ProcessDescriptor> records = base.GetRegistrations();
 			foreach (KeyValuePair<string, List<string>> idToSystems in this._idToSystemsSortedList)
 			{
 				foreach (string system in idToSystems.Value)

@@ -8,7 +8,8 @@ using VCLib.SchemaServer;
 using VCLib.SDProcessing;
 using VCLib.Server;
 using VCLib.WebApi;
-// using IxbeVel.Server; // issue 10: 011 (IxbeVel.Server) is not in the build yet
+using IxbeVel.Server;
+using LabServerStarter = IxbeVel.Module.IxbeVelModule; // the IxbeVel (ElmevioLab) server module of 011
 // using ORG.Server; // issue 7: nothing of ORG.Server is in the build yet
 using VCLib.WebApi.Scoped;
 
@@ -32,7 +33,7 @@ static public class ServerHost
 
 		Library.AddModule(starter, new WebApiStarter(starter, WebApiMode.Full));
 		Library.AddModule(starter, new SchemaServerStarter(starter));
-		// Library.AddModule(starter, new LabServerStarter(starter)); // issue 10: LabServerStarter = 011's IxbeVel.Module.IxbeVelModule
+		Library.AddModule(starter, new LabServerStarter(starter));
         Library.AddModule(starter, new ZendeviaServerModules.ZendeviaServerModule(starter));
 
         Library.StartModules(starter);

@@ -34,10 +34,10 @@ namespace Server.Tests.Entities
         public void ChatIdsAreGuidKeys()
         {
             Guid id = Guid.NewGuid();
-            var group = (Chat.Groups.ChatGroup)ObjectDefinition.Get("IxbeVel.CHAT_GROUP").CreateRecord(null, id.ToString());
+            var group = (global::Chat.Groups.ChatGroup)ObjectDefinition.Get("IxbeVel.CHAT_GROUP").CreateRecord(null, id.ToString());
             Assert.Equal(id, group.ChatGroupId().Value);
-            Assert.Equal(id, ((Chat.Messages.ChatMessage)ObjectDefinition.Get("IxbeVel.CHAT_TEXT_MESSAGE").CreateRecord(null, id)).ChatMessageId().Value);
-            Assert.IsType<Guid>(new Chat.GroupUsers.ChatGroupUser().ChatGroupUserId().Value);
+            Assert.Equal(id, ((global::Chat.Messages.ChatMessage)ObjectDefinition.Get("IxbeVel.CHAT_TEXT_MESSAGE").CreateRecord(null, id)).ChatMessageId().Value);
+            Assert.IsType<Guid>(new global::Chat.GroupUsers.ChatGroupUser().ChatGroupUserId().Value);
         }
 
         [Fact]

@@ -26,14 +26,20 @@ namespace Server.Tests.ServerTests
                 return "numeric";
             if (f.ValueType == typeof(bool))
                 return "boolean";
+            if (f.ValueType == typeof(byte[]))
+                return "bytea";
             return f.ValueType == typeof(DateTime) ? "timestamp" : "text";
         }
 
-        /// <summary>The table of each entity the server registers: columns named as its field keys, typed by their values.</summary>
+        /// <summary>
+        /// The table of each entity the server registers (but those a script of their own ships: "NN_SCHEMA.TABLE.sql"):
+        /// columns named as its field keys, typed by their values.
+        /// </summary>
         private static string Schema(string schema)
         {
+            string folder = Path.Combine(Root(), "008_ZENDEVIAServer/Database/Scripts/POSTGRE");
             StringBuilder sql = new StringBuilder("CREATE SCHEMA IF NOT EXISTS \"" + schema + "\";\n");
-            foreach (ObjectDefinition d in ObjectDefinition.Registered.Where(d => d.Schema == schema).OrderBy(d => d.Table, StringComparer.Ordinal))
+            foreach (ObjectDefinition d in ObjectDefinition.Registered.Where(d => d.Schema == schema && Directory.GetFiles(folder, "*_" + d.DataName + ".sql").Length == 0).OrderBy(d => d.Table, StringComparer.Ordinal))
                 sql.Append("CREATE TABLE " + EntityStore.TableOf(d) + " (\n" + string.Join(",\n", EntityStore.Columns(d)
                     .Select(f => "  " + EntityStore.Quote(f.Name) + " " + Type(f) + (f.Name == d.KeyField?.Name ? " PRIMARY KEY" : ""))) + "\n);\n");
             return sql.ToString();
@@ -46,7 +52,8 @@ namespace Server.Tests.ServerTests
             ModuleStarter starter = new ModuleStarter(false);
             new ServerStarter(starter).RegisterEntities();
             new ZendeviaServerModules.ZendeviaServerModule(starter).RegisterEntities();
-            foreach (string schema in new[] { "VCLib", "ZENDEVIA" })
+            new IxbeVel.Module.IxbeVelModule(starter).RegisterEntities();
+            foreach (string schema in new[] { "VCLib", "ORG", "ZENDEVIA", "IxbeVel" })
             {
                 string file = Path.Combine(Root(), "008_ZENDEVIAServer/Database/Scripts/POSTGRE", "01_" + schema + ".sql");
                 if (Environment.GetEnvironmentVariable("ZENDEVIA_WRITE_SCHEMA") == "1")

@@ -40,10 +40,16 @@ namespace Server.Tests.ServerTests
         public string ConnectionString { get; }
         private readonly HttpClient http = new HttpClient();
 
-        public ProcessOutput Run(Process process)
+        public ProcessOutput Run(Process process, JsonSerializerSettings settings = null)
         {
-            HttpResponseMessage r = http.PostAsync("http://127.0.0.1:" + Port + "/process", new StringContent(JsonConvert.SerializeObject(process), Encoding.UTF8, "application/json")).Result;
+            HttpResponseMessage r = http.PostAsync("http://127.0.0.1:" + Port + "/process", new StringContent(JsonConvert.SerializeObject(process, settings), Encoding.UTF8, "application/json")).Result;
             return JsonConvert.DeserializeObject<ProcessOutput>(r.Content.ReadAsStringAsync().Result);
+        }
+
+        /// <summary>The stored records of the entity whose field has that value (process Query).</summary>
+        public List<DataRecord> Query(string dataName, string field, object value)
+        {
+            return Run(ServerHostTests.Named("Query", ("DataName", dataName), ("Condition", new Dictionary<string, object> { [field] = value }))).Entities;
         }
 
         public void Dispose()
@@ -53,7 +59,12 @@ namespace Server.Tests.ServerTests
         }
     }
 
-    public class ServerHostTests : IClassFixture<ServerFixture>
+    /// <summary>The test classes that use the server: they share one (ServerHost is one per process) and run one after another.</summary>
+    [CollectionDefinition("Server")]
+    public class ServerCollection : ICollectionFixture<ServerFixture> { }
+
+    [Collection("Server")]
+    public class ServerHostTests
     {
         private readonly ServerFixture server;
 
@@ -62,7 +73,7 @@ namespace Server.Tests.ServerTests
             this.server = server;
         }
 
-        private static Process Named(string name, params (string, object)[] parameters)
+        internal static Process Named(string name, params (string, object)[] parameters)
         {
             Process p = new Process(name);
             foreach ((string key, object value) in parameters)
@@ -70,10 +81,7 @@ namespace Server.Tests.ServerTests
             return p;
         }
 
-        private List<DataRecord> Query(string dataName, string field, object value)
-        {
-            return server.Run(Named("Query", ("DataName", dataName), ("Condition", new Dictionary<string, object> { [field] = value }))).Entities;
-        }
+        private List<DataRecord> Query(string dataName, string field, object value) => server.Query(dataName, field, value);
 
         [Fact]
         public void StartDeploysDatabaseAndSecondStartLeavesIt()

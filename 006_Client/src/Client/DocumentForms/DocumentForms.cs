@@ -6,6 +6,9 @@ using System.Windows.Forms;
 using App.Components;
 using Documents.Specification.Ui;
 using GEst.UI;
+using Lexem = DocumentSpecifications.DocumentSpecificationSetting;
+using ObjectLexem = DocumentSettingsModel.DocumentSettings;
+using ParameterLexem = DocumentSettingsParameterModel.DocumentSettingsParameter;
 
 namespace DocumentSettings
 {
@@ -41,29 +44,29 @@ namespace DocumentSettings
             InitializeComponent();
         }
 
-        protected override void OnLoad()
+        protected override void InitializeDataBindings()
         {
-            EntitiesVCLibLinkBox.Lexem = ObjectLexem.DocumentType;
-            EntitiesVCLibLinkBox.Filter = new FilterCondition(LexemRecord.Code, new ConstantItem("ZENDEVIA.DOCUMENT"), ConditionOperator.Equal);
+            EntitiesVCLibLinkBox.Bind(ObjectLexem.EntitiesProperty);
+            EntitiesVCLibLinkBox.Filter = new FilterCondition(LexemRecord.NameField, new ConstantItem("ZENDEVIA.DOCUMENT"), ConditionOperator.Equal);
             RegisterControl(EntitiesVCLibLinkBox);
 
-            DocumentSpecificationSettingsDbcListView.Binding = new ColumnBinding(ObjectLexem.Specifications);
-            DocumentSpecificationSettingsDbcListView.DisplayColumns = new ColumnSet(new ColumnDataType[] { Lexem.OrderNumber, Lexem.Name });
+            DocumentSpecificationSettingsDbcListView.Bind(new ColumnBinding(ObjectLexem.DocumentSpecificationSettingsProperty));
+            DocumentSpecificationSettingsDbcListView.DisplayColumns = new ColumnSet(new ColumnDataType[] { Lexem.IndexNumberKey, Lexem.NameKey });
             DocumentSpecificationSettingsDbcListView.AddButton = addButton;
             DocumentSpecificationSettingsDbcListView.DeleteButton = dellButton;
-            DocumentSpecificationSettingsDbcListView.Sorting = new SortSettings(new SortItem(Lexem.OrderNumber, false));
+            DocumentSpecificationSettingsDbcListView.Sorting = new SortSettings(new SortItem(Lexem.IndexNumberKey, false));
             RegisterControl(DocumentSpecificationSettingsDbcListView);
-            SpecificationSettingsForm.Lexem = ColumnDataType.Specification;
-            DocumentSpecificationSettingsDbcListView.DetailForm = SpecificationSettingsForm;
+            SpecificationSettingsForm.Bind(ObjectLexem.DocumentSpecificationSettingsProperty);
+            DocumentSpecificationSettingsDbcListView.AddDetailControl(SpecificationSettingsForm);
 
-            parametersListView.Binding = new ColumnBinding(ObjectLexem.Parameters);
-            parametersListView.DisplayColumns = new ColumnSet(new ColumnDataType[] { ParameterLexem.Name, ParameterLexem.Value });
+            parametersListView.Bind(new ColumnBinding(ObjectLexem.ParametersProperty));
+            parametersListView.DisplayColumns = new ColumnSet(new ColumnDataType[] { ParameterLexem.NameProperty, ParameterLexem.ValueLexemeProperty });
             parametersListView.AddButton = paramAddLinkLabel;
             parametersListView.DeleteButton = paramDelLinkLabel;
             RegisterControl(parametersListView);
         }
 
-        public override void OnShown()
+        public override void OnLoaded()
         {
             RefreshControls();
             OnDataChanged(this, EventArgs.Empty);
@@ -79,20 +82,20 @@ namespace DocumentSettings
 
         private void DocumentSpecificationSettingsDbcListView_ItemAdded(object sender, ItemsEventArgs e)
         {
-            ((Lexem)e.Items[0]).Record.Order = Document.Specifications.Count;
+            ((Lexem)e.Items[0]).IndexNumber.Value = ((ObjectLexem)Entity).DocumentSpecificationSettings.Count;
             DocumentSpecificationSettingsDbcListView.RefreshItems();
         }
 
         private void DocumentSpecificationSettingsDbcListView_ItemRemoved(object sender, ItemsEventArgs e)
         {
             Lexem removed = (Lexem)e.Items[0];
-            foreach (Lexem item in Document.Specifications)
+            foreach (Lexem item in ((ObjectLexem)Entity).DocumentSpecificationSettings)
             {
-                if (item.Record.Order > removed.Record.Order)
+                if (Convert.ToInt32(item.IndexNumber.Value) > Convert.ToInt32(removed.IndexNumber.Value))
                 {
-                    var record = item.Record;
-                    int order = record.Order;
-                    record.Order = order - 1;
+                    var record = item.IndexNumber;
+                    int order = Convert.ToInt32(record.Value);
+                    record.Value = order - 1;
                 }
             }
         }
@@ -108,7 +111,7 @@ namespace DocumentSettings
                 if (index > 0)
                 {
                     SwapOrder((Lexem)DocumentSpecificationSettingsDbcListView.SelectedObject, (Lexem)DocumentSpecificationSettingsDbcListView.Items[index - 1].Tag);
-                    SetModified();
+                    OnDataChanged();
                     DocumentSpecificationSettingsDbcListView.RefreshItems();
                 }
             }
@@ -125,7 +128,7 @@ namespace DocumentSettings
                 if (index < DocumentSpecificationSettingsDbcListView.Items.Count - 1)
                 {
                     SwapOrder((Lexem)DocumentSpecificationSettingsDbcListView.SelectedObject, (Lexem)DocumentSpecificationSettingsDbcListView.Items[index + 1].Tag);
-                    SetModified();
+                    OnDataChanged();
                     DocumentSpecificationSettingsDbcListView.RefreshItems();
                 }
             }
@@ -133,9 +136,9 @@ namespace DocumentSettings
 
         private static void SwapOrder(Lexem first, Lexem second)
         {
-            int order = first.Record.Order;
-            first.Record.Order = second.Record.Order;
-            second.Record.Order = order;
+            object order = first.IndexNumber.Value;
+            first.IndexNumber.Value = second.IndexNumber.Value;
+            second.IndexNumber.Value = order;
         }
 
         protected override void Dispose(bool disposing)
@@ -216,7 +219,7 @@ namespace DocumentSettings
             DocumentSpecificationSettingsDbcListView.Location = new Point(3, 47);
             DocumentSpecificationSettingsDbcListView.MultiSelect = false;
             DocumentSpecificationSettingsDbcListView.Name = "DocumentSpecificationSettingsDbcListView";
-            DocumentSpecificationSettingsDbcListView.ParentForm = null;
+            DocumentSpecificationSettingsDbcListView.OwnerForm = null;
             DocumentSpecificationSettingsDbcListView.ShowItemToolTips = true;
             DocumentSpecificationSettingsDbcListView.Size = new Size(188, 500);
             DocumentSpecificationSettingsDbcListView.Source = null;
@@ -341,7 +344,7 @@ namespace DocumentSettings
             // 
             // SpecificationSettingsForm
             // 
-            SpecificationSettingsForm.BindingObject = null;
+            SpecificationSettingsForm.Entity = null;
             SpecificationSettingsForm.DataSource = null;
             SpecificationSettingsForm.Dock = DockStyle.Fill;
             SpecificationSettingsForm.EnableTransactions = false;
@@ -389,7 +392,7 @@ namespace DocumentSettings
             parametersListView.Location = new Point(3, 18);
             parametersListView.MultiSelect = false;
             parametersListView.Name = "parametersListView";
-            parametersListView.ParentForm = null;
+            parametersListView.OwnerForm = null;
             parametersListView.ShowItemToolTips = true;
             parametersListView.Size = new Size(780, 96);
             parametersListView.Source = null;

@@ -1,5 +1,5 @@
 using App.Components;
-using Binding;
+using BindingKey = App.Personnel.Employee;
 
 namespace EmployeeAssignment
 {
@@ -14,20 +14,20 @@ namespace EmployeeAssignment
 
         protected override void InitializeDataBindings()
         {
-            DocumentVCLibLinkBox.Bind(BindingKey.DocumentLink);
-            this.RegisterBoundControl(DocumentVCLibLinkBox);
+            DocumentVCLibLinkBox.Bind(BindingKey.F_Document);
+            this.RegisterControl(DocumentVCLibLinkBox);
 
-            StaffPositionVCLibLinkBox.Bind(BindingKey.StaffPositionLink);
-            this.RegisterBoundControl(StaffPositionVCLibLinkBox);
+            StaffPositionVCLibLinkBox.Bind(BindingKey.F_StaffPosition);
+            this.RegisterControl(StaffPositionVCLibLinkBox);
 
-            PersonVCLibLinkBox.Bind(BindingKey.PersonLink);
-            this.RegisterBoundControl(PersonVCLibLinkBox);
+            PersonVCLibLinkBox.Bind(BindingKey.F_Person);
+            this.RegisterControl(PersonVCLibLinkBox);
 
-            DateBeginVCLibDateBox.Bind(BindingKey.DateBegin);
-            this.RegisterBoundControl(DateBeginVCLibDateBox);
+            DateBeginVCLibDateBox.Bind(BindingKey.F_DateBegin);
+            this.RegisterControl(DateBeginVCLibDateBox);
 
-            DateEndVCLibDateBox.Bind(BindingKey.DateEnd);
-            this.RegisterBoundControl(DateEndVCLibDateBox);
+            DateEndVCLibDateBox.Bind(BindingKey.F_DateEnd);
+            this.RegisterControl(DateEndVCLibDateBox);
         }
 
         /// <summary>

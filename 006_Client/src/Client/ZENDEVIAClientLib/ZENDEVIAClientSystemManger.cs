@@ -14,6 +14,8 @@ using PassiveHandlers;
 using NoOpHandlers;
 using IdleHandlers;
 using WebAlias;
+using UserGroupsQuery = UserGroups.UserGroupEntity;
+using StateDiagramHolderType = VCLib.Client.StateDiagramHolder;
 
 namespace Zendevia
 {

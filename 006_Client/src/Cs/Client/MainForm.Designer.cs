@@ -148,7 +148,7 @@ namespace MainForms
         "ZENDEVIA", 
         "DocumentItemActivityForm", 
         "ZENDEVIA.DOCUMENT_ITEM_ACTIVITY");
-      base.RegisterForm<LicenseForm>(
+      base.RegisterForm<ZENDEVIA.Client.LicenseForm>(
         "ZENDEVIA", 
         "LicenseForm", 
         "ZENDEVIA.LICENSE");

@@ -9,16 +9,16 @@ namespace ZENDEVIA.Client
       VCLib.Common.Process process,
       VCLib.Common.ProcessOutput output)
     {
-      if (process.CommandName == "COMMAND_OPEN_LIST")
+      if (process.ProcessDefinitionName == "COMMAND_OPEN_LIST")
       {
-        string entityName = process.Parameter as string;
-        CommandRequest request = process.Parameter as CommandRequest;
+        string entityName = process.Value as string;
+        CommandRequest request = process.Value as CommandRequest;
         object forceModalValue;
         bool forceModal;
         IFormOwner owner;
         object result;
         Type formType = null;
-        if ((string) process.GetParameter("Context") != "PLAIN_LIST")
+        if ((string) process["Context"] != "PLAIN_LIST")
         {
           if (entityName == null && request != null)
             entityName = ((IEntityBinding) request).EntityName;
@@ -30,11 +30,11 @@ namespace ZENDEVIA.Client
           if (request == null)
           {
             request = new CommandRequest();
-            ((IEntityBinding) request).EntityName = (string) process.Parameter;
+            ((IEntityBinding) request).EntityName = (string) process.Value;
             if (string.IsNullOrEmpty(request.Caption))
               request.Caption = EntityMetadata.Get(((IEntityBinding) request).EntityName).ListCaption;
             VCLib.Common.Process childProcess = request.CreateProcess();
-            process.RunChild(childProcess);
+            process.ExecCommand(childProcess);
           }
           else
           {
@@ -42,8 +42,8 @@ namespace ZENDEVIA.Client
             if (string.IsNullOrEmpty(request.Caption))
               request.Caption = EntityMetadata.Get(((IEntityBinding) request).EntityName).ListCaption;
             listForm.Request = request;
-            owner = process.GetContextObject("Owner") as IFormOwner;
-            forceModalValue = process.GetParameter("ForceModal");
+            owner = process["Owner"] as IFormOwner;
+            forceModalValue = process["ForceModal"];
             forceModal = false;
             if (forceModalValue is bool)
             {
@@ -57,11 +57,11 @@ namespace ZENDEVIA.Client
         }
         else
         {
-          object forceModalObject = process.GetParameter("ForceModal");
+          object forceModalObject = process["ForceModal"];
           forceModal = false;
           if (forceModalObject is bool)
             forceModal = (bool) forceModalObject;
-          owner = process.GetContextObject("Owner") as IFormOwner;
+          owner = process["Owner"] as IFormOwner;
           ListFormBase customForm = (ListFormBase) Activator.CreateInstance(formType, new object[]
           {
             entityName,
@@ -77,7 +77,7 @@ namespace ZENDEVIA.Client
           customForm.Request = request;
           output.SetResult(process, BaseForm.FormManager.ShowForm(customForm, owner, forceModal, (System.Collections.Generic.IEnumerable<VCLib.Context.ProcessParameter>) null, (VCLib.Common.ProcessOutput) null));
         }
-        process.IsWaiting = false;
+        process.IsProcessed = false;
       }
       else
         base.Execute(process, output);

@@ -2,6 +2,8 @@ using App.Components;
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using VCLib.Entities;
+using UniquenessControlSetting = App.Settings.UniquenessControlSetting;
 
 namespace LexemeSettings.Forms
 {
@@ -33,7 +35,7 @@ namespace LexemeSettings.Forms
 		// редактируемая настройка
 		private UniquenessControlSetting ApplicationTRUniquenessControlSetting
 		{
-			get { return (UniquenessControlSetting)this.EntityObject; }
+			get { return (UniquenessControlSetting)this.Entity; }
 		}
 
 		private bool _refreshing = false;	// признак: перезаполняются данные
@@ -46,44 +48,44 @@ namespace LexemeSettings.Forms
 		}
 
 		// привязка элементов управления к данным
-		protected override void ApplyDataBindings()
+		protected override void InitializeDataBindings()
 		{
-			this.EntitiesVCLibLinkBox.DataMember = UniquenessControlSetting.EntityColumn;
-			this.AddBoundControl(this.EntitiesVCLibLinkBox);
-			this.DictionaryAttributePathDbcTextBox.DataMember = UniquenessControlSetting.DictionaryAttributePathColumn;
-			this.AddBoundControl(this.DictionaryAttributePathDbcTextBox);
-			this.LexemDbcFilterEditor.DataMember = UniquenessControlSetting.LexemFilterColumn;
+			this.EntitiesVCLibLinkBox.Bind(UniquenessControlSetting.EntitiesKey);
+			this.RegisterControl(this.EntitiesVCLibLinkBox);
+			this.DictionaryAttributePathDbcTextBox.Bind(UniquenessControlSetting.AttributePathKey);
+			this.RegisterControl(this.DictionaryAttributePathDbcTextBox);
+			this.LexemDbcFilterEditor.Bind(UniquenessControlSetting.LexemKey);
 			this.LexemDbcFilterEditor.IsBound = true;
-			this.AddBoundControl(this.LexemDbcFilterEditor);
-			this.LexemTypeDbcComboBoxTbl.DataMember = UniquenessControlSetting.LexemTypeColumn;
-			this.AddBoundControl(this.LexemTypeDbcComboBoxTbl);
-			this.ObjectsToCloseDbcFilterEditor.DataMember = UniquenessControlSetting.ObjectsToCloseFilterColumn;
+			this.RegisterControl(this.LexemDbcFilterEditor);
+			this.LexemTypeDbcComboBoxTbl.Bind(UniquenessControlSetting.LexemTypeKey);
+			this.RegisterControl(this.LexemTypeDbcComboBoxTbl);
+			this.ObjectsToCloseDbcFilterEditor.Bind(UniquenessControlSetting.ObjectsToCloseKey);
 			this.ObjectsToCloseDbcFilterEditor.IsBound = true;
-			this.AddBoundControl(this.ObjectsToCloseDbcFilterEditor);
-			this.CloseLexemDbcTextBox.DataMember = UniquenessControlSetting.CloseLexemColumn;
-			this.AddBoundControl(this.CloseLexemDbcTextBox);
+			this.RegisterControl(this.ObjectsToCloseDbcFilterEditor);
+			this.CloseLexemDbcTextBox.Bind(UniquenessControlSetting.CloseLexemKey);
+			this.RegisterControl(this.CloseLexemDbcTextBox);
 			this.DictionaryObjectIDDbcLinkBox.ItemSettings = new FormSettingsData(ModuleDescriptor.ColumnType);
 		}
 
-		public override FormSettingsData CreateBindingTarget(SettingsContext f)
+		public override FormSettingsData CreateQuery(SettingsContext f)
 		{
-			FormSettingsData settings = base.CreateBindingTarget(f);
-			settings.EntityName = UniquenessControlSetting.EntityTypeName;
+			FormSettingsData settings = base.CreateQuery(f);
+			settings.EntityName = "ZENDEVIA.UNIQUENESS_CONTROL_SETTING";
 			return settings;
 		}
 
 		// перезаполнение элементов управления по данным настройки
-		public override void RefreshSelection()
+		public override void OnLoaded()
 		{
 			this.EntitiesVCLibLinkBox_ValueChanged(this, EventArgs.Empty);
 			this._refreshing = true;
 			try
 			{
-				if (this.ApplicationTRUniquenessControlSetting.Entity != null && !this.ApplicationTRUniquenessControlSetting.DictionaryAttributePath.IsEmpty && !this.ApplicationTRUniquenessControlSetting.DictionaryObjectID.IsEmpty)
+				if (this.ApplicationTRUniquenessControlSetting.Entities != null && !this.ApplicationTRUniquenessControlSetting.AttributePath.IsEmpty && !this.ApplicationTRUniquenessControlSetting.DictionaryObjectId.IsEmpty)
 				{
-					ColumnBinding column = ColumnBinding.Parse(this.ApplicationTRUniquenessControlSetting.DictionaryAttributePath.Value);
-					ReferencedTable table = column.GetReferencedTable(EntityMetadata.Get(this.ApplicationTRUniquenessControlSetting.Entity.EntityName));
-					CommandEntity command = new CommandEntity(table.TableName, new EqualParameter(new ConfigKey(table.KeyColumn.Name), new ValueParameter(ValueConverter.Convert(this.ApplicationTRUniquenessControlSetting.DictionaryObjectID.Value, table.KeyColumn.DataType))));
+					ColumnBinding column = ColumnBinding.Parse((string)this.ApplicationTRUniquenessControlSetting.AttributePath.Value);
+					ObjectDefinition table = column.Resolve(ObjectDefinition.Get((string)this.ApplicationTRUniquenessControlSetting.Entities.Name.Value));
+					CommandEntity command = new CommandEntity(table.DataName, new EqualParameter(new ConfigKey(table.KeyField.Name), new ValueParameter(this.ApplicationTRUniquenessControlSetting.DictionaryObjectId.Value)));
 					command.MaxRecords = 1;
 					command.ResultSettings = new FormSettingsData(ModuleDescriptor.ColumnType);
 					CommandResult result = command.Execute();
@@ -100,16 +102,16 @@ namespace LexemeSettings.Forms
 		// обработчик: изменена сущность
 		private void EntitiesVCLibLinkBox_ValueChanged(object sender, EventArgs e)
 		{
-			this.SetDAttrButton.Enabled = this.ApplicationTRUniquenessControlSetting.Entity != null;
-			this.LexemDbcFilterEditor.ReadOnly = this.ApplicationTRUniquenessControlSetting.Entity == null;
+			this.SetDAttrButton.Enabled = this.ApplicationTRUniquenessControlSetting.Entities != null;
+			this.LexemDbcFilterEditor.ReadOnly = this.ApplicationTRUniquenessControlSetting.Entities == null;
 
-			LexemRecord lexem = this.ApplicationTRUniquenessControlSetting.Entity;
-			this.LexemDbcFilterEditor.TableName = lexem == null ? null : lexem.TableName;
+			LexemRecord lexem = this.ApplicationTRUniquenessControlSetting.Entities;
+			this.LexemDbcFilterEditor.TableName = lexem == null ? null : (string)lexem.Name.Value;
 
 			if (sender != this)
 			{
-				this.ApplicationTRUniquenessControlSetting.DictionaryAttributePath.SetNull(true);
-				this.ApplicationTRUniquenessControlSetting.LexemFilter.SetNull(true);
+				this.ApplicationTRUniquenessControlSetting.AttributePath.Value = null;
+				this.ApplicationTRUniquenessControlSetting.Lexem.Value = null;
 				this.LexemDbcFilterEditor.Clear();
 			}
 			this.DictionaryAttributePathDbcTextBox_Edited(sender, e);
@@ -123,15 +125,15 @@ namespace LexemeSettings.Forms
 			this.ObjectsToCloseDbcFilterEditor.ReadOnly = true;
 			this.DictionaryObjectIDDbcLinkBox.ReadOnly = true;
 
-			if (this.ApplicationTRUniquenessControlSetting.Entity != null && !this.ApplicationTRUniquenessControlSetting.DictionaryAttributePath.IsEmpty)
+			if (this.ApplicationTRUniquenessControlSetting.Entities != null && !this.ApplicationTRUniquenessControlSetting.AttributePath.IsEmpty)
 			{
 				// пытаемся
 				try
 				{
-					ColumnBinding column = ColumnBinding.Parse(this.ApplicationTRUniquenessControlSetting.DictionaryAttributePath.Value);
-					ReferencedTable table = column.GetReferencedTable(EntityMetadata.Get(this.ApplicationTRUniquenessControlSetting.Entity.EntityName));
-					this.ObjectsToCloseDbcFilterEditor.TableName = table.TableName;
-					this.DictionaryObjectIDDbcLinkBox.TableName = table.TableName;
+					ColumnBinding column = ColumnBinding.Parse((string)this.ApplicationTRUniquenessControlSetting.AttributePath.Value);
+					ObjectDefinition table = column.Resolve(ObjectDefinition.Get((string)this.ApplicationTRUniquenessControlSetting.Entities.Name.Value));
+					this.ObjectsToCloseDbcFilterEditor.TableName = table.DataName;
+					this.DictionaryObjectIDDbcLinkBox.TableName = table.DataName;
 					this.CloseLexemDbcTextBox.ReadOnly = false;
 					this.ObjectsToCloseDbcFilterEditor.ReadOnly = false;
 					this.DictionaryObjectIDDbcLinkBox.ReadOnly = false;
@@ -146,8 +148,8 @@ namespace LexemeSettings.Forms
 
 			if (sender != this)
 			{
-				this.ApplicationTRUniquenessControlSetting.CloseLexem.SetNull(true);
-				this.ApplicationTRUniquenessControlSetting.ObjectsToCloseFilter.SetNull(true);
+				this.ApplicationTRUniquenessControlSetting.CloseLexem.Value = null;
+				this.ApplicationTRUniquenessControlSetting.ObjectsToClose.Value = null;
 				this.CloseLexemDbcTextBox.Clear();
 				this.ObjectsToCloseDbcFilterEditor.Clear();
 				this.DictionaryObjectIDDbcLinkBox.SelectedObject = null;
@@ -159,7 +161,7 @@ namespace LexemeSettings.Forms
 		{
 			if (!this.ApplicationTRUniquenessControlSetting.CloseLexem.IsEmpty)
 			{
-				LexemParser.Parse(this.ApplicationTRUniquenessControlSetting.CloseLexem.Value);
+				ExpressionParser.Parse((string)this.ApplicationTRUniquenessControlSetting.CloseLexem.Value);
 			}
 		}
 
@@ -176,12 +178,12 @@ namespace LexemeSettings.Forms
 
 				ColumnBinding current = null;
 				ColumnBinding selected;
-				if (!this.ApplicationTRUniquenessControlSetting.DictionaryAttributePath.IsEmpty)
+				if (!this.ApplicationTRUniquenessControlSetting.AttributePath.IsEmpty)
 				{
 					// пытаемся
 					try
 					{
-						current = ColumnBinding.Parse(this.ApplicationTRUniquenessControlSetting.DictionaryAttributePath.Value);
+						current = ColumnBinding.Parse((string)this.ApplicationTRUniquenessControlSetting.AttributePath.Value);
 					}
 					// если есть ошибка
 					catch (Exception ex)
@@ -191,8 +193,8 @@ namespace LexemeSettings.Forms
 					}
 				}
 
-				LexemRecord lexem = this.ApplicationTRUniquenessControlSetting.Entity;
-				selector.Initialize(lexem == null ? null : lexem.TableName, current);
+				LexemRecord lexem = this.ApplicationTRUniquenessControlSetting.Entities;
+				selector.Initialize(lexem == null ? null : (string)lexem.Name.Value, current);
 				selected = selector.Select(true) as ColumnBinding;
 				if (selected != null)
 				{
@@ -207,9 +209,9 @@ namespace LexemeSettings.Forms
 			// пока не перезаполняются данные
 			if (!this._refreshing)
 			{
-				EntityField field = this.ApplicationTRUniquenessControlSetting.DictionaryObjectID;
+				FieldValue field = this.ApplicationTRUniquenessControlSetting.DictionaryObjectId;
 				ModuleDescriptor selected = this.DictionaryObjectIDDbcLinkBox.SelectedObject;
-				field.SetValue(selected == null ? null : selected.Key);
+				field.Value = selected == null ? null : Convert.ToString(selected.Key);
 				this.OnDataChanged();
 			}
 		}
@@ -300,7 +302,7 @@ namespace LexemeSettings.Forms
 			this.EntitiesVCLibLinkBox.Name = "EntitiesVCLibLinkBox";
 			this.EntitiesVCLibLinkBox.Size = new System.Drawing.Size(224, 20);
 			this.EntitiesVCLibLinkBox.TabIndex = 1;
-			this.EntitiesVCLibLinkBox.ValueChanged += new System.EventHandler(this.EntitiesVCLibLinkBox_ValueChanged);
+			this.EntitiesVCLibLinkBox.ValueEdited += new System.EventHandler(this.EntitiesVCLibLinkBox_ValueChanged);
 			// 
 			// DictionaryAttributePathDbcTextBox
 			// 
@@ -308,7 +310,7 @@ namespace LexemeSettings.Forms
 			this.DictionaryAttributePathDbcTextBox.Name = "DictionaryAttributePathDbcTextBox";
 			this.DictionaryAttributePathDbcTextBox.Size = new System.Drawing.Size(224, 20);
 			this.DictionaryAttributePathDbcTextBox.TabIndex = 3;
-			this.DictionaryAttributePathDbcTextBox.Edited += new System.EventHandler(this.DictionaryAttributePathDbcTextBox_Edited);
+			this.DictionaryAttributePathDbcTextBox.ValueEdited += new System.EventHandler(this.DictionaryAttributePathDbcTextBox_Edited);
 			// 
 			// DictionaryObjectIDDbcLinkBox
 			// 
@@ -319,7 +321,7 @@ namespace LexemeSettings.Forms
 			this.DictionaryObjectIDDbcLinkBox.Name = "DictionaryObjectIDDbcLinkBox";
 			this.DictionaryObjectIDDbcLinkBox.Size = new System.Drawing.Size(224, 20);
 			this.DictionaryObjectIDDbcLinkBox.TabIndex = 6;
-			this.DictionaryObjectIDDbcLinkBox.Edited += new System.EventHandler(this.DictionaryObjectIDDbcLinkBox_OnEdited);
+			this.DictionaryObjectIDDbcLinkBox.ValueEdited += new System.EventHandler(this.DictionaryObjectIDDbcLinkBox_OnEdited);
 			// 
 			// LexemDbcFilterEditor
 			// 

@@ -6,10 +6,10 @@ using CustomControls;
 using TextBoxes;
 using DateBoxes;
 using CheckBoxes;
-using ListViews;
+using ListViews = VCLib.Controls;
 using Columns;
 using DataTypes;
-using ZENDEVIA.Entities.ActorIndicator;
+using ActorIndicatorMeta = ActorIndicators.ActorIndicator;
 
 #endregion
 
@@ -27,28 +27,28 @@ namespace ActorIndicatorUI
 			InitializeComponent();
 		}
 
-		protected override void ConfigureBindings()
+		protected override void InitializeDataBindings()
 		{
-			ActorRegistryVCLibLinkBox.DataField = ActorIndicatorMeta.ActorRegistry;
-			RegisterDbcControl(ActorRegistryVCLibLinkBox);
-			NameDbcTextBox.DataField = ActorIndicatorMeta.Name;
-			RegisterDbcControl(NameDbcTextBox);
-			UnitVCLibLinkBox.DataField = ActorIndicatorMeta.Unit;
-			RegisterDbcControl(UnitVCLibLinkBox);
-			ApplyConditionDbcTextBox.DataField = ActorIndicatorMeta.ApplyCondition;
-			RegisterDbcControl(ApplyConditionDbcTextBox);
-			FormulaDbcTextBox.DataField = ActorIndicatorMeta.Formula;
-			RegisterDbcControl(FormulaDbcTextBox);
-			TimeFactorDbcCheckBox.DataField = ActorIndicatorMeta.TimeFactor;
-			RegisterDbcControl(TimeFactorDbcCheckBox);
-			DateBeginVCLibDateBox.DataField = ActorIndicatorMeta.DateBegin;
-			RegisterDbcControl(DateBeginVCLibDateBox);
-			DateEndVCLibDateBox.DataField = ActorIndicatorMeta.DateEnd;
-			RegisterDbcControl(DateEndVCLibDateBox);
-			DescrDbcTextBox.DataField = ActorIndicatorMeta.Descr;
-			RegisterDbcControl(DescrDbcTextBox);
-			ActorIndicatorDetailsDbcListView.DataBinding = new ColumnBinding((ColumnDataType)ActorIndicatorMeta.ActorIndicatorDetails);
-			RegisterDbcControl(ActorIndicatorDetailsDbcListView);
+			ActorRegistryVCLibLinkBox.Bind(ActorIndicatorMeta.ActorRegistryProperty);
+			RegisterControl(ActorRegistryVCLibLinkBox);
+			NameDbcTextBox.Bind(ActorIndicatorMeta.NameProperty);
+			RegisterControl(NameDbcTextBox);
+			UnitVCLibLinkBox.Bind(ActorIndicatorMeta.UnitProperty);
+			RegisterControl(UnitVCLibLinkBox);
+			ApplyConditionDbcTextBox.Bind(ActorIndicatorMeta.ApplyConditionProperty);
+			RegisterControl(ApplyConditionDbcTextBox);
+			FormulaDbcTextBox.Bind(ActorIndicatorMeta.FormulaProperty);
+			RegisterControl(FormulaDbcTextBox);
+			TimeFactorDbcCheckBox.Bind(ActorIndicatorMeta.TimeFactorProperty);
+			RegisterControl(TimeFactorDbcCheckBox);
+			DateBeginVCLibDateBox.Bind(ActorIndicatorMeta.DateBeginProperty);
+			RegisterControl(DateBeginVCLibDateBox);
+			DateEndVCLibDateBox.Bind(ActorIndicatorMeta.DateEndProperty);
+			RegisterControl(DateEndVCLibDateBox);
+			DescrDbcTextBox.Bind(ActorIndicatorMeta.DescrProperty);
+			RegisterControl(DescrDbcTextBox);
+			ActorIndicatorDetailsDbcListView.Bind(new ColumnBinding((ColumnDataType)ActorIndicatorMeta.ActorIndicatorDetailsProperty));
+			RegisterControl(ActorIndicatorDetailsDbcListView);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -65,14 +65,14 @@ namespace ActivitySettings
         /// <summary>
         /// Привязка элементов управления к полям
         /// </summary>
-        protected override void InitializeBindings()
+        protected override void InitializeDataBindings()
         {
-            DateBeginVCLibDateBox.BindingField = BindingFields.BindingFieldName.DateBegin;
-            AddBindingControl(DateBeginVCLibDateBox);
-            DateEndVCLibDateBox.BindingField = BindingFields.BindingFieldName.DateEnd;
-            AddBindingControl(DateEndVCLibDateBox);
-            SettingTypeDbcComboBoxTbl.BindingField = BindingFields.BindingFieldName.SettingType;
-            AddBindingControl(SettingTypeDbcComboBoxTbl);
+            DateBeginVCLibDateBox.Bind(ActivitySettingsSet.DateBeginKey);
+            RegisterControl(DateBeginVCLibDateBox);
+            DateEndVCLibDateBox.Bind(ActivitySettingsSet.DateEndKey);
+            RegisterControl(DateEndVCLibDateBox);
+            SettingTypeDbcComboBoxTbl.Bind(ActivitySettingsSet.SettingTypeKey);
+            RegisterControl(SettingTypeDbcComboBoxTbl);
         }
         #endregion
     }

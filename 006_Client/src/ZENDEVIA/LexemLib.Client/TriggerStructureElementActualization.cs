@@ -14,6 +14,7 @@ using IxbeVel.Client;
 using App.Components;
 using TextBoxes;
 using EntityActualizationForms;
+using SchemeActualizationElementGroup = ActualInformationSettings.ActualInformationSetting;
 
 namespace ActualInformationSettings
 {
@@ -42,56 +43,56 @@ namespace ActualInformationSettings
             this.InitializeComponent();
         }
 
-        protected override void InitializeBindings()
+        protected override void InitializeDataBindings()
         {
-            this.NameDbcTextBox.Bind(SchemeActualizationElementGroup.ItemName);
+            this.NameDbcTextBox.Bind(SchemeActualizationElementGroup.NameColumn);
             this.RegisterControl(this.NameDbcTextBox);
-            this.DescrDbcTextBox.Bind(SchemeActualizationElementGroup.ItemDescription);
+            this.DescrDbcTextBox.Bind(SchemeActualizationElementGroup.DescrColumn);
             this.RegisterControl(this.DescrDbcTextBox);
-            this.LexemDbcFilterEditor.Bind(SchemeActualizationElementGroup.LexemDefinition);
+            this.LexemDbcFilterEditor.Bind(SchemeActualizationElementGroup.LexemColumn);
             this.LexemDbcFilterEditor.AutoApply = true;
             this.RegisterControl(this.LexemDbcFilterEditor);
-            this.IsActiveDbcCheckBox.Bind(SchemeActualizationElementGroup.IsActiveGroup);
+            this.IsActiveDbcCheckBox.Bind(SchemeActualizationElementGroup.IsActiveColumn);
             this.RegisterControl(this.IsActiveDbcCheckBox);
-            this.ActualizationTriggerForm.Bind(SchemeActualizationElementGroup.ActualizationTrigger);
+            this.ActualizationTriggerForm.Bind(SchemeActualizationElementGroup.ActualizationTriggerEntityColumn);
             this.RegisterControl(this.ActualizationTriggerForm);
-            this.TriggerEntitiesDbcListView.Bind(SchemeActualizationElementGroup.TriggerEntities);
-            this.TriggerEntitiesDbcListView.ColumnBindings = new ColumnBindingCollection(new ColumnBinding[]
+            this.TriggerEntitiesDbcListView.Bind(SchemeActualizationElementGroup.ActualizationTriggerEntitysColumn);
+            this.TriggerEntitiesDbcListView.DisplayColumns = new ColumnBindingCollection(new ColumnBinding[]
             {
-                new ColumnBinding(new ParameterItem[] { EntityDescriptor.Lexem, LexemRecord.Scheme, SchemeRecord.Name }),
-                new ColumnBinding(new ParameterItem[] { EntityDescriptor.Lexem, LexemRecord.EntityName }),
-                new ColumnBinding(EntityDescriptor.ObjectPath)
+                new ColumnBinding(new ParameterItem[] { EntityDescriptor.EntitiesColumn, LexemRecord.NameField }), // VCLib.ENTITIES has no scheme record: its Name (SCHEMA.TABLE) names it
+                new ColumnBinding(new ParameterItem[] { EntityDescriptor.EntitiesColumn, LexemRecord.NameField }),
+                new ColumnBinding(EntityDescriptor.PathToObjectColumn)
             });
-            this.TriggerEntitiesDbcListView.WhereCondition = new EqualsCondition(EntityDescriptor.IsDeleted, new ConstantValue(false));
+            // this.TriggerEntitiesDbcListView.WhereCondition = new EqualsCondition(EntityDescriptor.IsDeleted, new ConstantValue(false)); // ZENDEVIA.ACTUALIZATION_TRIGGER_ENTITY has no IsDeleted field
             this.RegisterControl(this.TriggerEntitiesDbcListView);
         }
 
         public override void OnLoaded()
         {
             this.ActualizationTriggerForm_OnEdited(this, EventArgs.Empty);
-            this.ActualizeButton.Enabled = !this.CurrentObject.IsNew;
+            this.ActualizeButton.Enabled = !this.Entity.IsNew;
             base.OnLoaded();
         }
 
         private void ActualizationTriggerForm_OnEdited(object sender, EventArgs e)
         {
             this.LexemDbcFilterEditor.Locked = true;
-            EntityDescriptor entity = this.CurrentObject.GetValue(SchemeActualizationElementGroup.ActualizationTrigger) as EntityDescriptor;
+            EntityDescriptor entity = this.Entity.GetProperty(SchemeActualizationElementGroup.ActualizationTriggerEntityColumn) as EntityDescriptor;
 
             if (entity != null)
             {
-                if (entity.Type != null && !string.IsNullOrEmpty(entity.Path))
+                if (entity.Entities != null && !string.IsNullOrEmpty((string)entity.PathToObject.Value))
                 {
                     try
                     {
-                        ColumnBinding columnBinding = ColumnBinding.Create(ParameterItem.Parse(entity.Path));
-                        BindingTarget target = columnBinding.Resolve(EntityRegistry.Find(entity.Type.Name));
-                        this.LexemDbcFilterEditor.EntityType = target.EntityType;
+                        ColumnBinding columnBinding = ColumnBinding.Parse((string)entity.PathToObject.Value);
+                        ObjectDefinition target = columnBinding.Resolve(ObjectDefinition.Get((string)entity.Entities.Name.Value));
+                        this.LexemDbcFilterEditor.EntityType = target.Type;
                         this.LexemDbcFilterEditor.Locked = false;
                     }
                     catch (Exception ex)
                     {
-                        ExceptionHandler.Process(ex.GetBaseException(), "ActualizationTriggerForm_OnEdited");
+                        ErrorHandler.Show(ex.GetBaseException().Message, "ActualizationTriggerForm_OnEdited");
                     }
                 }
 
@@ -104,7 +105,7 @@ namespace ActualInformationSettings
 
         private void ActualizeButton_Click(object sender, EventArgs e)
         {
-            ProcessRunner.Start(new Process("ActualizeAllObjectsProcess", (ModuleDescriptor)this.CurrentObject));
+            ServerChannel.Current.Execute(new Process("ActualizeAllObjectsProcess", (ModuleDescriptor)this.Entity));
         }
 
         protected override void Dispose(bool disposing)
@@ -216,8 +217,8 @@ namespace ActualInformationSettings
             // 
             // ActualizationTriggerForm
             // 
-            this.ActualizationTriggerForm.CurrentItem = null;
-            this.ActualizationTriggerForm.DataContext = null;
+            this.ActualizationTriggerForm.Entity = null;
+            this.ActualizationTriggerForm.Entity = null;
             this.ActualizationTriggerForm.IsEditing = false;
             this.ActualizationTriggerForm.IsolationLevel = System.Data.IsolationLevel.Unspecified;
             this.ActualizationTriggerForm.Location = new System.Drawing.Point(0, 54);
@@ -226,7 +227,7 @@ namespace ActualInformationSettings
             this.ActualizationTriggerForm.ShowCaption = true;
             this.ActualizationTriggerForm.Size = new System.Drawing.Size(576, 54);
             this.ActualizationTriggerForm.TabIndex = 10;
-            this.ActualizationTriggerForm.Edited += new System.EventHandler(this.ActualizationTriggerForm_OnEdited);
+            this.ActualizationTriggerForm.DataChanged += new System.EventHandler(this.ActualizationTriggerForm_OnEdited);
             // 
             // tabControl1
             // 

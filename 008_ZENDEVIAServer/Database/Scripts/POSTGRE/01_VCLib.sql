@@ -1,6 +1,23 @@
 CREATE SCHEMA IF NOT EXISTS "VCLib";
+CREATE TABLE "VCLib"."COMPANY" (
+  "CompanyID" uuid PRIMARY KEY,
+  "Name" text
+);
 CREATE TABLE "VCLib"."ENTITIES" (
   "EntitiesID" uuid PRIMARY KEY,
+  "Name" text
+);
+CREATE TABLE "VCLib"."LOGIN" (
+  "LoginID" uuid PRIMARY KEY,
+  "Email" text,
+  "Password" text,
+  "Disabled" boolean,
+  "AuthenticationType" integer,
+  "Parent" uuid,
+  "Company" uuid
+);
+CREATE TABLE "VCLib"."PEOPLE" (
+  "PeopleID" uuid PRIMARY KEY,
   "Name" text
 );
 CREATE TABLE "VCLib"."ROLES" (

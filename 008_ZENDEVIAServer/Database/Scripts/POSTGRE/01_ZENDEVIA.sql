@@ -29,9 +29,9 @@ CREATE TABLE "ZENDEVIA"."ACTIVITY_CLASSIFIER" (
   "OrderIdentity" integer,
   "OrderNumber" integer,
   "Entities" uuid,
-  "Level" text,
-  "PrevActivityClassifier" text,
-  "NextActivityClassifier" text
+  "PrevActivityClassifier" uuid,
+  "NextActivityClassifier" uuid,
+  "Level" text
 );
 CREATE TABLE "ZENDEVIA"."ACTIVITY_ENTITIES_LINK" (
   "ActivityEntitiesLinkID" uuid PRIMARY KEY,
@@ -64,6 +64,7 @@ CREATE TABLE "ZENDEVIA"."ACTIVITY_VALUE_FACT" (
 );
 CREATE TABLE "ZENDEVIA"."ACTIVITY_VALUE_PLAN" (
   "PlanDate" timestamp,
+  "ActivitySettingsSet" uuid,
   "ActivityValueID" uuid PRIMARY KEY,
   "Value" numeric,
   "Activity" uuid,
@@ -165,7 +166,7 @@ CREATE TABLE "ZENDEVIA"."ACTOR_INDICATOR_VALUE_FLOAT" (
   "ActorIndicatorValueDetail" uuid
 );
 CREATE TABLE "ZENDEVIA"."ACTOR_INDICATOR_VALUE_GROUP" (
-  "ActorIndicatorValueGroupID" text,
+  "ActorIndicatorValueGroupID" uuid PRIMARY KEY,
   "ValueFloat" numeric,
   "ValueString" text,
   "ValueDate" timestamp,
@@ -290,7 +291,10 @@ CREATE TABLE "ZENDEVIA"."DOCUMENT" (
   "RecalcPreview" boolean
 );
 CREATE TABLE "ZENDEVIA"."DOCUMENT_FILE" (
-  "Document" uuid
+  "Document" uuid,
+  "ObjectID" uuid PRIMARY KEY,
+  "FileName" text,
+  "Content" bytea
 );
 CREATE TABLE "ZENDEVIA"."DOCUMENT_ITEM" (
   "DocumentItemID" uuid PRIMARY KEY,
@@ -414,7 +418,10 @@ CREATE TABLE "ZENDEVIA"."EMAIL_MESSAGE" (
   "LastSendTime" timestamp
 );
 CREATE TABLE "ZENDEVIA"."EMAIL_MESSAGE_ATTACHMENT" (
-  "EmailMessage" uuid
+  "EmailMessage" uuid,
+  "ObjectID" uuid PRIMARY KEY,
+  "FileName" text,
+  "Content" bytea
 );
 CREATE TABLE "ZENDEVIA"."EMPLOYEE" (
   "EmployeeID" uuid PRIMARY KEY,
@@ -540,6 +547,10 @@ CREATE TABLE "ZENDEVIA"."PERIOD_SECTION_TEMPLATE" (
   "Name" text
 );
 CREATE TABLE "ZENDEVIA"."RABBIT_RECEIVE_OBJECT" (
+  "Body" text,
+  "Description" text,
+  "Error" text,
+  "ResponseText" text,
   "RabbitReceiveObjectID" uuid PRIMARY KEY,
   "ServerName" text,
   "Reply" text,
@@ -845,7 +856,11 @@ CREATE TABLE "ZENDEVIA"."UNIT" (
 );
 CREATE TABLE "ZENDEVIA"."USERS" (
   "UserTextInfo" text,
-  "Person" uuid
+  "Person" uuid,
+  "UsersID" uuid PRIMARY KEY,
+  "Parent" uuid,
+  "Company" uuid,
+  "Flags" integer
 );
 CREATE TABLE "ZENDEVIA"."USER_REQUEST" (
   "UserRequestID" uuid PRIMARY KEY,
@@ -872,7 +887,10 @@ CREATE TABLE "ZENDEVIA"."USER_REQUEST_DEFAULT_ROLE" (
 );
 CREATE TABLE "ZENDEVIA"."USER_REQUEST_FILE" (
   "RequestFileType" integer,
-  "UserRequest" uuid
+  "UserRequest" uuid,
+  "ObjectID" uuid PRIMARY KEY,
+  "FileName" text,
+  "Content" bytea
 );
 CREATE TABLE "ZENDEVIA"."WORK_DAY" (
   "WorkDayID" uuid PRIMARY KEY,

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using VCLib.Common;
-using ProcessItem = VCLib.Entities.DataRecord;
 
 namespace Processes.Delete
 {

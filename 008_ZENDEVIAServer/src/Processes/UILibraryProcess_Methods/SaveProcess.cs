@@ -1,9 +1,10 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using OrganizationRequest = DaData.Models.Additional.Requests.OrganizationRequest;
 
 namespace Processes.Save
 {
-    class SaveProcess : ProcessFramework.ProcessHandlerBase
+    partial class SaveProcess : ProcessFramework.ProcessHandlerBase
     {
         public override List<Entries.ProcessDescriptor> GetProcesses()
         {
@@ -32,7 +33,7 @@ namespace Processes.Save
 
             internal string FormatPair(string prefix, ProcessItem item)
             {
-                return Holders.SlotHolder079.Format("{0};{1}", prefix, Holders.SlotHolder051.Evaluate(item, new ParameterSet(new QueryNode[] { ItemFields.Code, ProcessItem.Name })));
+                return Holders.SlotHolder079.Format("{0};{1}", prefix, Holders.SlotHolder051.Evaluate(item, new ParameterSet(new QueryNode[] { ItemFields.Code, ItemFields.Name })));
             }
 
             internal bool IsValid(ProcessItem item)

@@ -19,7 +19,7 @@ namespace Processes.ServerVersion
             {
                 return;
             }
-            Holders.StaticHolder163.SetHandled(Holders.SlotHolder127.GetTarget(process), true);
+            Holders.StaticHolder163.SetHandled(process, true);
         }
 
         public override void ExecuteSwapUpdate(Process process, ProcessOutput output) 

@@ -8,7 +8,8 @@ using VCLib.Server;
 using RabbitMQ.Client;
 using RabbitMQ.Client.Events;
 using RabbitMQ.Client.MessagePatterns;
-using ZENDEVIA.Entities;
+using RabbitMessage = Zendevia.Messaging.RabbitSendObject;
+using RabbitReceivedMessage = Rabbit.Messaging.RabbitReceiveObject;
 using Processing;
 using TextFields;
 using Threading2;
@@ -33,11 +34,11 @@ namespace ZENDEVIA.Server
 		static void ReceiveProcess(RabbitMessage p_Message)
 		{
 			Encoding l_MessageEncoding = Encoding.UTF8;
-			if (!String.IsNullOrEmpty(p_Message.Encoding))
+			if (!String.IsNullOrEmpty((string)p_Message.ContentEncoding.Value))
 			{
-				l_MessageEncoding = Encoding.GetEncoding(p_Message.Encoding);
+				l_MessageEncoding = Encoding.GetEncoding((string)p_Message.ContentEncoding.Value);
 			}
-			byte[] l_Buffer = l_MessageEncoding.GetBytes(p_Message.Body);
+			byte[] l_Buffer = l_MessageEncoding.GetBytes((string)p_Message.Content.Value);
 			ConnectionFactory l_ConnectionFactory = RabbitMQExtension.CreateBasicConnectionFactory();
 			using (IConnection l_Connection = l_ConnectionFactory.CreateConnection())
 			using (IModel l_Model = l_Connection.CreateModel())
@@ -45,36 +46,36 @@ namespace ZENDEVIA.Server
 				IBasicProperties l_BasicProperties_1 = l_Model.CreateBasicProperties();
 				l_BasicProperties_1.Timestamp = new AmqpTimestamp((long)DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1)).TotalSeconds);
 				l_BasicProperties_1.Persistent = true;
-				l_BasicProperties_1.MessageId = p_Message.MessageId ?? p_Message.GenerateMessageId();
+				l_BasicProperties_1.MessageId = (string)p_Message.MessageId.Value ?? p_Message.GenerateMessageId();
 				l_BasicProperties_1.AppId = "Cyrizo.ZENDEVIA";
 				l_BasicProperties_1.ContentType = "Xml";
 				l_BasicProperties_1.Headers = null;
-				l_BasicProperties_1.Type = p_Message.MessageType;
+				l_BasicProperties_1.Type = (string)p_Message.Type.Value;
 				l_BasicProperties_1.UserId = l_ConnectionFactory.UserName;
-				if (!String.IsNullOrEmpty(p_Message.CorrelationId))
+				if (!String.IsNullOrEmpty((string)p_Message.CorrelationId.Value))
 				{
-					l_BasicProperties_1.CorrelationId = p_Message.CorrelationId;
+					l_BasicProperties_1.CorrelationId = (string)p_Message.CorrelationId.Value;
 				}
 				l_BasicProperties_1.ContentEncoding = l_MessageEncoding.WebName;
 				try
 				{
-					if (!String.IsNullOrEmpty(p_Message.RoutingKey))
+					if (!String.IsNullOrEmpty((string)p_Message.RoutingKey.Value))
 					{
-						l_Model.BasicPublish(p_Message.Exchange, p_Message.RoutingKey, l_BasicProperties_1, l_Buffer);
-						p_Message.Status = 1;
-						p_Message.SendDate = DateTime.Now;
+						l_Model.BasicPublish((string)p_Message.QueueName.Value, (string)p_Message.RoutingKey.Value, l_BasicProperties_1, l_Buffer);
+						p_Message.State.Value = 1;
+						p_Message.SendDateTime.Value = DateTime.Now;
 					}
 					else
 					{
-						l_Model.BasicPublish(String.Empty, p_Message.Exchange, l_BasicProperties_1, l_Buffer);
-						p_Message.Status = 1;
-						p_Message.SendDate = DateTime.Now;
+						l_Model.BasicPublish(String.Empty, (string)p_Message.QueueName.Value, l_BasicProperties_1, l_Buffer);
+						p_Message.State.Value = 1;
+						p_Message.SendDateTime.Value = DateTime.Now;
 					}
 				}
 				catch (Exception ex)
 				{
 					Logger.Instance.LogException("RabbitSendObjectThread: " + ex.ToString(), "RabbitMQHolder");
-					p_Message.Status = 2;
+					p_Message.State.Value = 2;
 				}
 			}
 		}
@@ -93,24 +94,24 @@ namespace ZENDEVIA.Server
 					((IQueryRequest)l_Request).Condition = l_Condition;
 				}
 
-				l_Request.AttachProcessInfo(new ProcessInfo());
-				l_Request.Columns.Add(new ParameterSet(RabbitMessage.IdField));
-				l_Request.Columns.Add(new ParameterSet(RabbitMessage.ExchangeField));
-				l_Request.Columns.Add(new ParameterSet(RabbitMessage.RoutingKeyField));
-				l_Request.Columns.Add(new ParameterSet(RabbitMessage.BodyField));
-				l_Request.Columns.Add(new ParameterSet(RabbitMessage.MessageTypeField));
-				l_Request.Columns.Add(new ParameterSet(RabbitMessage.StatusField));
-				l_Request.Columns.Add(new ParameterSet(RabbitMessage.EncodingField));
-				l_Request.Columns.Add(new ParameterSet(RabbitMessage.BodyField));
-				l_Request.Columns.Add(new ParameterSet(RabbitMessage.MessageIdField));
-				l_Request.Columns.Add(new ParameterSet(RabbitMessage.CorrelationIdField));
-				l_Request.Columns.Add(new ParameterSet(RabbitMessage.SendDateField));
+				l_Request.AttachProcess(new ProcessInfo());
+				l_Request.Fields.Add(new ParameterSet(RabbitMessage.ObjectIdKey));
+				l_Request.Fields.Add(new ParameterSet(RabbitMessage.QueueNameKey));
+				l_Request.Fields.Add(new ParameterSet(RabbitMessage.RoutingKeyName));
+				l_Request.Fields.Add(new ParameterSet(RabbitMessage.ContentKey));
+				l_Request.Fields.Add(new ParameterSet(RabbitMessage.TypeKey));
+				l_Request.Fields.Add(new ParameterSet(RabbitMessage.StateKey));
+				l_Request.Fields.Add(new ParameterSet(RabbitMessage.ContentEncodingKey));
+				l_Request.Fields.Add(new ParameterSet(RabbitMessage.ContentKey));
+				l_Request.Fields.Add(new ParameterSet(RabbitMessage.MessageIdKey));
+				l_Request.Fields.Add(new ParameterSet(RabbitMessage.CorrelationIdKey));
+				l_Request.Fields.Add(new ParameterSet(RabbitMessage.SendDateTimeKey));
 				((IQueryRequest)l_Request).Top = p_Count;
-				l_Request.AddOrder(RabbitMessage.CreateDateField);
+				l_Request.AddOrder(RabbitMessage.CreateDateTimeKey, false);
 
-				l_Items = l_Request.LoadItems();
+				l_Items = l_Request.Execute();
 
-				if (l_Items != null && l_Items.Count > 0)
+				if (l_Items != null && l_Items.Count() > 0)
 				{
 					List<Process> l_SaveProcesses = new List<Process>();
 					foreach (ProcessItem l_Item in l_Items)
@@ -130,7 +131,7 @@ namespace ZENDEVIA.Server
 						}
 						finally
 						{
-							l_SaveProcesses.Add(l_Message.CreateUpdateProcess());
+							l_SaveProcesses.Add(new Process(EntityProcessHandler.Save, l_Message));
 						}
 					}
 					if (l_SaveProcesses.Count > 0)
@@ -152,9 +153,9 @@ namespace ZENDEVIA.Server
 		void SendObject(string hostName, string userName, string password, string virtualHost, string exchange, string typeName, string objectID)
 		{
 		}
-		public override List<ProcessDescriptor> GetSupportedProcesses()
+		public override List<ProcessDescriptor> GetProcesses()
 		{
-			List<ProcessDescriptor> result = base.GetSupportedProcesses();
+			List<ProcessDescriptor> result = base.GetProcesses();
 			result.Add(new ProcessDescriptor("RabbitReceiveObject", (string)null));
 			result.Add(new ProcessDescriptor("RabbitReceivePIOObject", (string)null));
 			return result;
@@ -294,40 +295,40 @@ namespace ZENDEVIA.Server
 			}
 			return result;
 		}
-		public override void ProcessMessage(Process p_Process, ProcessOutput p_ProcessOutput)
+		public override void ExecuteProcess(Process p_Process, ProcessOutput p_ProcessOutput)
 		{
-			if (String.Equals(p_Process.Name, "RabbitReceiveObject", StringComparison.InvariantCultureIgnoreCase))
+			if (String.Equals(p_Process.ProcessDefinitionName, "RabbitReceiveObject", StringComparison.InvariantCultureIgnoreCase))
 			{
-				BasicGetResult basicGetResult = (BasicGetResult)p_Process.ParameterValue;
+				BasicGetResult basicGetResult = (BasicGetResult)p_Process.Value;
 				RabbitReceivedMessage l_Message = (RabbitReceivedMessage)EntityFactory.CreateEntity("ZENDEVIA.RABBIT_RECEIVE_OBJECT", true);
-				l_Message.AppId = basicGetResult.BasicProperties.AppId;
-				l_Message.ClusterId = basicGetResult.BasicProperties.ClusterId;
-				l_Message.ContentType = basicGetResult.BasicProperties.ContentType;
-				l_Message.CorrelationId = basicGetResult.BasicProperties.CorrelationId;
-				l_Message.DeliveryMode = basicGetResult.BasicProperties.DeliveryMode;
-				l_Message.Expiration = basicGetResult.BasicProperties.Expiration;
-				l_Message.Priority = basicGetResult.BasicProperties.Priority;
-				l_Message.MessageId = basicGetResult.BasicProperties.MessageId;
-				l_Message.Exchange = basicGetResult.Exchange;
-				l_Message.RoutingKey = basicGetResult.RoutingKey;
-				l_Message.DeliveryTag = (long)basicGetResult.DeliveryTag;
-				l_Message.MessageCount = (int)basicGetResult.MessageCount;
-				l_Message.Redelivered = basicGetResult.Redelivered;
-				l_Message.Description = "";
-				l_Message.Error = null;
-				l_Message.MessageType = basicGetResult.BasicProperties.Type;
-				l_Message.UserId = basicGetResult.BasicProperties.UserId;
-				l_Message.ReplyTo = basicGetResult.BasicProperties.ReplyTo;
-				l_Message.ReceiveDate = DateTime.Now;
-				l_Message.ResponseText = "";
-				l_Message.ContentEncoding = basicGetResult.BasicProperties.ContentEncoding;
+				l_Message.AppId.Value = basicGetResult.BasicProperties.AppId;
+				l_Message.ClusterId.Value = basicGetResult.BasicProperties.ClusterId;
+				l_Message.ContentType.Value = basicGetResult.BasicProperties.ContentType;
+				l_Message.CorrelationId.Value = basicGetResult.BasicProperties.CorrelationId;
+				l_Message.DeliveryMode.Value = basicGetResult.BasicProperties.DeliveryMode;
+				l_Message.Expiration.Value = basicGetResult.BasicProperties.Expiration;
+				l_Message.Priority.Value = basicGetResult.BasicProperties.Priority;
+				l_Message.MessageId.Value = basicGetResult.BasicProperties.MessageId;
+				l_Message.Exchange.Value = basicGetResult.Exchange;
+				l_Message.RoutingKey.Value = basicGetResult.RoutingKey;
+				l_Message.DeliveryTag.Value = (long)basicGetResult.DeliveryTag;
+				l_Message.MessageCount.Value = (int)basicGetResult.MessageCount;
+				l_Message.Redelivered.Value = basicGetResult.Redelivered;
+				l_Message.Description.Value = "";
+				l_Message.Error.Value = null;
+				l_Message.MessageType.Value = basicGetResult.BasicProperties.Type;
+				l_Message.UserId.Value = basicGetResult.BasicProperties.UserId;
+				l_Message.ReplyTo.Value = basicGetResult.BasicProperties.ReplyTo;
+				l_Message.ReceiveDateTime.Value = DateTime.Now;
+				l_Message.ResponseText.Value = "";
+				l_Message.ContentEncoding.Value = basicGetResult.BasicProperties.ContentEncoding;
 				Encoding l_MessageEncoding = Encoding.UTF8;
-				if (!String.IsNullOrEmpty(l_Message.ContentEncoding))
+				if (!String.IsNullOrEmpty((string)l_Message.ContentEncoding.Value))
 				{
 					l_MessageEncoding = Encoding.GetEncoding(basicGetResult.BasicProperties.ContentEncoding);
 				}
-				l_Message.Body = l_MessageEncoding.GetString(basicGetResult.Body);
-				p_Process.AddSubProcess(l_Message.CreateInsertProcess());
+				l_Message.Body.Value = l_MessageEncoding.GetString(basicGetResult.Body);
+				p_Process.AddSubProcess(new Process(EntityProcessHandler.Save, l_Message));
 				p_ProcessOutput.SetResult(p_Process, true);
 			}
 		}
@@ -501,7 +502,7 @@ namespace ZENDEVIA.Server
 						m_RPCProcessor = new ProcessRpcServer(l_Subscription);
 						m_RPCProcessor.ProcessName = ProcessName;
 						m_RPCProcessor.ResponseQueue = ConnectionFactory.UserName;
-						m_RPCProcessor.Start();
+						m_RPCProcessor.MainLoop();
 					}
 				}
 				catch (Exception ex)
@@ -513,7 +514,7 @@ namespace ZENDEVIA.Server
 			}
 			public override void Stop(TimeSpan p_Timeout)
 			{
-				m_RPCProcessor.Stop();
+				m_RPCProcessor?.Close();
 				base.Stop(p_Timeout);
 			}
 		}
@@ -734,9 +735,9 @@ namespace ZENDEVIA.Server
 			}
 			protected override bool DoWork(out TimeSpan p_ThreadSleep)
 			{
-				QueryCondition l_Condition = new QueryCondition(ConditionOperator.Or);
-				l_Condition.Add(new ConstantNode(RabbitMessage.StatusField, new BooleanConstant(0)));
-				l_Condition.Add(new ConstantNode(RabbitMessage.StatusField, new BooleanConstant(2)));
+				QueryCondition l_Condition = new QueryCondition(FilterOperation.Or);
+				l_Condition.Add(new ConstantNode(RabbitMessage.StateKey, new BooleanConstant(0)));
+				l_Condition.Add(new ConstantNode(RabbitMessage.StateKey, new BooleanConstant(2)));
 				int l_Count = HolderSettings.Current.GetSection(new HolderSettingsKey("ZENDEVIA", HolderTypeInfo.Get(RabbitMqHolder.Instance.GetType()).Code)).GetInt("SentObjectsCount", 100);
 				RabbitMqHolder.ProcessSendQueue(l_Condition, l_Count);
 				p_ThreadSleep = TimeSpan.FromMilliseconds(ServerSettings.GetSendObjectInterval());

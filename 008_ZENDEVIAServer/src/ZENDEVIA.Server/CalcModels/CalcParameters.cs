@@ -1,3 +1,5 @@
+using ActualizableObject = ActualizationTriggerEntities.ActualizationTriggerEntity;
+
 namespace CalcModels
 {
     internal class CalcParameters
@@ -10,9 +12,9 @@ namespace CalcModels
         public CalcParameters(ActualizableObject ate)
         {
             PrimaryKey = CalcKeys.Normalize(CalcKeys.GetPrimaryKey(ate));
-            SecondaryKey = CalcKeys.GetSecondaryKey(ate.Source).ToString();
-            Label = string.Concat("Calc", CalcKeys.GetSecondaryKey(ate.Source).ToString());
-            Mode = ParameterSet.Parse(ate.Parameters.ToString());
+            SecondaryKey = CalcKeys.GetSecondaryKey(ate.ActualInformationSettingLink).ToString();
+            Label = string.Concat("Calc", CalcKeys.GetSecondaryKey(ate.ActualInformationSettingLink).ToString());
+            Mode = ParameterSet.Parse(ate.PathToObject.ToString());
         }
     }
 }

@@ -1,6 +1,12 @@
 using System.Collections.Generic;
 using VCLib.Common;
 using Holders;
+using ActorIndicatorValue = App.ActorIndicators2.ActorIndicatorValue;
+using ActorIndicatorValueGroup = Indicators.ValueGroup.ActorIndicatorValueGroup;
+using ActorProperty = Indicators.ValueDetail.ActorIndicatorValueDetail;
+using PropertyValue = ActorIndicatorDetailModels.ActorIndicatorDetail;
+using IndicatorGroup = ActorIndicators.ActorIndicator;
+using Indicator = ActorIndicators.ActorIndicator;
 namespace ZendeviaActorIndicators {
     internal class ActorIndicatorHandler : ProcessFramework.ProcessHandlerBase {
         public override List<Entries.ProcessDescriptor> GetRegistrations() {
@@ -20,15 +26,15 @@ namespace ZendeviaActorIndicators {
                     return;
                 }
                 ProcessInfo info = new ProcessInfo();
-                SlotHolder129.AddPath(info, new ParameterSet(new QueryNode[] { ActorIndicatorValue.ActorProperty, ActorProperty.PropertyValue, PropertyValue.IndicatorGroup }));
-                SlotHolder129.AddPath(info, new ParameterSet(new QueryNode[] { ActorIndicatorValue.ActorProperty, ActorProperty.PropertyValue, PropertyValue.Indicator }));
+                SlotHolder129.AddPath(info, new ParameterSet(new QueryNode[] { ActorIndicatorValue.ActorIndicatorValueDetailField, ActorProperty.ActorIndicatorDetailName, PropertyValue.IndicatorProperty }));
+                SlotHolder129.AddPath(info, new ParameterSet(new QueryNode[] { ActorIndicatorValue.ActorIndicatorValueDetailField, ActorProperty.ActorIndicatorDetailName, PropertyValue.IndicatorProperty }));
                 SelfHolder176.Load(value, info);
                 SlotHolder136.SetModified(value, false);
                 if(SlotHolder081.GetIndicatorGroup(value)!=null||StaticHolder034.GetParent(value)==null) {
                     return;
                 }
-                StaticHolder141.SetIndicatorGroup(value, (IndicatorGroup)SlotHolder051.GetValue(value, new ParameterSet(new QueryNode[] { ActorIndicatorValue.ActorProperty, ActorProperty.PropertyValue, PropertyValue.IndicatorGroup })));
-                StaticHolder160.SetIndicator(StaticHolder034.GetParent(value), (Indicator)SlotHolder051.GetValue(value, new ParameterSet(new QueryNode[] { ActorIndicatorValue.ActorProperty, ActorProperty.PropertyValue, PropertyValue.Indicator })));
+                StaticHolder141.SetIndicatorGroup(value, (IndicatorGroup)SlotHolder051.GetValue(value, new ParameterSet(new QueryNode[] { ActorIndicatorValue.ActorIndicatorValueDetailField, ActorProperty.ActorIndicatorDetailName, PropertyValue.IndicatorProperty })));
+                StaticHolder160.SetIndicator(StaticHolder034.GetParent(value), (Indicator)SlotHolder051.GetValue(value, new ParameterSet(new QueryNode[] { ActorIndicatorValue.ActorIndicatorValueDetailField, ActorProperty.ActorIndicatorDetailName, PropertyValue.IndicatorProperty })));
                 return;
             }
             if(!StaticHolder045.Matches(name, "Delete")) {
@@ -39,9 +45,9 @@ namespace ZendeviaActorIndicators {
                 return;
             }
             ProcessInfo groupInfo = new ProcessInfo();
-            StaticHolder156.AddField(groupInfo, ActorIndicatorValueGroup.Id);
-            StaticHolder156.AddField(groupInfo, ActorIndicatorValueGroup.ActorProperty);
-            StaticHolder156.AddField(groupInfo, ActorIndicatorValueGroup.IndicatorGroup);
+            StaticHolder156.AddField(groupInfo, ActorIndicatorValueGroup.ValueGroupIdName);
+            StaticHolder156.AddField(groupInfo, ActorIndicatorValueGroup.ActorName);
+            StaticHolder156.AddField(groupInfo, ActorIndicatorValueGroup.IndicatorName);
             SelfHolder176.Load(group, groupInfo);
             SlotHolder136.SetModified(group, false);
             if(SlotHolder034.GetValueItem(group)!=null) {
@@ -49,8 +55,8 @@ namespace ZendeviaActorIndicators {
                 return;
             }
             QueryCondition condition = new QueryCondition();
-            SelfHolder063.Add(condition, new ConstantNode((QueryNode)ActorIndicatorValue.ActorPropertyId, (QueryNode)new BooleanConstant((object)SlotHolder023.ToValue(StaticHolder010.GetId(SelfHolder066.GetActorProperty(group))))));
-            SelfHolder063.Add(condition, new ConstantNode((QueryNode)ActorIndicatorValue.GroupId, (QueryNode)new BooleanConstant((object)SlotHolder023.ToValue(SlotHolder117.GetId(SlotHolder005.GetIndicatorGroup(group))))));
+            SelfHolder063.Add(condition, new ConstantNode((QueryNode)ActorIndicatorValue.ActorField, (QueryNode)new BooleanConstant((object)SlotHolder023.ToValue(StaticHolder010.GetId(SelfHolder066.GetActorProperty(group))))));
+            SelfHolder063.Add(condition, new ConstantNode((QueryNode)ActorIndicatorValue.ActorIndicatorField, (QueryNode)new BooleanConstant((object)SlotHolder023.ToValue(SlotHolder117.GetId(SlotHolder005.GetIndicatorGroup(group))))));
             foreach(ProcessItem row in SelfHolder028.Query(new CodeTypeId("ZENDEVIA.ACTOR_INDICATOR_VALUE", (QueryNode)condition))) {
                 StaticHolder022.AddItem(process, SelfHolder004.GetKey(row));
             }

@@ -1,3 +1,4 @@
+using ActivityClassifier = ActivityClassifierModels.ActivityClassifierEntity;
 namespace ActivityClassifierOrdering {
     
     
@@ -14,29 +15,29 @@ namespace ActivityClassifierOrdering {
         public override void ExecuteProcess(VCLib.Common.Process process, VCLib.Common.ProcessOutput output) {
             string p_ProcessName = Holders.SlotHolder071.GetProcessName(process);
             if ((Holders.StaticHolder045.AreEqual(p_ProcessName, "MOVE_ACTIVITY_CLASSIFIER_DOWN") || Holders.StaticHolder045.AreEqual(p_ProcessName, "MOVE_ACTIVITY_CLASSIFIER_UP"))) {
-                PropertyName id = ZENDEVIA.Entities.ActivityClassifier.PreviousProperty;
+                PropertyName id = ActivityClassifier.PrevActivityClassifierColumn;
                 if (Holders.StaticHolder045.AreEqual(Holders.SlotHolder071.GetProcessName(process), "MOVE_ACTIVITY_CLASSIFIER_DOWN")) {
-                    id = ZENDEVIA.Entities.ActivityClassifier.NextProperty;
+                    id = ActivityClassifier.NextActivityClassifierColumn;
                 }
                 ProcessInfo result = new ProcessInfo();
-                Holders.StaticHolder156.AddField(result, ZENDEVIA.Entities.ActivityClassifier.OrderProperty);
-                Holders.StaticHolder156.AddField(result, ZENDEVIA.Entities.ActivityClassifier.IdProperty);
+                Holders.StaticHolder156.AddField(result, ActivityClassifier.OrderNumberColumn);
+                Holders.StaticHolder156.AddField(result, ActivityClassifier.ActivityClassifierIdColumn);
                 Holders.SlotHolder129.AddPath(result, new ParameterSet(new QueryNode[] {
                                     id,
-                                    ZENDEVIA.Entities.ActivityClassifier.OrderProperty}));
+                                    ActivityClassifier.OrderNumberColumn}));
                 Holders.SlotHolder129.AddPath(result, new ParameterSet(new QueryNode[] {
                                     id,
-                                    ZENDEVIA.Entities.ActivityClassifier.IdProperty}));
-                ZENDEVIA.Entities.ActivityClassifier account_classifier = ((ZENDEVIA.Entities.ActivityClassifier)(Holders.SlotHolder055.GetTarget(process)));
+                                    ActivityClassifier.ActivityClassifierIdColumn}));
+                ActivityClassifier account_classifier = ((ActivityClassifier)(Holders.SlotHolder055.GetTarget(process)));
                 Holders.SelfHolder176.Load(account_classifier, result);
                 Holders.SlotHolder136.Refresh(account_classifier, false);
-                ZENDEVIA.Entities.ActivityClassifier account_classifier_1 = (Holders.StaticHolder111.GetValue(account_classifier, id) as ZENDEVIA.Entities.ActivityClassifier);
+                ActivityClassifier account_classifier_1 = (Holders.StaticHolder111.GetValue(account_classifier, id) as ActivityClassifier);
                 if ((account_classifier_1 != null)) {
                     VCLib.Common.Process ascProcess = new VCLib.Common.Process("SWAP_ACTIVITY_CLASSIFIER_ORDER");
                     Holders.StaticHolder040.SetParameter(ascProcess, "AC_ID_1", Holders.SlotHolder023.ToParameterValue(Holders.SlotHolder030.GetId(account_classifier)));
                     Holders.StaticHolder040.SetParameter(ascProcess, "AC_ID_2", Holders.SlotHolder023.ToParameterValue(Holders.SlotHolder030.GetId(account_classifier_1)));
-                    Holders.StaticHolder040.SetParameter(ascProcess, "AC_ORDER_1", Holders.StaticHolder111.GetValue(account_classifier, ZENDEVIA.Entities.ActivityClassifier.OrderProperty) as int? ?? Holders.StaticHolder017.ToInt32(Holders.SelfHolder173.GetOrder(account_classifier)));
-                    Holders.StaticHolder040.SetParameter(ascProcess, "AC_ORDER_2", Holders.StaticHolder111.GetValue(account_classifier_1, ZENDEVIA.Entities.ActivityClassifier.OrderProperty) as int? ?? Holders.StaticHolder017.ToInt32(Holders.SelfHolder173.GetOrder(account_classifier_1)));
+                    Holders.StaticHolder040.SetParameter(ascProcess, "AC_ORDER_1", Holders.StaticHolder111.GetValue(account_classifier, ActivityClassifier.OrderNumberColumn) as int? ?? Holders.StaticHolder017.ToInt32(Holders.SelfHolder173.GetOrder(account_classifier)));
+                    Holders.StaticHolder040.SetParameter(ascProcess, "AC_ORDER_2", Holders.StaticHolder111.GetValue(account_classifier_1, ActivityClassifier.OrderNumberColumn) as int? ?? Holders.StaticHolder017.ToInt32(Holders.SelfHolder173.GetOrder(account_classifier_1)));
                     Holders.StaticHolder163.SetCompleted(ascProcess, true);
                     Holders.StaticHolder022.RunChild(process, ascProcess);
                 }
@@ -49,7 +50,7 @@ namespace ActivityClassifierOrdering {
         
         public override void ExecuteSwapUpdate(VCLib.Common.Process process, VCLib.Common.ProcessOutput output) {
             if (Holders.StaticHolder045.AreEqual(Holders.SlotHolder071.GetProcessName(process), "SWAP_ACTIVITY_CLASSIFIER_ORDER")) {
-                Storage.DbItem dbi = Holders.StaticHolder021.GetDbItem("ZENDEVIA.ACTIVITY_CLASSIFIER", new ParameterSet(((PropertyName)(ZENDEVIA.Entities.ActivityClassifier.OrderProperty))));
+                Storage.DbItem dbi = Holders.StaticHolder021.GetDbItem("ZENDEVIA.ACTIVITY_CLASSIFIER", new ParameterSet(((PropertyName)(ActivityClassifier.OrderNumberColumn))));
                 System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken);
                 System.Data.IDbTransaction ctx = Holders.SelfHolder122.GetTransaction(ref cancellationToken);
                 System.Data.IDbCommand command = Holders.SelfHolder045.CreateCommand(Holders.SelfHolder059.GetDefaultConnection());

@@ -9,6 +9,17 @@ using System.Xml;
 using GEst.Common;
 
 using VCLib.Common;
+using Condition = VCLib.Common.QueryNode;
+using ExportColumn = VCLib.Common.BooleanConstant;
+using ResultTable = VCLib.Common.NodeList;
+using ExportRequest = VCLib.Common.TableCondition;
+using FilterCondition = VCLib.Common.ConstantNode;
+using KeyCondition = VCLib.Common.PropertyName;
+using ValueCondition = VCLib.Common.TypeNameNode;
+using CompositeCondition = VCLib.Common.ParameterSet;
+using ExportDataReader = VCLib.Common.QueryCommand;
+using ExportProcessBase = ProcessFramework.ProcessHandlerBase;
+using ProcessInfo = Entries.ProcessDescriptor;
 
 namespace EntityDataExport
 {
@@ -27,9 +38,9 @@ namespace EntityDataExport
             return l_roHandledProcesses;
         }
 
-        public override void Execute(Process p_oProcess, ProcessOutput p_oProcessOutput)
+        public override void ExecuteProcess(Process p_oProcess, ProcessOutput p_oProcessOutput)
         {
-            if (p_oProcess.Name == "EntityDataExportProcess")
+            if (p_oProcess.ProcessDefinitionName == "EntityDataExportProcess")
             {
                 var l_roEntityItems =
                       (List<EntityItem>) EntityItem.RetrieveFromProcess(p_oProcess);
@@ -42,14 +53,14 @@ namespace EntityDataExport
 
                     var l_roRecords = l_roEntityList.SelectMany(e => e.Records).Where(r => !r.IsExpression() && r.IsDefault() && EntityRecord.IsExportableType(r.Type)).ToList();
 
-                    Condition[] l_roColumns = l_roEntityItems.Select(i => new ExportColumn(i.Field.Name)).ToArray();
+                    Condition[] l_roColumns = l_roEntityItems.Select(i => new ExportColumn(i.Field.Value)).ToArray();
 
                     var l_oColumnTable = new ResultTable(l_roColumns);
 
                     var l_oRequest = new ExportRequest(l_oMainEntity.Name,
                                                        new FilterCondition(new KeyCondition(l_oMainEntity.KeyRecord.Name),
                                                                            l_oColumnTable,
-                                                                           ConditionOperator.Equals));
+                                                                           ConditionOperator.In));
 
                     var l_oResultTable = new ResultTable();
                     l_oResultTable.Add(ExportFieldNames.EntityId);
@@ -64,12 +75,12 @@ namespace EntityDataExport
 
                         var l_oEntityBase = l_oRecord as EntityBase;
                         if (l_oEntityBase != null && string.Equals("VCLib.BASE_USERS", l_oEntityBase.ReferencedEntity.Name, StringComparison.Ordinal))
-                            l_oCondition = new CompositeCondition(new Condition[] { l_oCondition, OrderCondition.Default, LimitCondition.First });
+                            l_oCondition = new CompositeCondition(new Condition[] { l_oCondition, UserNodes.Link, UserNameNodes.FullName });
 
                         l_oResultTable.Add(l_oCondition);
                     }
 
-                    l_oRequest.Selection = l_oResultTable;
+                    l_oRequest.Field = l_oResultTable;
 
                     using (var l_oExportReader = new ExportDataReader(l_oRequest))
                     using (var l_oMemoryStream = new MemoryStream())
@@ -100,7 +111,7 @@ namespace EntityDataExport
                                         object l_oValue = l_roData[l_nItem + 1];
                                         var l_oEntityBase = l_oRecord as EntityBase;
                                         if (l_oEntityBase != null && l_oEntityBase.ReferencedEntity.Name == "VCLib.ENTITIES")
-                                            l_oValue = EntityKey.FromId((int)l_oValue).Name;
+                                            l_oValue = EntityKey.FromId(l_oValue).Name;
                                         else
                                         {
                                             var l_oFieldInfo = l_oRecord as EntityFieldInfo;
@@ -118,13 +129,13 @@ namespace EntityDataExport
                             l_XmlWriter.WriteEndElement();
                         }
 
-                        p_oProcessOutput.SetProcessOutputValue(p_oProcess, l_oMemoryStream.ToArray());
+                        p_oProcessOutput.SetResult(p_oProcess, l_oMemoryStream.ToArray());
                     }
                 }
             }
             else
             {
-                base.Execute(p_oProcess, p_oProcessOutput);
+                base.ExecuteProcess(p_oProcess, p_oProcessOutput);
             }
         }
 

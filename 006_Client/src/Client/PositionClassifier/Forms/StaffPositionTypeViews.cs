@@ -2,7 +2,7 @@
 
 namespace StaffPositionTypeViews
 {
-    using PositionClassifier;
+    using PositionClassifier = StaffPositionTypes;
     
     
     public class StaffPositionTypeForm : App.Components.StaffPositionFormBase
@@ -18,8 +18,8 @@ namespace StaffPositionTypeViews
 
         protected override void InitializeDataBindings()
         {
-            this.NameDbcTextBox.BindProperty(PositionClassifier.StaffPositionType.NameProperty);
-            this.BindPropertyDescriptionText(this.NameDbcTextBox);
+            this.NameDbcTextBox.Bind(PositionClassifier.StaffPositionType.TypeNameColumn);
+            this.RegisterControl(this.NameDbcTextBox);
         }
 
         protected override void Dispose(bool disposing)

@@ -2,7 +2,7 @@
 
 namespace DocumentItemActivityViews
 {
-    using SummaryEstimate;
+    using SummaryEstimate = DocumentItemActivities;
     
     
     public class DocumentItemActivityForm : App.Components.StaffPositionFormBase
@@ -20,10 +20,10 @@ namespace DocumentItemActivityViews
 
         protected override void InitializeDataBindings()
         {
-            this.DocumentVCLibLinkBox.BindProperty(Documents.DocumentItem.DocumentProperty);
-            this.BindPropertyDescriptionText(this.DocumentVCLibLinkBox);
-            this.ActivityValueVCLibLinkBox.BindProperty(SummaryEstimate.DocumentItemActivity.ActivityValueProperty);
-            this.BindPropertyDescriptionText(this.ActivityValueVCLibLinkBox);
+            this.DocumentVCLibLinkBox.Bind(DocumentItems.DocumentItem.DocumentProperty);
+            this.RegisterControl(this.DocumentVCLibLinkBox);
+            this.ActivityValueVCLibLinkBox.Bind(SummaryEstimate.DocumentItemActivity.ActivityValueProperty);
+            this.RegisterControl(this.ActivityValueVCLibLinkBox);
         }
 
         protected override void Dispose(bool disposing)

@@ -1,3 +1,5 @@
+using BindingKeys = ActorRegistryModel.ActorRegistry2;
+
 namespace ActorRegistry
 {
     public partial class ActorRegistryForm : App.Components.StaffPositionFormBase
@@ -9,34 +11,34 @@ namespace ActorRegistry
 
         protected override void InitializeDataBindings()
         {
-            ActorRegistryVCLibLinkBox.BindingKey = BindingKeys.ActorRegistry;
-            AddBoundControl(ActorRegistryVCLibLinkBox);
-            ActorOwnerVCLibLinkBox.BindingKey = BindingKeys.ActorOwner;
-            AddBoundControl(ActorOwnerVCLibLinkBox);
-            NameDbcTextBox.BindingKey = BindingKeys.Name;
-            AddBoundControl(NameDbcTextBox);
-            TerritoryVCLibLinkBox.BindingKey = BindingKeys.Territory;
-            AddBoundControl(TerritoryVCLibLinkBox);
-            DateBeginVCLibDateBox.BindingKey = BindingKeys.DateBegin;
-            AddBoundControl(DateBeginVCLibDateBox);
-            DateEndVCLibDateBox.BindingKey = BindingKeys.DateEnd;
-            AddBoundControl(DateEndVCLibDateBox);
-            InclusionRuleDbcTextBox.BindingKey = BindingKeys.InclusionRule;
-            AddBoundControl(InclusionRuleDbcTextBox);
-            ActorApplicationRequiredDbcCheckBox.BindingKey = BindingKeys.ActorApplicationRequired;
-            AddBoundControl(ActorApplicationRequiredDbcCheckBox);
-            InclusionReasonRequiredDbcCheckBox.BindingKey = BindingKeys.InclusionReasonRequired;
-            AddBoundControl(InclusionReasonRequiredDbcCheckBox);
-            ExclusionReasonRequiredDbcCheckBox.BindingKey = BindingKeys.ExclusionReasonRequired;
-            AddBoundControl(ExclusionReasonRequiredDbcCheckBox);
-            FacilityRequiredDbcCheckBox.BindingKey = BindingKeys.FacilityRequired;
-            AddBoundControl(FacilityRequiredDbcCheckBox);
-            InclusionReasonsDbcListView2.Binding = new ColumnBinding((ColumnDataType)BindingKeys.InclusionReasons);
-            AddBoundControl(InclusionReasonsDbcListView2);
-            ExclusionReasonsDbcListView2.Binding = new ColumnBinding((ColumnDataType)BindingKeys.ExclusionReasons);
-            AddBoundControl(ExclusionReasonsDbcListView2);
-            RegistryRequirementsDbcListView2.Binding = new ColumnBinding((ColumnDataType)BindingKeys.RegistryRequirements);
-            AddBoundControl(RegistryRequirementsDbcListView2);
+            ActorRegistryVCLibLinkBox.Bind(BindingKeys.RegistryKey);
+            RegisterControl(ActorRegistryVCLibLinkBox);
+            ActorOwnerVCLibLinkBox.Bind(BindingKeys.OwnerKey);
+            RegisterControl(ActorOwnerVCLibLinkBox);
+            NameDbcTextBox.Bind(BindingKeys.NameKey);
+            RegisterControl(NameDbcTextBox);
+            TerritoryVCLibLinkBox.Bind(BindingKeys.TerritoryKey);
+            RegisterControl(TerritoryVCLibLinkBox);
+            DateBeginVCLibDateBox.Bind(BindingKeys.DateBeginKey);
+            RegisterControl(DateBeginVCLibDateBox);
+            DateEndVCLibDateBox.Bind(BindingKeys.DateEndKey);
+            RegisterControl(DateEndVCLibDateBox);
+            InclusionRuleDbcTextBox.Bind(BindingKeys.InclusionRuleKey);
+            RegisterControl(InclusionRuleDbcTextBox);
+            ActorApplicationRequiredDbcCheckBox.Bind(BindingKeys.ActorApplicationRequiredKey);
+            RegisterControl(ActorApplicationRequiredDbcCheckBox);
+            InclusionReasonRequiredDbcCheckBox.Bind(BindingKeys.InclusionReasonRequiredKey);
+            RegisterControl(InclusionReasonRequiredDbcCheckBox);
+            ExclusionReasonRequiredDbcCheckBox.Bind(BindingKeys.ExclusionReasonRequiredKey);
+            RegisterControl(ExclusionReasonRequiredDbcCheckBox);
+            FacilityRequiredDbcCheckBox.Bind(BindingKeys.FacilityRequiredKey);
+            RegisterControl(FacilityRequiredDbcCheckBox);
+            InclusionReasonsDbcListView2.Bind(new ColumnBinding((ColumnDataType)BindingKeys.InclusionReasonsKey));
+            RegisterControl(InclusionReasonsDbcListView2);
+            ExclusionReasonsDbcListView2.Bind(new ColumnBinding((ColumnDataType)BindingKeys.ExclusionReasonsKey));
+            RegisterControl(ExclusionReasonsDbcListView2);
+            RegistryRequirementsDbcListView2.Bind(new ColumnBinding((ColumnDataType)BindingKeys.RegistryRequirementsKey));
+            RegisterControl(RegistryRequirementsDbcListView2);
         }
     }
 }

@@ -180,6 +180,9 @@ namespace ActivityClassifierModels
         {
             Recorder.SetReference( Registry.GetField( Dispatcher.GetFields( this ), "Entities" ), value );
         }
+
+        public ActivityClassifierEntity PrevActivityClassifier => (ActivityClassifierEntity)GetProperty( PrevActivityClassifierColumn );
+        public ActivityClassifierEntity NextActivityClassifier => (ActivityClassifierEntity)GetProperty( NextActivityClassifierColumn );
         #endregion
     }
 }

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using Entries;
+using HolderItem = DocumentSettingsModel.DocumentSettings;
+using ProcessFields = DocumentSpecifications.DocumentSpecificationSetting;
 
 namespace DocumentSettings
 {
@@ -26,10 +28,10 @@ namespace DocumentSettings
 
                 foreach (var docSettings in innerHashtable.Values)
                 {
-                    foreach (var doc in docSettings.DOC)
+                    foreach (var doc in docSettings.DocumentSpecificationSettings)
                     {
-                        if (!_documentSettingsIds.Contains(((ProcessFields)doc).Id.ToString()))
-                            _documentSettingsIds.Add(((ProcessFields)doc).Id.ToString());
+                        if (!_documentSettingsIds.Contains(((ProcessFields)doc).DocumentSpecificationSettingId.ToString()))
+                            _documentSettingsIds.Add(((ProcessFields)doc).DocumentSpecificationSettingId.ToString());
                     }
                 }
             }
@@ -37,21 +39,21 @@ namespace DocumentSettings
             return _documentSettingsIds;
         }
 
-        protected override void OnStart()
+        protected override void StartListeners()
         {
             CommonMethods.OnHolderStart(this);
         }
 
-        protected override void OnStop()
+        protected override void StopListeners()
         {
             CommonMethods.OnHolderStop(this);
 
             _documentSettingsIds = null;
         }
 
-        protected override void OnReload()
+        protected override void LoadConfiguration()
         {
-            base.OnReload();
+            base.LoadConfiguration();
         }
 
         public override List<ProcessDescriptor> GetProcesses()
@@ -64,7 +66,7 @@ namespace DocumentSettings
             return MetadataCommonMethods.GetGuid(holderEntity).ToString();
         }
 
-        public override void HandleProcessOutput(VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
+        public override void BuildKernelInsert(VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
         }
 
@@ -73,11 +75,11 @@ namespace DocumentSettings
             var info = base.CreateProcessInfo();
 
             info.AddField(PropertyName.All);
-            info.AddPath(new ParameterSet(new QueryNode[] { HolderItem.Owner, PropertyName.All }));
-            info.AddPath(new ParameterSet(new QueryNode[] { HolderItem.Documents, PropertyName.All }));
-            info.AddPath(new ParameterSet(new QueryNode[] { HolderItem.Documents, ProcessFields.PrintForms, PropertyName.All }));
-            info.AddPath(new ParameterSet(new QueryNode[] { HolderItem.Documents, ProcessFields.Template, NamedFields.Name }));
-            info.AddPath(new ParameterSet(new QueryNode[] { HolderItem.Documents, ProcessFields.Format, NamedFields.Name }));
+            info.AddPath(new ParameterSet(new QueryNode[] { HolderItem.EntitiesProperty, PropertyName.All }));
+            info.AddPath(new ParameterSet(new QueryNode[] { HolderItem.DocumentSpecificationSettingsProperty, PropertyName.All }));
+            info.AddPath(new ParameterSet(new QueryNode[] { HolderItem.DocumentSpecificationSettingsProperty, ProcessFields.DocumentSpecificationSettingItemsKey, PropertyName.All }));
+            info.AddPath(new ParameterSet(new QueryNode[] { HolderItem.DocumentSpecificationSettingsProperty, ProcessFields.ItemsEntityKey, VCLib.Entities.EntityCollection.NameField }));
+            info.AddPath(new ParameterSet(new QueryNode[] { HolderItem.DocumentSpecificationSettingsProperty, ProcessFields.DocumentItemEntityKey, VCLib.Entities.EntityCollection.NameField }));
 
             return info;
         }

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading;
 using Entries;
+using MessageItem = EmailMessaging.EmailMessage;
 
 namespace EmailMessaging
 {
@@ -39,7 +40,7 @@ namespace EmailMessaging
                 {
                     try
                     {
-                        if (item.RECORD_DATE.ToUniversalTime().AddSeconds(verificationInterval) <=
+                        if (CacheController.GetRecordDate(item.Key.ToString()).ToUniversalTime().AddSeconds(verificationInterval) <=
                             DateTime.UtcNow.ToUniversalTime())
                         {
                             if (OnMessageSending(item))
@@ -59,37 +60,37 @@ namespace EmailMessaging
                                     continue;
                                 }
 
-                                CacheController.AddNewRecord(item.id.ToString(), DateTime.UtcNow);
+                                CacheController.AddNewRecord(item.Key.ToString(), DateTime.UtcNow);
                                 ReleaseItem(item);
                             }
                         }
                     }
                     catch (Exception ex)
                     {
-                        CommonExceptionLogger.LogException(Log.GetLogger(Constants.MainLoggerName).CurrentIFormattedLogger, null, "Ошибка обработки сообщения", item.id, ex);
+                        CommonExceptionLogger.LogException(Log.GetLogger(Constants.MainLoggerName).CurrentIFormattedLogger, null, "Ошибка обработки сообщения", item.Key, ex);
                     }
                 }
                 Thread.Sleep(1000);
             }
         }
 
-        protected override void OnStart()
+        protected override void StartListeners()
         {
             CommonMethods.OnHolderStart(this);
 
             worker?.RunWorkerAsync();
         }
 
-        protected override void OnStop()
+        protected override void StopListeners()
         {
             CommonMethods.OnHolderStop(this);
 
             worker?.CancelAsync();
         }
 
-        protected override void OnReload()
+        protected override void LoadConfiguration()
         {
-            base.OnReload();
+            base.LoadConfiguration();
 
             worker?.Dispose();
         }
@@ -105,10 +106,10 @@ namespace EmailMessaging
 
         protected override string GetKey(MessageItem holderEntity)
         {
-            return holderEntity.id.ToString();
+            return holderEntity.Key.ToString();
         }
 
-        public override void HandleProcessOutput(VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
+        public override void BuildKernelInsert(VCLib.Common.Process process, VCLib.Common.ProcessOutput processOutput)
         {
             if (process.ProcessDefinitionName == "SendMessageProcess")
             {
@@ -120,7 +121,7 @@ namespace EmailMessaging
                         if (!OnMessageSending(message))
                         {
                             SetSendingEmailAttempt(message, 1);
-                            CacheController.AddNewRecord(message.id.ToString(), DateTime.UtcNow);
+                            CacheController.AddNewRecord(message.Key.ToString(), DateTime.UtcNow);
                             ReleaseItem(message);
                         }
                     });
@@ -133,7 +134,7 @@ namespace EmailMessaging
             var info = base.CreateProcessInfo();
 
             info.AddField(PropertyName.All);
-            info.AddPath(new ParameterSet(new QueryNode[] { MessageItem.Attachments, AttachmentFields.Content }));
+            info.AddPath(new ParameterSet(new QueryNode[] { MessageItem.EmailMessageAttachmentsField, VCLib.Entities.PersistentObject.ContentField }));
 
             return info;
         }

@@ -1,7 +1,7 @@
 using Microsoft.AspNetCore.Mvc;
 using ZENDEVIA.Server.Implements.Lib;
 using VCLib.Common;
-using VCLib.Entities.Attributes;
+// using VCLib.Entities.Attributes; // no such namespace: nothing of it is used here
 using VCLib.Expressions;
 
 namespace ZENDEVIA.Server.API.Controllers
@@ -13,7 +13,7 @@ namespace ZENDEVIA.Server.API.Controllers
         [ActionName("region")]
         public IActionResult GetRegion()
         {
-            return Ok(Region.GetRegionCode());
+            return Ok(Implements.Lib.Region.GetRegionCode()); // Region alone is 007's ZENDEVIA.Region
         }
     }
 }

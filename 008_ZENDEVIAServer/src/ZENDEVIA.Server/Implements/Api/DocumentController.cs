@@ -1,11 +1,11 @@
 using Microsoft.AspNetCore.Mvc;
-using ZENDEVIA.Entities.Implements.Constructors;
+// using ZENDEVIA.Entities.Implements.Constructors; // no such namespace: nothing of it is used here
 using System;
 using System.Threading;
 using System.Threading.Tasks;
 using VCLib.Common;
 using VCLib.Entities;
-using VCLib.Entities.Attributes;
+// using VCLib.Entities.Attributes; // no such namespace: nothing of it is used here
 using VCLib.Expressions;
 using VCLib.Extensions;
 using VCLib.WebApi.API.Common;
@@ -15,6 +15,7 @@ using VCLib.WebApi.Holders;
 using VCLib.WebApi.Holders.Dto;
 using VCLib.WebApi.Providers;
 using static VCLib.WebApi.Holders.EntitiesWebAliasHolder;
+using ID_OBJECT = VCLib.Entities.DataRecord;
 
 namespace ZENDEVIA.Server.API.Controllers
 {
@@ -61,7 +62,7 @@ namespace ZENDEVIA.Server.API.Controllers
                 return GetNotFound();
 
             Process process = new("CREATE_DOCUMENT_PROCESS", objQr.GetAs<ID_OBJECT>());
-            process.SetAttribute("DocumentSpecificationSettingsId", specificationSettingsId);
+            process.AddParameter("DocumentSpecificationSettingsId", specificationSettingsId);
             await SAContext.StartAsync(process, token: token);
             await SAContext.StartAsync(objQr.GetAs<ID_OBJECT>().AsObject(), token: token);
 

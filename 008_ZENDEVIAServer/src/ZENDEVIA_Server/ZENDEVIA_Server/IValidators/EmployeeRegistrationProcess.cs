@@ -6,6 +6,11 @@ using VCLib.Server;
 using VCLib.Expressions;
 using ZENDEVIA.Entities;
 using ORG.Entities;
+using Employee = App.Personnel.Employee;
+using Person = Persons.Person;
+using PersonDetails = PersonNames.PersonName;
+using PersonActorRelation = ActorRelations.ActorRelation;
+using ActorRelation = ActorRelations2.ActorRelationType;
 
 namespace EmployeeSync
 {
@@ -13,7 +18,7 @@ namespace EmployeeSync
     {
         private readonly Lazy<ActorRelation> employeeRelationType = new Lazy<ActorRelation>(
             () => (ActorRelation)new CodeTypeId("ORG.ACTOR_RELATION_TYPE",
-                    new ConstantNode(ActorRelationTypeFields.Code, new BooleanConstant("02")))
+                    new ConstantNode(ActorRelation.CodeField, new BooleanConstant("02")))
                 .Execute()[0],
             LazyThreadSafetyMode.PublicationOnly);
 
@@ -33,19 +38,19 @@ namespace EmployeeSync
                 return;
             }
 
-            var processName = process.ProcessName;
+            var processName = process.ProcessDefinitionName;
             if (processName == "WebInitObjectProcess")
             {
-                var dataObject = process.DataObject;
+                var dataObject = process.Value;
                 if (dataObject is Employee employee)
                 {
-                    employee.Person = (Person)employee.Owner.CreateItem("ORG.PERSON", true);
+                    employee.Person = (Person)EntityFactory.CreateEntity("ORG.PERSON", true);
                 }
                 else if (dataObject is Person person)
                 {
-                    var details = (PersonDetails)person.DetailItems.AddNew();
-                    details.RegisteredOn.Value = DateTime.Now.Date;
-                    person.Details = details;
+                    var details = (PersonDetails)person.PersonNames.AddNew();
+                    details.DateBegin().Value = DateTime.Now.Date;
+                    person.ActualPersonName = details;
                 }
                 return;
             }
@@ -55,58 +60,58 @@ namespace EmployeeSync
                 return;
             }
 
-            if (!(process.GetParameter("FromWebApi") as bool?).GetValueOrDefault())
+            if (!(process["FromWebApi"] as bool?).GetValueOrDefault())
             {
                 return;
             }
 
-            var savedEmployee = process.DataObject as Employee;
-            if (savedEmployee == null || savedEmployee.Person == null || savedEmployee.Person.Details == null)
+            var savedEmployee = process.Value as Employee;
+            if (savedEmployee == null || savedEmployee.Person == null || savedEmployee.Person.ActualPersonName == null)
             {
                 return;
             }
 
             var processInfo = new ProcessInfo();
-            processInfo.Add(new ParameterSet(new QueryNode[] { Employee.AssignmentNode, Assignment.ValueNode }));
-            processInfo.Add(new ParameterSet(new QueryNode[] { Employee.PersonNode, Person.DetailsNode, PersonDetails.LastNameNode }));
-            processInfo.Add(new ParameterSet(new QueryNode[] { Employee.PersonNode, Person.DetailsNode, PersonDetails.FirstNameNode }));
-            processInfo.Add(new ParameterSet(new QueryNode[] { Employee.PersonNode, Person.DetailsNode, PersonDetails.MiddleNameNode }));
+            processInfo.AddPath(new ParameterSet(new QueryNode[] { Employee.F_StaffPosition, StaffPositions.StaffPosition.StaffPositionTypeColumn }));
+            processInfo.AddPath(new ParameterSet(new QueryNode[] { Employee.F_Person, Person.ActualPersonNameProperty, PersonDetails.LastNameProperty }));
+            processInfo.AddPath(new ParameterSet(new QueryNode[] { Employee.F_Person, Person.ActualPersonNameProperty, PersonDetails.FirstNameProperty }));
+            processInfo.AddPath(new ParameterSet(new QueryNode[] { Employee.F_Person, Person.ActualPersonNameProperty, PersonDetails.MiddlenameProperty }));
             savedEmployee.ProcessInfo = processInfo;
             savedEmployee.LoadRelated = false;
 
             if (savedEmployee.IsNew)
             {
                 var actorSearch = new SearchQuery("ORG.ACTOR_RELATION",
-                    new ParameterSet(ActorRelationFields.PersonId),
-                    new ConstantNode(PersonActorRelation.ActorNode, new ItemReference(savedEmployee.Session.User, (string)null)));
+                    new ParameterSet(Person.ChildActorRelationsColumn),
+                    new ConstantNode(PersonActorRelation.ParentActorColumn, new ItemReference(savedEmployee.Session.User, (string)null)));
 
                 var condition = new QueryCondition();
                 condition.Add(actorSearch);
                 condition.Add(new ConstantNode(
-                    new ParameterSet(new QueryNode[] { Person.DetailsNode, PersonDetails.LastNameNode }),
-                    new BooleanConstant(savedEmployee.Person.Details.LastName.Value)));
+                    new ParameterSet(new QueryNode[] { Person.ActualPersonNameProperty, PersonDetails.LastNameProperty }),
+                    new BooleanConstant(savedEmployee.Person.ActualPersonName.LastName.Value)));
                 condition.Add(new ConstantNode(
-                    new ParameterSet(new QueryNode[] { Person.DetailsNode, PersonDetails.FirstNameNode }),
-                    new BooleanConstant(savedEmployee.Person.Details.FirstName.Value)));
+                    new ParameterSet(new QueryNode[] { Person.ActualPersonNameProperty, PersonDetails.FirstNameProperty }),
+                    new BooleanConstant(savedEmployee.Person.ActualPersonName.FirstName.Value)));
                 condition.Add(new ConstantNode(
-                    new ParameterSet(new QueryNode[] { Person.DetailsNode, PersonDetails.MiddleNameNode }),
-                    new BooleanConstant(savedEmployee.Person.Details.MiddleName.Value)));
+                    new ParameterSet(new QueryNode[] { Person.ActualPersonNameProperty, PersonDetails.MiddlenameProperty }),
+                    new BooleanConstant(savedEmployee.Person.ActualPersonName.Middlename.Value)));
 
                 var personQuery = new CodeTypeId("ORG.PERSON", condition);
-                personQuery.TopCount = 1;
-                personQuery.AddOrder(ActorRelationFields.SortOrder, true);
-                personQuery.AddLoad(ActorRelationFields.Relations);
+                personQuery.MaxRows = 1;
+                personQuery.AddOrder(Person.DateBeginColumn, true);
+                personQuery.AddLoad(Person.ChildActorRelationsColumn);
 
                 var existingPersons = personQuery.Execute();
-                if (existingPersons.Count > 0)
+                if (existingPersons.Count() > 0)
                 {
                     savedEmployee.Person = (Person)existingPersons[0];
                     return;
                 }
 
-                var actorRelation = (PersonActorRelation)savedEmployee.Person.ActorRelations.AddNew();
-                actorRelation.Actor = savedEmployee.Session.User;
-                actorRelation.RelationType = DataLoader.Load<ActorRelation>(employeeRelationType.Value);
+                var actorRelation = (PersonActorRelation)savedEmployee.Person.ChildActorRelations.AddNew();
+                actorRelation.ParentActor = (Actors.Actor)savedEmployee.Session.User;
+                actorRelation.ActorRelationType = DataLoader.Load<ActorRelation>(employeeRelationType.Value);
                 return;
             }
 
@@ -116,10 +121,10 @@ namespace EmployeeSync
 
             var editedPerson = savedEmployee.Person;
             savedEmployee.Person = DataLoader.Load<Person>(storedEmployee.Person);
-            savedEmployee.Person.Details.LastName.Value = editedPerson.Details.LastName.Value;
-            savedEmployee.Person.Details.FirstName.Value = editedPerson.Details.FirstName.Value;
-            savedEmployee.Person.Details.MiddleName.Value = editedPerson.Details.MiddleName.Value;
-            RowStates.MarkChanged(savedEmployee.Person.GetRelation(Person.DetailsNode).Row, true);
+            savedEmployee.Person.ActualPersonName.LastName.Value = editedPerson.ActualPersonName.LastName.Value;
+            savedEmployee.Person.ActualPersonName.FirstName.Value = editedPerson.ActualPersonName.FirstName.Value;
+            savedEmployee.Person.ActualPersonName.Middlename.Value = editedPerson.ActualPersonName.Middlename.Value;
+            RowStates.MarkChanged(savedEmployee.Person.ActualPersonName, true);
         }
     }
 }

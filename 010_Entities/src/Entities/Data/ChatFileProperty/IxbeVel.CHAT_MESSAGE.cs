@@ -92,5 +92,11 @@ namespace ChatFiles
         /// Имя свойства сообщения с данными
         /// </summary>
         public static readonly PropertyName DataMessageKey = new PropertyName("ChatDataMessage");
+
+        // The two columns the chat handler reads with a data message's file: its key and its name.
+        public GuidData ChatFileId => (GuidData)HolderJ.GetField(HolderI.GetFields(this), "ChatFileID");
+        public StringData FileName => (StringData)HolderJ.GetField(HolderI.GetFields(this), "FileName");
+        public static readonly PropertyName ChatFileIdKey = new PropertyName("ChatFileID");
+        public static readonly PropertyName FileNameKey = new PropertyName("FileName");
     }
 }

@@ -1,4 +1,7 @@
 using IxbeVel;
+using ModuleBase = ModuleFramework.ModuleBase;
+using ModuleStarter = ModuleHosting.ModuleStarter;
+using ProcessDescriptor = HolderRegistration.HolderKey;
 using VCLib.Entities;
 using VCLib.Expressions;
 
@@ -25,31 +28,33 @@ namespace IxbeVel.Module {
         /// <summary>
         /// Gets the unit name (an unique unit reference)
         /// </summary>
-        public override string GetModuleName() {
+        public override string Prefix => GetModuleName();
+
+        public string GetModuleName() {
             return "IxbeVel";
         }
 
         /// <summary>
         /// Registers this unit
         /// </summary>
-        public override void Initialize() {
-            AppRegistry.ModuleRegistry.Register(Context);
+        public override void RegisterEntities() {
+            AppRegistry.ModuleRegistry.Register(Container);
         }
         
         /// <summary>
         /// Registers the chat and entity data export processes, each enabled only when its feature is set
         /// </summary>
-        public override void RegisterProcesses() {
+        public override void RegisterHolders() {
 
             ProcessFlag f = 
                 (moduleFeatures & ModuleFeatures.ModuleFeature.Chat) ==
                 ModuleFeatures.ModuleFeature.Chat ? ProcessFlag.None : ProcessFlag.Disabled;
-            AppRegistry.ProcessRegistry.Register(Context, new ProcessDescriptor(AppRegistry.ModuleRefFactory.Create(this), "ChatProcessHolder"), AppRegistry.TypeRegistry.GetTypeFromHandle(typeof(ChatProcesses.ChatProcessHandler).TypeHandle), f);
+            AppRegistry.ProcessRegistry.Register(Container, new ProcessDescriptor(AppRegistry.ModuleRefFactory.Create(this), "ChatProcessHolder"), AppRegistry.TypeRegistry.GetTypeFromHandle(typeof(ChatProcesses.ChatProcessHandler).TypeHandle), f);
 
             f = (moduleFeatures & ModuleFeatures.ModuleFeature.EntityExport) ==
                 ModuleFeatures.ModuleFeature.EntityExport ? ProcessFlag.None : ProcessFlag.Disabled;
 
-            AppRegistry.ProcessRegistry.Register(Context,
+            AppRegistry.ProcessRegistry.Register(Container,
                 new ProcessDescriptor(AppRegistry.ModuleRefFactory.Create(this), "EntityDataExportProcessHolder"),
                  AppRegistry.TypeRegistry.GetTypeFromHandle(typeof(EntityDataExport.EntityDataExportProcess).TypeHandle),
                  f);
@@ -58,19 +63,19 @@ namespace IxbeVel.Module {
         /// <summary>
         /// Called when the unit starts; nothing to do
         /// </summary>
-        public override void OnStart() {
+        public override void OnStarting() {
         }
 
         /// <summary>
         /// Called when the unit stops; nothing to do
         /// </summary>
-        public override void OnStop() {
+        public override void OnStopping() {
         }
 
         /// <summary>
         /// Called when the unit is reset; nothing to do
         /// </summary>
-        public override void OnReset() {
+        public override void OnResuming() {
         }
     }
 }

@@ -2,7 +2,7 @@ namespace ActivityValueForms
 {
     using System.ComponentModel;
     using App.Components;
-    using Bindings;
+    using BindingUpdateMode = ActivityValues.ActivityValue;
     using CustomControls;
     using NumberBoxes;
 
@@ -27,13 +27,13 @@ namespace ActivityValueForms
         /// <summary>
         /// Настраивает привязку элементов управления формы к данным
         /// </summary>
-        protected override void ConfigureBindings()
+        protected override void InitializeDataBindings()
         {
-            activityLinkBox.UpdateMode = BindingUpdateMode.Activity;
+            activityLinkBox.Bind(BindingUpdateMode.ActivityKey);
             RegisterControl(activityLinkBox);
-            activityUnitLinkBox.UpdateMode = BindingUpdateMode.ActivityUnit;
+            activityUnitLinkBox.Bind(BindingUpdateMode.ActivityUnitKey);
             RegisterControl(activityUnitLinkBox);
-            valueNumberBox.UpdateMode = BindingUpdateMode.Value;
+            valueNumberBox.Bind(BindingUpdateMode.ValueKey);
             RegisterControl(valueNumberBox);
         }
 

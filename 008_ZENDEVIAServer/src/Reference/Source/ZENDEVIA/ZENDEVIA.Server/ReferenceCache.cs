@@ -6,6 +6,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using ActorRelation = ActorRelations2.ActorRelationType;
+using ActorAddress = ActorAddressTypes.ActorAddressType;
+using ActorCode = ActorCodeTypes.ActorCodeType;
+using ActorContact = ActorContactTypes.ActorContactType;
+using OrganizationForm = OrganizationForms.OrganizationForm;
+using StaffPosition = StaffPositionTypes.StaffPositionType;
 
 namespace ReferenceDataCaching {
 
@@ -15,9 +21,9 @@ namespace ReferenceDataCaching {
             OrganizationForm orgForm = null;
             if (!orgFormCache.Value.ContainsKey(code)) {
                 orgForm = Create.New<OrganizationForm>("ORG.ORGANIZATION_FORM", true);
-                Set.Attr(orgForm.Code, code);
-                Set.Attr(orgForm.Prmt, prmt);
-                Set.Attr(orgForm.Label, label);
+                Set.Attr(orgForm.Code(), code);
+                Set.Attr(orgForm.ShortName(), prmt);
+                Set.Attr(orgForm.Name(), label);
                 DictionaryRowsProcessor.AddCachedRow(orgForm);
                 orgFormCache.Value[code] = orgForm;
             }
@@ -38,34 +44,34 @@ namespace ReferenceDataCaching {
         public static StaffPosition GetStaffPosition(string code) => staffPositionCache.Value[code]?.CloneEntity<StaffPosition>();
 
         private static Lazy<Dictionary<string, ActorAddress>> actorAddressCache =
-            new Lazy<Dictionary<string, ActorAddress>>(() => CreateCacheFromTable<ActorAddress>("ORG.ACTOR_ADDRESS_TYPE", i => Get.Attr(i.Code), true),
+            new Lazy<Dictionary<string, ActorAddress>>(() => CreateCacheFromTable<ActorAddress>("ORG.ACTOR_ADDRESS_TYPE", i => Get.Attr(i.Code()), true),
                 LazyThreadSafetyMode.PublicationOnly);
 
         private static Lazy<Dictionary<string, ActorCode>> actorCodeCache =
-            new Lazy<Dictionary<string, ActorCode>>(() => CreateCacheFromTable<ActorCode>("ORG.ACTOR_CODE_TYPE", i => Get.Attr(i.Code), true),
+            new Lazy<Dictionary<string, ActorCode>>(() => CreateCacheFromTable<ActorCode>("ORG.ACTOR_CODE_TYPE", i => Get.Attr(i.Code()), true),
                 LazyThreadSafetyMode.PublicationOnly);
 
         private static Lazy<Dictionary<string, ActorContact>> actorContactCache =
-            new Lazy<Dictionary<string, ActorContact>>(() => CreateCacheFromTable<ActorContact>("ORG.ACTOR_CONTACT_TYPE", i => Get.Attr(i.Code), true),
+            new Lazy<Dictionary<string, ActorContact>>(() => CreateCacheFromTable<ActorContact>("ORG.ACTOR_CONTACT_TYPE", i => Get.Attr(i.Code()), true),
                 LazyThreadSafetyMode.PublicationOnly);
 
         private static Lazy<Dictionary<string, OrganizationForm>> orgFormCache =
-            new Lazy<Dictionary<string, OrganizationForm>>(() => CreateCacheFromTable<OrganizationForm>("ORG.ORGANIZATION_FORM", i => Get.Attr(i.Code), true),
+            new Lazy<Dictionary<string, OrganizationForm>>(() => CreateCacheFromTable<OrganizationForm>("ORG.ORGANIZATION_FORM", i => Get.Attr(i.Code()), true),
                 LazyThreadSafetyMode.PublicationOnly);
 
         private static Lazy<Dictionary<string, ActorRelation>> actorRelationCache =
-            new Lazy<Dictionary<string, ActorRelation>>(() => CreateCacheFromTable<ActorRelation>("ORG.ACTOR_RELATION_TYPE", i => Get.Attr(i.Code), true),
+            new Lazy<Dictionary<string, ActorRelation>>(() => CreateCacheFromTable<ActorRelation>("ORG.ACTOR_RELATION_TYPE", i => Get.Attr(i.Code()), true),
                 LazyThreadSafetyMode.PublicationOnly);
 
         private static Lazy<Dictionary<string, StaffPosition>> staffPositionCache =
-            new Lazy<Dictionary<string, StaffPosition>>(() => CreateCacheFromTable<StaffPosition>("ZENDEVIA.STAFF_POSITION_TYPE", i => Get.Attr(i.Code), false),
+            new Lazy<Dictionary<string, StaffPosition>>(() => CreateCacheFromTable<StaffPosition>("ZENDEVIA.STAFF_POSITION_TYPE", i => Get.Attr(i.TypeName()), false),
                 LazyThreadSafetyMode.PublicationOnly);
 
         private static Dictionary<string, TEntity> CreateCacheFromTable<TEntity>(string entityName, Func<TEntity, string> getCode, bool filtered) where TEntity : ProcessItem {
             var query = new CodeTypeId(entityName);
-            query.Add(new ProcessInfo(PropertyName.All));
+            query.AttachProcess(new ProcessInfo(PropertyName.All));
             if (filtered)
-                query.Filter = new ConstantNode(CommonFields.IsDeleted, new BooleanConstant((BooleanConstant)null), true);
+                query.Condition = new ConstantNode(CommonFields.IsDeleted, new BooleanConstant((BooleanConstant)null), true);
             var entities = SelectProcessor.Select(query);
             var cache = new Dictionary<string, TEntity>();
             foreach (TEntity entity in entities)

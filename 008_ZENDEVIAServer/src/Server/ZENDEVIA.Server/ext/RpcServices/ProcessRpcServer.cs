@@ -1,4 +1,7 @@
 using System;
+using System.Text;
+using Newtonsoft.Json;
+using VCLib.Server;
 using RabbitMQ.Client;
 using RabbitMQ.Client.MessagePatterns;
 
@@ -16,9 +19,9 @@ namespace RpcServices
         public override byte[] HandleSimpleCall(bool isRedelivered, IBasicProperties requestProperties, byte[] body, out IBasicProperties replyProperties)
         {
             var process = new VCLib.Common.Process(ProcessName, body);
-            process.SetParameter("BasicProperties", requestProperties);
+            process.AddParameter("BasicProperties", requestProperties);
 
-            ProcessRouter.GetHolder(process).Execute(process);
+            VCLib.Common.ProcessOutput output = SystemContainer.Instance.Resolve<IProcessingObject>().Execute(process);
 
             replyProperties = m_subscription.Model.CreateBasicProperties();
             replyProperties.Timestamp = new AmqpTimestamp((long)DateTime.Now.Subtract(new DateTime(1970, 1, 1)).TotalSeconds);
@@ -28,7 +31,7 @@ namespace RpcServices
             replyProperties.Headers = null;
             replyProperties.ReplyTo = ResponseQueue;
 
-            return null;
+            return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(output));
         }
     }
 }

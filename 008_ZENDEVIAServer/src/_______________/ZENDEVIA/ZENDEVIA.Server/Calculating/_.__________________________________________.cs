@@ -16,6 +16,8 @@ using ORG.Common.ObjectEntity;
 using VCLib.Server.API;
 using ZENDEVIA.Entities;
 using CalcModels;
+using ActualizableObject = ActualizationTriggerEntities.ActualizationTriggerEntity;
+using ActualizationSettings = ActualInformationSettings.ActualInformationSetting;
 
 namespace Actualization
 {
@@ -35,12 +37,12 @@ namespace Actualization
             ConcurrentDictionary<string, ConcurrentBag<CalcParameters>> dct = new ConcurrentDictionary<string, ConcurrentBag<CalcParameters>>();
 
             CodeTypeId actHolderObjectsFlt = new CodeTypeId("ZENDEVIA.ACTUALIZATION_TRIGGER_ENTITY",
-                                                            new ConstantNode(new ParameterSet(new QueryNode[] { ActualizableObject.SettingsAttr, ActualizationSettings.IsActiveAttr }),
+                                                            new ConstantNode(new ParameterSet(new QueryNode[] { ActualizableObject.ActualInformationSettingColumn, ActualizationSettings.IsActiveColumn }),
                                                                              new BooleanConstant(true)));
-            actHolderObjectsFlt.SetObjectAttrsNames(new ProcessInfo(PropertyName.AllAttrs));
-            actHolderObjectsFlt.RelatedAttrs.Add(new ParameterSet(new QueryNode[] { ActualizableObject.SettingsAttr, PropertyName.AllAttrs }));
+            actHolderObjectsFlt.AttachProcess(new ProcessInfo(PropertyName.AllAttrs));
+            actHolderObjectsFlt.Fields.Add(new ParameterSet(new QueryNode[] { ActualizableObject.ActualInformationSettingColumn, PropertyName.AllAttrs }));
 
-            foreach (ActualizableObject act_holder in actHolderObjectsFlt.GetObjectList())
+            foreach (ActualizableObject act_holder in actHolderObjectsFlt.Execute())
             {
                 var info = new CalcParameters(act_holder);
                 dct.AddOrUpdate(info.PrimaryKey, new ConcurrentBag<CalcParameters> { info }, (f, x) =>
@@ -57,17 +59,17 @@ namespace Actualization
             _updateWithDependencies.Clear();
         }
         
-        public override List<ProcessDescriptor> GetProcessDefinitions()
+        public override List<ProcessDescriptor> GetProcesses()
         {
-            List<ProcessDescriptor> list = base.GetProcessDefinitions();
+            List<ProcessDescriptor> list = base.GetProcesses();
             list.Add(new ProcessDescriptor("ActualizeObjectProcess", (string)null));
             list.Add(new ProcessDescriptor("ActualizeAllObjectsProcess", (string)null));
             return list;
         }
 
-        public override List<ProcessDescriptor> GetSaveDeleteProcesses()
+        public override List<ProcessDescriptor> GetRegistrations()
         {
-            List<ProcessDescriptor> list = base.GetSaveDeleteProcesses();
+            List<ProcessDescriptor> list = base.GetRegistrations();
             list.Add(new ProcessDescriptor("Save", "ZENDEVIA.ACTUALIZATION_TRIGGER_ENTITY"));
             foreach (var key in _updateWithDependencies.Keys)
             {
@@ -80,10 +82,10 @@ namespace Actualization
         
         public override void RunProcess(Process p, ProcessOutput pOut)
         {
-            string codeProcess = p.Code;
+            string codeProcess = p.ProcessDefinitionName;
             if (string.Equals(codeProcess, "ActualizeObjectProcess"))
             {
-                if (p.Target is ProcessItem)
+                if (p.Value is ProcessItem)
                 {
                     ProcessQueue.Enqueue(p, true);
                 }
@@ -92,10 +94,10 @@ namespace Actualization
             if (!string.Equals(codeProcess, "ActualizeAllObjectsProcess")) return;
 
             ProcessInfo attrs = new ProcessInfo();
-            attrs.Add(ActualizationSettings.TargetClassAttr);
-            attrs.Add(ActualizationSettings.SourceClassAttr);
+            attrs.AddField(ActualizationSettings.MainEntityColumn);
+            attrs.AddField(ActualizationSettings.AttributeEntitiesColumn);
 
-            var settings = p.Target as ActualizationSettings;
+            var settings = p.Value as ActualizationSettings;
             if (settings != null)
             {
                 settings.LoadAttributes(attrs);
@@ -105,11 +107,11 @@ namespace Actualization
             }
 
             CodeTypeId fltAct = new CodeTypeId("ZENDEVIA.ACTUAL_INFORMATION_SETTING",
-                                               new ConstantNode(ActualizationSettings.IsActiveAttr, new BooleanConstant(true)));
-            fltAct.SetObjectAttrsNames(attrs);
+                                               new ConstantNode(ActualizationSettings.IsActiveColumn, new BooleanConstant(true)));
+            fltAct.AttachProcess(attrs);
 
             var lst = new List<Process>();
-            foreach (ActualizationSettings act_obj in fltAct.GetObjectList())
+            foreach (ActualizationSettings act_obj in fltAct.Execute())
             {
                 var p1 = new Process("ActualizeAllObjectsProcess", act_obj);
                 lst.Add(p1);
@@ -121,13 +123,13 @@ namespace Actualization
 
         public override void ExecuteActualization(Process p, ProcessOutput pOut)
         {
-            string codeProcess = p.Code;
+            string codeProcess = p.ProcessDefinitionName;
             if (string.Equals(codeProcess, "ActualizeObjectProcess"))
             {
-                var objectInfo = p.Target as ProcessItem;
+                var objectInfo = p.Value as ProcessItem;
                 if (objectInfo == null) return;
 
-                var bag = (HashSet<CalcParameters>)p.GetParam("ActualizationInfosParam");
+                var bag = (HashSet<CalcParameters>)p["ActualizationInfosParam"];
                 var attrs = new ProcessInfo();
                 attrs.AddRange(new AttributeSet(bag.Select(foo => new ParameterSet(new AttributeRef(foo.SecondaryKey))).ToArray()));
                 attrs.AddRange(new AttributeSet(bag.Select(foo => new ParameterSet(new AttributeRef(foo.Label))).ToArray()));
@@ -146,17 +148,17 @@ namespace Actualization
             }
             if (!string.Equals(codeProcess, "ActualizeAllObjectsProcess")) return;
 
-            var settings = p.Target as ActualizationSettings;
+            var settings = p.Value as ActualizationSettings;
             if (settings == null) return;
 
-            EntityClass targetClass = EntityClass.Get(settings.TargetClass.Value);
+            EntityClass targetClass = EntityClass.Get((string)settings.MainEntity.Value);
             var condition = new TableCondition(targetClass.Code, null);
             condition.IsolationLevel = IsolationLevel.ReadUncommitted;
-            condition.Columns = new ColumnList(new QueryNode[] { new AttributeRef(targetClass.KeyAttribute.Name), ProcessItem.ClassIdColumn });
-            condition.AddSort(new AttributeRef(targetClass.KeyAttribute.Name));
+            condition.Field = new NodeList(new QueryNode[] { new AttributeRef(targetClass.KeyAttribute.Name) });
+            condition.AddOrder(new AttributeRef(targetClass.KeyAttribute.Name), false);
 
             HashSet<CalcParameters> infs = new HashSet<CalcParameters>();
-            foreach (EntityClass act in EntityClass.Get(settings.SourceClass.Value).GetClassHierarchy())
+            foreach (EntityClass act in EntityClass.Get((string)settings.AttributeEntities.Value).GetClassHierarchy())
             {
                 ConcurrentBag<CalcParameters> inf;
                 if (_updateWithDependencies.TryGetValue(act.Code, out inf))
@@ -169,7 +171,7 @@ namespace Actualization
             }
 
             List<Process> pp = new List<Process>();
-            using (var query = new TableQuery(condition))
+            using (var query = new QueryCommand(condition))
             {
                 using (IDataReader reader = query.ExecuteReader())
                 {
@@ -177,8 +179,8 @@ namespace Actualization
                     {
                         object[] values = new object[reader.FieldCount];
                         reader.GetValues(values);
-                        var proc = new Process("ActualizeObjectProcess", ProcessItem.FromKey((int)values[1], values[0]));
-                        proc.SetParam("ActualizationInfosParam", infs);
+                        var proc = new Process("ActualizeObjectProcess", targetClass.FromKey(values[0]));
+                        proc["ActualizationInfosParam"] = infs;
                         pp.Add(proc);
                     }
                 }
@@ -187,35 +189,35 @@ namespace Actualization
             Parallel.ForEach(pp, (el) => ProcessQueue.Enqueue(el));
         }
 
-        public override void HandleObjectEvent(ProcessStatus status, Process p, ProcessOutput pOut)
+        public override void Execute(ProcessStatus status, Process p, ProcessOutput pOut)
         {
-            object target = p.Target;
+            object target = p.Value;
             var actObj = target as ActualizableObject;
             if (actObj != null)
             {
                 if (status != ProcessStatus.Started
-                    || !string.Equals(p.Code, "Save")
-                    || !actObj.Changes.GetState(ActualizableObject.PathAttr).IsChanged && !actObj.Path.IsLoaded)
+                    || !string.Equals(p.ProcessDefinitionName, "Save")
+                    || !actObj.PathToObject.IsChanged && actObj.PathToObject.Value == null)
                     return;
 
                 ProcessInfo attrs = new ProcessInfo();
-                attrs.Add(ActualizableObject.EnabledAttr);
-                attrs.Add(ActualizableObject.PathAttr);
-                attrs.Add(ActualizableObject.ObservedClassAttr);
-                attrs.Add(ActualizableObject.SettingsAttr);
+                attrs.AddField(ActualizableObject.IsAttributeHostColumn);
+                attrs.AddField(ActualizableObject.PathToObjectColumn);
+                attrs.AddField(ActualizableObject.EntitiesColumn);
+                attrs.AddField(ActualizableObject.ActualInformationSettingColumn);
                 actObj.LoadAttributes(attrs);
                 actObj.SaveToLocalCache(false);
 
-                if (!actObj.Enabled.IsSet) return;
+                if (!(actObj.IsAttributeHost.Value is true)) return;
 
-                ParameterSet path = ParameterSet.Parse(actObj.Path.Value);
-                EntityClass observedClass = EntityClass.Get(actObj.ObservedClass.Value);
+                ParameterSet path = ParameterSet.Parse((string)actObj.PathToObject.Value);
+                EntityClass observedClass = EntityClass.Get((string)actObj.Entities.Name.Value);
                 EntityClass targetClass = path.ResolveClass(observedClass);
 
-                actObj.Settings.TargetClassCaption.SetValue(targetClass.Metadata.Caption.Text);
-                actObj.Settings.TargetClass.SetValue(targetClass.Code);
-                actObj.Settings.SourceClass.SetValue(actObj.ObservedClass.Value);
-                actObj.Settings.SourceClassCaption.SetValue(observedClass.Metadata.Caption.Text);
+                actObj.ActualInformationSettingLink["TargetClassCaption"].SetValue(targetClass.Metadata.Caption.Text);
+                actObj.ActualInformationSettingLink.MainEntity.SetValue(targetClass.Code);
+                actObj.ActualInformationSettingLink.AttributeEntities.SetValue(actObj.Entities.Name.Value);
+                actObj.ActualInformationSettingLink["SourceClassCaption"].SetValue(observedClass.Metadata.Caption.Text);
                 return;
             }
 
@@ -226,11 +228,11 @@ namespace Actualization
             switch (status)
             {
                 case ProcessStatus.Started:
-                    codeProcess = p.Code;
+                    codeProcess = p.ProcessDefinitionName;
                     if (!string.Equals(codeProcess, "Save") && !string.Equals(codeProcess, "Delete")) return;
 
                     HashSet<CalcParameters> infs = new HashSet<CalcParameters>();
-                    foreach (EntityClass act in objectInfo.Class.GetClassHierarchy())
+                    foreach (EntityClass act in EntityClass.Get(objectInfo.DataName).GetClassHierarchy())
                     {
                         ConcurrentBag<CalcParameters> inf;
                         if (_updateWithDependencies.TryGetValue(act.Code, out inf))
@@ -241,7 +243,7 @@ namespace Actualization
                             }
                         }
                     }
-                    p.SetParam("ActualizationInfosParam", infs);
+                    p["ActualizationInfosParam"] = infs;
 
                     ProcessInfo attrs = new ProcessInfo();
                     attrs.AddRange(new AttributeSet(infs.Select(foo => foo.Mode).ToArray()));
@@ -250,29 +252,29 @@ namespace Actualization
                     return;
 
                 case ProcessStatus.Finished:
-                    codeProcess = p.Code;
+                    codeProcess = p.ProcessDefinitionName;
                     if (!string.Equals(codeProcess, "Save") && !string.Equals(codeProcess, "Delete")) return;
 
                     Process nextProcess = p.GetSuccessorProcess(true);
-                    var bag = (HashSet<CalcParameters>)p.GetOutputParam("ActualizationInfosParam");
+                    var bag = (HashSet<CalcParameters>)p["ActualizationInfosParam"];
                     foreach (var inf in bag)
                     {
                         var proc = new Process("ActualizeObjectProcess", objectInfo.GetReferencedItem(inf.Mode));
-                        if (string.Equals(p.Code, "Save") && objectInfo.IsNew)
+                        if (string.Equals(p.ProcessDefinitionName, "Save") && objectInfo.IsNew)
                         {
-                            proc.SetParam("KERNEL_INSERT", objectInfo);
+                            proc["KERNEL_INSERT"] = objectInfo;
                         }
-                        else if (string.Equals(p.Code, "Save") && !objectInfo.IsNew)
+                        else if (string.Equals(p.ProcessDefinitionName, "Save") && !objectInfo.IsNew)
                         {
-                            proc.SetParam("KERNEL_UPDATE", objectInfo);
+                            proc["KERNEL_UPDATE"] = objectInfo;
                         }
                         else
                         {
                             objectInfo.SetValue(new ParameterSet(new QueryNode[] { inf.Mode, new AttributeRef(inf.SecondaryKey) }), null);
-                            proc.SetParam("KERNEL_DELETE", objectInfo);
+                            proc["KERNEL_DELETE"] = objectInfo;
                         }
                         nextProcess.AddSubProcess(proc);
-                        proc.SetParam("ActualizationInfosParam", bag);
+                        proc["ActualizationInfosParam"] = bag;
                     }
                     return;
             }
@@ -280,7 +282,7 @@ namespace Actualization
 
         private void AddPackMainActOperErrorHandling(Exception e)
         {
-            App.SaveDefaultMessageProtocol(ErrorHandling.MessageProtocolAnalyzer.MessagePrefix(e), ErrorHandling.MessageProtocolAnalyzer.MessageCode(GetType()).Code);
+            ORG.Server.Current.SaveDefaultMessageProtocol(ErrorHandling.MessageProtocolAnalyzer.MessagePrefix(e), ErrorHandling.MessageProtocolAnalyzer.MessageCode(GetType()).Code);
         }
     }
 }

@@ -6,10 +6,10 @@ using System.Web;
 using DaData;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
-using ZENDEVIA.Entities;
+// using ZENDEVIA.Entities; // no such namespace: nothing of it is used here
 using RabbitMQ.Client;
 using VCLib.Common;
-using VCLib.Common.Collections;
+// using VCLib.Common.Collections; // no such namespace: nothing of it is used here
 using VCLib.Entities;
 using VCLib.Expressions;
 using VCLib.Server;
@@ -17,10 +17,10 @@ using VCLib.WebApi;
 using IxbeVel.Server;
 using org = ORG.Entities;
 using ORG.Server;
-using VCLib.SDProcessing.DataHandlers;
+// using VCLib.SDProcessing.DataHandlers; // no such namespace: nothing of it is used here
 using VCLib.SDProcessing;
-using VCLib.Common.DataHandlers.Saga;
-using VCLib.WebApi.BaseProvider;
+// using VCLib.Common.DataHandlers.Saga; // no such namespace: nothing of it is used here
+// using VCLib.WebApi.BaseProvider; // no such namespace: nothing of it is used here
 using ORG.Entities;
 
 namespace ZENDEVIA.Server.API.Controllers

@@ -6,6 +6,7 @@ using CustomControls;
 using DateBoxes;
 using TextBoxes;
 using ZENDEVIA.Entities;
+using ActorCodeFields = ActorCodeData.ActorCodeEntity;
 
 namespace ActorCodeEditing
 {
@@ -23,16 +24,16 @@ namespace ActorCodeEditing
 
         protected override void InitializeDataBindings()
         {
-            this.ActorVCLibLinkBox.DataMember = ActorCodeFields.Actor;
-            RegisterBoundControl(this.ActorVCLibLinkBox);
-            this.DateBeginVCLibDateBox.DataMember = ActorCodeFields.ApprovalDateBegin;
-            RegisterBoundControl(this.DateBeginVCLibDateBox);
-            this.DateEndVCLibDateBox.DataMember = ActorCodeFields.ApprovalDateEnd;
-            RegisterBoundControl(this.DateEndVCLibDateBox);
-            this.CodeDbcTextBox.DataMember = ActorCodeFields.Code;
-            RegisterBoundControl(this.CodeDbcTextBox);
-            this.ActorCodeTypeVCLibLinkBox.DataMember = ActorCodeFields.ActorCodeType;
-            RegisterBoundControl(this.ActorCodeTypeVCLibLinkBox);
+            this.ActorVCLibLinkBox.Bind(ActorCodeFields.ActorColumn);
+            RegisterControl(this.ActorVCLibLinkBox);
+            this.DateBeginVCLibDateBox.Bind(ActorCodeFields.DateBeginColumn);
+            RegisterControl(this.DateBeginVCLibDateBox);
+            this.DateEndVCLibDateBox.Bind(ActorCodeFields.DateEndColumn);
+            RegisterControl(this.DateEndVCLibDateBox);
+            this.CodeDbcTextBox.Bind(ActorCodeFields.CodeColumn);
+            RegisterControl(this.CodeDbcTextBox);
+            this.ActorCodeTypeVCLibLinkBox.Bind(ActorCodeFields.ActorCodeTypeColumn);
+            RegisterControl(this.ActorCodeTypeVCLibLinkBox);
         }
 
         protected override void Dispose(bool disposing)

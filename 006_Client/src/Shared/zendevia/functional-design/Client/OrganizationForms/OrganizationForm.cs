@@ -10,6 +10,9 @@ using IxbeVel.Client;
 using ORG.Entities;
 using ORG.Client;
 using VCLib.Common;
+using ColumnKeys = Actors.Actor;
+using BindingTargets = Organizations.Organization;
+using IFormBinding = App.Organizations.Organization;
 
 namespace OrganizationForms
 {
@@ -57,37 +60,37 @@ namespace OrganizationForms
         /// <summary>
         /// Инициализация компонентов управления формой
         /// </summary>
-        protected override void InitializeControls()
+        protected override void InitializeDataBindings()
         {
-            this.DateBeginVCLibDateBox.CurrentValueField = ColumnKeys.DateBegin;
+            this.DateBeginVCLibDateBox.Bind(ColumnKeys.DateBeginColumn);
             this.RegisterControl(this.DateBeginVCLibDateBox);
-            this.DateEndVCLibDateBox.CurrentValueField = ColumnKeys.DateEnd;
+            this.DateEndVCLibDateBox.Bind(ColumnKeys.DateEndColumn);
             this.RegisterControl(this.DateEndVCLibDateBox);
-            this.ActorCodesDbcListView2.DbcExpressionName = new ColumnBinding(ColumnKeys.ActorCodes);
+            this.ActorCodesDbcListView2.Bind(new ColumnBinding(ColumnKeys.ActorCodesColumn));
             this.RegisterControl(this.ActorCodesDbcListView2);
-            this.ActorAddressesDbcListView2.DbcExpressionName = new ColumnBinding(ColumnKeys.ActorAddresses);
+            this.ActorAddressesDbcListView2.Bind(new ColumnBinding(ColumnKeys.ActorAddressesColumn));
             this.RegisterControl(this.ActorAddressesDbcListView2);
-            this.ActorContactsDbcListView2.DbcExpressionName = new ColumnBinding(ColumnKeys.ActorContacts);
+            this.ActorContactsDbcListView2.Bind(new ColumnBinding(ColumnKeys.ActorContactsColumn));
             this.RegisterControl(this.ActorContactsDbcListView2);
-            this.ChildActorRelationsDbcListView2.DbcExpressionName = new ColumnBinding(ColumnKeys.ChildActorRelations);
+            this.ChildActorRelationsDbcListView2.Bind(new ColumnBinding(ColumnKeys.ChildActorRelationsColumn));
             this.RegisterControl(this.ChildActorRelationsDbcListView2);
-            this.ParentActorRelationsDbcListView2.DbcExpressionName = new ColumnBinding(ColumnKeys.ParentActorRelations);
+            this.ParentActorRelationsDbcListView2.Bind(new ColumnBinding(ColumnKeys.ParentActorRelationsColumn));
             this.RegisterControl(this.ParentActorRelationsDbcListView2);
-            this.ActualOrganizationNameVCLibLinkBox.CurrentValueField = BindingTargets.ActualOrganizationNameId;
+            this.ActualOrganizationNameVCLibLinkBox.Bind(BindingTargets.ActualOrganizationNameColumn);
             this.RegisterControl(this.ActualOrganizationNameVCLibLinkBox);
-            this.IsLegalEntityDbcCheckBox.DBCFieldName = BindingTargets.IsLegalEntity;
+            this.IsLegalEntityDbcCheckBox.Bind(BindingTargets.IsLegalEntityColumn);
             this.RegisterControl(this.IsLegalEntityDbcCheckBox);
-            this.ActorVCLibLinkBox.CurrentValueField = BindingTargets.ActorId;
+            this.ActorVCLibLinkBox.Bind(BindingTargets.ActorColumn);
             this.RegisterControl(this.ActorVCLibLinkBox);
-            this.OrganizationNamesDbcListView2.DbcExpressionName = new ColumnBinding(BindingTargets.OrganizationNames);
+            this.OrganizationNamesDbcListView2.Bind(new ColumnBinding(BindingTargets.OrganizationNamesColumn));
             this.RegisterControl(this.OrganizationNamesDbcListView2);
-            this.DivisionVCLibLinkBox.CurrentValueField = BindingTargets.DivisionId;
+            this.DivisionVCLibLinkBox.Bind(BindingTargets.DivisionColumn);
             this.RegisterControl(this.DivisionVCLibLinkBox);
-            this.StaffPositionsDbcListView2.DbcExpressionName = new ColumnBinding(IFormBinding.StaffPositions);
+            this.StaffPositionsDbcListView2.Bind(new ColumnBinding(IFormBinding.F_StaffPositions));
             this.RegisterControl(this.StaffPositionsDbcListView2);
-            this.rSubordinationTypeVcLibLinkBox.DbcExpressionName = new ColumnBinding(IFormBinding.SubordinationTypeCode);
+            this.rSubordinationTypeVcLibLinkBox.Bind(IFormBinding.F_RSubordinationType);
             this.RegisterControl(this.rSubordinationTypeVcLibLinkBox);
-            this.rOrganizationTypeVcLibLinkBox.DbcExpressionName = new ColumnBinding(IFormBinding.OrganizationTypeCode);
+            this.rOrganizationTypeVcLibLinkBox.Bind(IFormBinding.F_ROrganizationType);
             this.RegisterControl(this.rOrganizationTypeVcLibLinkBox);
         }
 

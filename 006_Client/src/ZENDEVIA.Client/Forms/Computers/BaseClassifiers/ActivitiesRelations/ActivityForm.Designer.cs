@@ -1,3 +1,8 @@
+using Activity = Activities.ActivityEntity;
+using BindingFieldName = ActivitySettings.ActivitySettingsSet;
+using ClassificationRow = ActivityClassificationModels.ActivityClassificationEntity;
+using Classifier = ActivityClassifierModels.ActivityClassifierEntity;
+
 namespace ActivityClassification
 {
     public class ActivityForm : App.Components.StaffPositionFormBase
@@ -12,57 +17,57 @@ namespace ActivityClassification
             InitializeComponent();
         }
 
-        protected override void BindData()
+        protected override void InitializeDataBindings()
         {
             EconomicActivityVCLibLinkBox.Bind(Activity.EconomicActivityField);
             RegisterControl(EconomicActivityVCLibLinkBox);
             NameDbcTextBox.Bind(Activity.NameField);
             RegisterControl(NameDbcTextBox);
-            DescrDbcTextBox.Bind(Activity.DescrField);
+            DescrDbcTextBox.Bind(Activity.DescriptionField);
             RegisterControl(DescrDbcTextBox);
             DateBeginVCLibDateBox.Bind(Activity.DateBeginField);
             RegisterControl(DateBeginVCLibDateBox);
             DateEndVCLibDateBox.Bind(Activity.DateEndField);
             RegisterControl(DateEndVCLibDateBox);
 
-            ActivitySettingsSetsListView.Bind(Activity.SettingsSetsField);
-            ActivitySettingsSetsListView.DisplayFields = new FieldList(new ParameterItem[] { BindingFieldName.DateBegin, BindingFieldName.DateEnd, BindingFieldName.Type });
-            ActivitySettingsSetsListView.SetSortOrder(new SortExpression(new SortItem(BindingFieldName.DateBegin, true)));
+            ActivitySettingsSetsListView.Bind(Activity.ActivitySettingsSetsField);
+            ActivitySettingsSetsListView.DisplayColumns = new FieldList(new ParameterItem[] { BindingFieldName.DateBeginKey, BindingFieldName.DateEndKey, BindingFieldName.SettingTypeKey });
+            ActivitySettingsSetsListView.Sorting = new SortExpression(new SortItem(BindingFieldName.DateBeginKey, true));
             RegisterControl(ActivitySettingsSetsListView);
 
-            SettingsSetForm.Bind(ColumnDataType.ActivitySettings);
+            SettingsSetForm.Bind(Activity.ActivitySettingsSetsField);
             ActivitySettingsSetsListView.AddDetailControl(SettingsSetForm);
 
-            ActivityClassificationsDbcDataGirdView.Bind(new ColumnBinding(BindingFieldName.Classifications));
+            ActivityClassificationsDbcDataGirdView.Bind(new ColumnBinding(BindingFieldName.ActivityClassificationsKey));
 
-            EntityLinkBoxColumn classifierColumn = new EntityLinkBoxColumn(new ColumnBinding(new ParameterItem[] { ClassificationRow.ClassifierField, ModuleDescriptor.NameField }), new ColumnBinding(ClassificationRow.ClassifierField), typeof(EntityLinkBox));
+            EntityLinkBoxColumn classifierColumn = new EntityLinkBoxColumn(new ColumnBinding(new ParameterItem[] { ClassificationRow.ClassifierColumn, ModuleDescriptor.NameField }), new ColumnBinding(ClassificationRow.ClassifierColumn), typeof(EntityLinkBox));
             classifierColumn.HeaderText = "Классификатор вида деятельности";
             classifierColumn.Width = 200;
             ActivityClassificationsDbcDataGirdView.Columns.Add(classifierColumn);
 
-            EntityLinkBoxColumn recordColumn = new EntityLinkBoxColumn(new ColumnBinding(new ParameterItem[] { ClassificationRow.RecordField, ModuleDescriptor.NameField }), new ColumnBinding(ClassificationRow.RecordField), typeof(EntityLinkBox));
+            EntityLinkBoxColumn recordColumn = new EntityLinkBoxColumn(new ColumnBinding(new ParameterItem[] { ClassificationRow.BaseDictionaryColumn, ModuleDescriptor.NameField }), new ColumnBinding(ClassificationRow.BaseDictionaryColumn), typeof(EntityLinkBox));
             recordColumn.HeaderText = "Запись справочника";
             recordColumn.Width = 120;
             ActivityClassificationsDbcDataGirdView.Columns.Add(recordColumn);
 
-            DbcCheckBoxColumn excludeColumn = new DbcCheckBoxColumn(new ColumnBinding(ClassificationRow.ExcludeFromNameField));
+            DbcCheckBoxColumn excludeColumn = new DbcCheckBoxColumn(new ColumnBinding(ClassificationRow.ExcludeFromNameColumn));
             excludeColumn.HeaderText = "Исключить из наименования";
             excludeColumn.Width = 100;
             ActivityClassificationsDbcDataGirdView.Columns.Add(excludeColumn);
 
             ActivitySettingsSetsListView.AddDetailControl(ActivityClassificationsDbcDataGirdView);
 
-            ActivityUnitListView.Bind(new ColumnBinding(Activity.UnitsField));
+            ActivityUnitListView.Bind(new ColumnBinding(Activity.ActivityUnitsField));
             RegisterControl(ActivityUnitListView);
 
             QueryParameter entitiesQuery = new QueryParameter(LogicalOperator.Or);
-            entitiesQuery.Add(new Condition(LexemRecord.CodeField, new ConstantValue("ZENDEVIA.ACTIVITY_VALUE"), CompareOperator.Like));
-            entitiesQuery.Add(new Condition(LexemRecord.CodeField, new ConstantValue("ZENDEVIA.ACTOR_INDICATOR_DETAIL"), CompareOperator.Equal));
+            entitiesQuery.Add(new Condition(LexemRecord.NameField, new ConstantValue("ZENDEVIA.ACTIVITY_VALUE"), CompareOperator.Like));
+            entitiesQuery.Add(new Condition(LexemRecord.NameField, new ConstantValue("ZENDEVIA.ACTOR_INDICATOR_DETAIL"), CompareOperator.Equal));
             CommandEntity entitiesCommand = new CommandEntity("VCLib.ENTITIES", entitiesQuery);
             entitiesCommand.SetOrder(new FormSettingsData(ModuleDescriptor.NameField));
 
-            ActivityEntitiesLinksDbcCheckedListBox.Bind(Activity.EntityLinksField);
-            ActivityEntitiesLinksDbcCheckedListBox.SetDisplayBinding(new ColumnBinding(EntityRecord.CaptionField));
+            ActivityEntitiesLinksDbcCheckedListBox.Bind(Activity.ActivityEntitiesLinksField);
+            ActivityEntitiesLinksDbcCheckedListBox.SetDisplayBinding(new ColumnBinding(EntityRecord.NameField));
             ActivityEntitiesLinksDbcCheckedListBox.ItemsSource = entitiesCommand.Execute();
             RegisterControl(ActivityEntitiesLinksDbcCheckedListBox);
         }
@@ -70,7 +75,7 @@ namespace ActivityClassification
         public override FormSettingsData CreateQuery(SettingsContext context)
         {
             FormSettingsData query = base.CreateQuery(context);
-            query.AddColumn(new ColumnBinding(new ParameterItem[] { Activity.SettingsSetsField, BindingFieldName.Classifications, ClassificationRow.ClassifierField, Classifier.LexemField }));
+            query.AddColumn(new ColumnBinding(new ParameterItem[] { Activity.ActivitySettingsSetsField, BindingFieldName.ActivityClassificationsKey, ClassificationRow.ClassifierColumn, Classifier.EntitiesColumn }));
             return query;
         }
 
@@ -80,23 +85,23 @@ namespace ActivityClassification
             EntityLinkBox linkBox = e.Control as EntityLinkBox;
             if (linkBox != null)
             {
-                linkBox.FilterExpression = null;
+                linkBox.Filter = null;
 
                 bool hasLexem = false;
-                if (Equals(linkBox.Binding, new ColumnBinding(ClassificationRow.RecordField)))
+                if (Equals(linkBox.Binding, new ColumnBinding(ClassificationRow.BaseDictionaryColumn)))
                 {
                     row = linkBox.DataItem as ClassificationRow;
                     if (row != null)
                     {
-                        Classifier classifier = row.Classifier;
-                        LexemRecord lexem = classifier == null ? null : classifier.Lexem;
+                        Classifier classifier = row.Classifier();
+                        LexemRecord lexem = classifier == null ? null : classifier.Entities();
                         hasLexem = lexem != null;
                     }
                 }
 
                 if (hasLexem)
                 {
-                    linkBox.FilterExpression = new Condition(ModuleDescriptor.ParentField, new ConstantValue(row.Classifier.Owner.Id), CompareOperator.Equal);
+                    linkBox.Filter = new Condition(ModuleDescriptor.ParentField, new ConstantValue(row.Classifier().Entities().Key), CompareOperator.Equal);
                 }
             }
         }
@@ -136,7 +141,7 @@ namespace ActivityClassification
             this.DateEndVCLibDateBox = new DateBoxes.DateBox();
             this.ActivityClassificationsDbcDataGirdView = new DbcDataGridView();
             this.HeaderPanel = new System.Windows.Forms.Panel();
-            this.ActivityTabControl = new System.Windows.Forms.TabControl();
+            this.ActivityTabControl = new App.Tabs.GradientTabControl();
             this.ClassificationTabPage = new System.Windows.Forms.TabPage();
             this.SettingsSetForm = new ActivitySettings.ActivitySettingsSetForm();
             this.ActivitySettingsSetsListView = new DbcListView();
@@ -320,7 +325,7 @@ namespace ActivityClassification
             // 
             // SettingsSetForm
             // 
-            this.SettingsSetForm.DataEntity = null;
+            this.SettingsSetForm.Entity = null;
             this.SettingsSetForm.DataSource = null;
             this.SettingsSetForm.Dock = System.Windows.Forms.DockStyle.Top;
             this.SettingsSetForm.FetchOnLoad = false;
@@ -352,7 +357,7 @@ namespace ActivityClassification
             this.ActivitySettingsSetsListView.TabIndex = 0;
             this.ActivitySettingsSetsListView.UseCompatibleStateImageBehavior = false;
             this.ActivitySettingsSetsListView.View = System.Windows.Forms.View.Details;
-            this.ActivitySettingsSetsListView.WhereExpression = null;
+            this.ActivitySettingsSetsListView.WhereCondition = null;
             // 
             // DateBeginColumnHeader
             // 

@@ -250,7 +250,7 @@ namespace UserRequestForms
             this.UserRequestFilesDbcListView.HideSelection = false;
             this.UserRequestFilesDbcListView.Location = new System.Drawing.Point(240, 260);
             this.UserRequestFilesDbcListView.Name = "UserRequestFilesDbcListView2";
-            this.UserRequestFilesDbcListView.SelectedItems = null;
+            this.UserRequestFilesDbcListView.SelectedItems.Clear();
             this.UserRequestFilesDbcListView.ShowItemToolTips = true;
             this.UserRequestFilesDbcListView.Size = new System.Drawing.Size(224, 120);
             this.UserRequestFilesDbcListView.SmallImageList = null;

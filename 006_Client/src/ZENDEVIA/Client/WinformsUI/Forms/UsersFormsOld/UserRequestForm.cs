@@ -1,3 +1,5 @@
+using UserRequests;
+
 namespace UserRequestForms
 {
     public partial class UserRequestForm : App.Components.StaffPositionFormBase
@@ -7,35 +9,35 @@ namespace UserRequestForms
             InitializeComponent();
         }
 
-        protected override void InitializeBindings()
+        protected override void InitializeDataBindings()
         {
-            LastNameDbcTextBox.Column = UserRequest.LastNameColumn;
+            LastNameDbcTextBox.Bind(UserRequest.LastNameField);
             RegisterControl(LastNameDbcTextBox);
-            FirstNameDbcTextBox.Column = UserRequest.FirstNameColumn;
+            FirstNameDbcTextBox.Bind(UserRequest.FirstNameField);
             RegisterControl(FirstNameDbcTextBox);
-            MiddleNameDbcTextBox.Column = UserRequest.MiddleNameColumn;
+            MiddleNameDbcTextBox.Bind(UserRequest.MiddleNameField);
             RegisterControl(MiddleNameDbcTextBox);
-            EmailDbcTextBox.Column = UserRequest.EmailColumn;
+            EmailDbcTextBox.Bind(UserRequest.EmailField);
             RegisterControl(EmailDbcTextBox);
-            PhoneNumberDbcTextBox.Column = UserRequest.PhoneNumberColumn;
+            PhoneNumberDbcTextBox.Bind(UserRequest.PhoneNumberField);
             RegisterControl(PhoneNumberDbcTextBox);
-            OrgCodeDbcTextBox.Column = UserRequest.OrgCodeColumn;
+            OrgCodeDbcTextBox.Bind(UserRequest.OrgCodeField);
             RegisterControl(OrgCodeDbcTextBox);
-            statusdbcComboBoxTbl.Column = UserRequest.StatusColumn;
+            statusdbcComboBoxTbl.Bind(UserRequest.RequestStatusField);
             RegisterControl(statusdbcComboBoxTbl);
-            UserVerifierVCLibLinkBox.Column = UserRequest.UserVerifierColumn;
+            UserVerifierVCLibLinkBox.Bind(UserRequest.UserVerifierField);
             RegisterControl(UserVerifierVCLibLinkBox);
-            RequestDateVCLibDateBox.Column = UserRequest.RequestDateColumn;
+            RequestDateVCLibDateBox.Bind(UserRequest.RequestDateField);
             RegisterControl(RequestDateVCLibDateBox);
-            UsersVCLibLinkBox.Column = UserRequest.UsersColumn;
+            UsersVCLibLinkBox.Bind(UserRequest.UsersField);
             RegisterControl(UsersVCLibLinkBox);
-            UserRequestFilesDbcListView.Binding = new ColumnBinding((ColumnDataType)UserRequest.UserRequestFilesColumn);
+            UserRequestFilesDbcListView.Bind(new ColumnBinding((ColumnDataType)UserRequest.UserRequestFilesField));
             RegisterControl(UserRequestFilesDbcListView);
-            RegistrationDomenDbcTextBox.Column = UserRequest.RegistrationDomenColumn;
+            RegistrationDomenDbcTextBox.Bind(UserRequest.RegistrationDomenField);
             RegisterControl(RegistrationDomenDbcTextBox);
-            RequestedUserRoleDbcComboBoxTbl.Column = UserRequest.RequestedUserRoleColumn;
+            RequestedUserRoleDbcComboBoxTbl.Bind(UserRequest.RequestedUserRoleField);
             RegisterControl(RequestedUserRoleDbcComboBoxTbl);
-            CommentDbcTextBox.Column = UserRequest.CommentColumn;
+            CommentDbcTextBox.Bind(UserRequest.CommentField);
             RegisterControl(CommentDbcTextBox);
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using DataRecord = ZENDEVIA.Server.Serializers.DataObject;
 
 namespace ZENDEVIA.Server.Services
 {
@@ -64,7 +65,7 @@ namespace ZENDEVIA.Server.Services
 
         internal static string getErrorXML(System.Exception ex)
         {
-            var result = Server.Serializers.Serializer.GetObjectAsString(GetErrorDataObject(getErrorMsg(ex), VCLib.Common.ExceptionStringifier.Stringify(ex)));
+            var result = Server.Serializers.Serializer.GetObjectAsString(GetErrorDataObject(ex.Message, VCLib.Common.ExceptionStringifier.Stringify(ex)));
             return result;
         }
         internal static DataRecord GetErrorDataObject(string message, int code)

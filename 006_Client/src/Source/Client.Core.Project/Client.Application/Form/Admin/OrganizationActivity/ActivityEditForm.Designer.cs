@@ -19,18 +19,19 @@ namespace App.ActivityUnit
       InitializeComponent();
     }
 
-    protected override void InitializeLayout()
+    protected override void InitializeDataBindings()
     {
-      ActivityVCLibLinkBox.LayoutSite = Sites.ControlSite.Activity;
+      ActivityVCLibLinkBox.Bind(ActivityUnits.ActivityUnit.ActivityKey);
       RegisterControl( ActivityVCLibLinkBox );
-      UnitVCLibLinkBox.LayoutSite = Sites.ControlSite.Unit;
+      UnitVCLibLinkBox.Bind(ActivityUnits.ActivityUnit.UnitKey);
       RegisterControl( UnitVCLibLinkBox );
-      ExpressionDbcTextBox.LayoutSite = Sites.ControlSite.Expression;
-      RegisterControl( ExpressionDbcTextBox );
-      DateBeginVCLibDateBox.LayoutSite = Sites.ControlSite.DateBegin;
-      RegisterControl( DateBeginVCLibDateBox );
-      DateEndVCLibDateBox.LayoutSite = Sites.ControlSite.DateEnd;
-      RegisterControl( DateEndVCLibDateBox );
+      // ZENDEVIA.ACTIVITY_UNIT (007 ActivityUnits.ActivityUnit) has no Expression, DateBegin, DateEnd fields:
+      // ExpressionDbcTextBox.LayoutSite = Sites.ControlSite.Expression;
+      // RegisterControl( ExpressionDbcTextBox );
+      // DateBeginVCLibDateBox.LayoutSite = Sites.ControlSite.DateBegin;
+      // RegisterControl( DateBeginVCLibDateBox );
+      // DateEndVCLibDateBox.LayoutSite = Sites.ControlSite.DateEnd;
+      // RegisterControl( DateEndVCLibDateBox );
     }
 
     protected override void Dispose( bool disposing )

@@ -1,5 +1,5 @@
 using App.Shared;
-using Bindings;
+using BindingField = App.ActorIndicators2.ActorIndicatorValue;
 using CheckBoxes;
 using CustomControls;
 using DateBoxes;
@@ -27,23 +27,23 @@ namespace ActorIndicatorValueForms
             InitializeComponent();
         }
 
-        protected override void OnCreateControl()
+        protected override void InitializeDataBindings()
         {
-            App.Shared.SingletonHolder1543.Bind(actorIndicatorLinkBox, Bindings.BindingField.ActorIndicator);
+            App.Shared.SingletonHolder1543.Bind(actorIndicatorLinkBox, BindingField.ActorIndicatorField);
             App.Shared.SingletonHolder1032.RegisterBoundControl(this, actorIndicatorLinkBox);
-            App.Shared.SingletonHolder1543.Bind(actorLinkBox, Bindings.BindingField.Actor);
+            App.Shared.SingletonHolder1543.Bind(actorLinkBox, BindingField.ActorField);
             App.Shared.SingletonHolder1032.RegisterBoundControl(this, actorLinkBox);
-            App.Shared.SingletonHolder162.Bind(dateDateBox, Bindings.BindingField.Date);
+            App.Shared.SingletonHolder162.Bind(dateDateBox, BindingField.DateField);
             App.Shared.SingletonHolder1032.RegisterBoundControl(this, dateDateBox);
-            App.Shared.SingletonHolder162.Bind(dateBeginDateBox, Bindings.BindingField.DateBegin);
+            App.Shared.SingletonHolder162.Bind(dateBeginDateBox, BindingField.DateBeginField);
             App.Shared.SingletonHolder1032.RegisterBoundControl(this, dateBeginDateBox);
-            App.Shared.SingletonHolder162.Bind(dateEndDateBox, Bindings.BindingField.DateEnd);
+            App.Shared.SingletonHolder162.Bind(dateEndDateBox, BindingField.DateEndField);
             App.Shared.SingletonHolder1032.RegisterBoundControl(this, dateEndDateBox);
-            App.Shared.SingletonHolder162.Bind(actualDateDateBox, Bindings.BindingField.ActualDate);
+            App.Shared.SingletonHolder162.Bind(actualDateDateBox, BindingField.ActualDateField);
             App.Shared.SingletonHolder1032.RegisterBoundControl(this, actualDateDateBox);
-            App.Shared.SingletonHolder0233.Bind(isCalculatedCheckBox, Bindings.BindingField.IsCalculated);
+            App.Shared.SingletonHolder0233.Bind(isCalculatedCheckBox, BindingField.IsCalculatedField);
             App.Shared.SingletonHolder1032.RegisterBoundControl(this, isCalculatedCheckBox);
-            App.Shared.SingletonHolder1543.Bind(actorIndicatorValueDetailLinkBox, Bindings.BindingField.ActorIndicatorValueDetail);
+            App.Shared.SingletonHolder1543.Bind(actorIndicatorValueDetailLinkBox, BindingField.ActorIndicatorValueDetailField);
             App.Shared.SingletonHolder1032.RegisterBoundControl(this, actorIndicatorValueDetailLinkBox);
         }
 

@@ -4,10 +4,25 @@ using System.Collections.Generic;
 using System.Linq;
 using VCLib.Common;
 using Holders;
+using HolderItem = DocumentSettingsModel.DocumentSettings;
+using ProcessFields = DocumentSpecifications.DocumentSpecificationSetting;
+using MappingRule = DocumentSpecification.DocumentSpecificationSettingItem;
+using ParameterEntry = DocumentSettingsParameterModel.DocumentSettingsParameter;
+using ProcessObject = Documents.Document;
+using ProcessStep = App.DocumentPreviewGroups.DocumentPreviewGroup;
+using StepInput = DocumentPreviewModel.DocumentPreviewItem;
+using ChildProcess = DocumentItems.DocumentItem;
+using PositionRecord = StaffPositions.StaffPosition;
+using StaffPosition = StaffPositionTypes.StaffPositionType;
+using FirstKeyedItem = ActorCodes.ActorCode;
+using SecondKeyedItem = ActorAddresses.ActorAddress;
+using ThirdKeyedItem = ActorContacts.ActorContact;
+using StaffPositionItem = App.Personnel.Employee;
+using EntityCollection = VCLib.Entities.EntityCollection;
 
 namespace DocumentWorkflow
 {
-    internal class CreateDocumentProcess : ProcessFramework.ProcessHandlerBase
+    internal partial class CreateDocumentProcess : ProcessFramework.ProcessHandlerBase
     {
         public override List<Entries.ProcessDescriptor> GetRegistrations()
         {
@@ -58,11 +73,11 @@ namespace DocumentWorkflow
                         if (organization != null && SlotHolder031.TryParse(organization, ref uid))
                         {
                             var condition = new QueryCondition();
-                            SelfHolder063.Add(condition, new ConstantNode((QueryNode)PositionRecord.Organization, (QueryNode)new BooleanConstant(uid)));
-                            SelfHolder063.Add(condition, new ConstantNode((QueryNode)new ParameterSet(new QueryNode[] { PositionRecord.Position, StaffPosition.Code }), (QueryNode)new BooleanConstant(key)));
+                            SelfHolder063.Add(condition, new ConstantNode((QueryNode)PositionRecord.OrganizationColumn, (QueryNode)new BooleanConstant(uid)));
+                            SelfHolder063.Add(condition, new ConstantNode((QueryNode)new ParameterSet(new QueryNode[] { PositionRecord.StaffPositionTypeColumn, StaffPosition.TypeNameColumn }), (QueryNode)new BooleanConstant(key)));
 
                             var obj = new CodeTypeId("ZENDEVIA.STAFF_POSITION", (QueryNode)condition);
-                            ((QueryDefinition)obj).MaxRows = 2;
+                            obj.MaxRows = 2;
 
                             var listObject = SelfHolder028.Load(obj);
 
@@ -89,11 +104,11 @@ namespace DocumentWorkflow
                 var documentKey = SlotHolder060.GetKey(proc);
 
                 var settingsInfo = new ProcessInfo((PropertyName)PropertyName.All);
-                SlotHolder129.AddPath(settingsInfo, new ParameterSet(new QueryNode[] { HolderItem.Self, PropertyName.All }));
-                SlotHolder129.AddPath(settingsInfo, new ParameterSet(new QueryNode[] { HolderItem.Fields, PropertyName.All }));
-                SlotHolder129.AddPath(settingsInfo, new ParameterSet(new QueryNode[] { HolderItem.Fields, ProcessFields.Value, PropertyName.All }));
-                SlotHolder129.AddPath(settingsInfo, new ParameterSet(new QueryNode[] { HolderItem.Fields, ProcessFields.Source, SettingFields.All }));
-                SlotHolder129.AddPath(settingsInfo, new ParameterSet(new QueryNode[] { HolderItem.Fields, ProcessFields.Target, SettingFields.All }));
+                SlotHolder129.AddPath(settingsInfo, new ParameterSet(new QueryNode[] { HolderItem.IdProperty, PropertyName.All }));
+                SlotHolder129.AddPath(settingsInfo, new ParameterSet(new QueryNode[] { HolderItem.DocumentSpecificationSettingsProperty, PropertyName.All }));
+                SlotHolder129.AddPath(settingsInfo, new ParameterSet(new QueryNode[] { HolderItem.DocumentSpecificationSettingsProperty, ProcessFields.DocumentSpecificationSettingItemsKey, PropertyName.All }));
+                SlotHolder129.AddPath(settingsInfo, new ParameterSet(new QueryNode[] { HolderItem.DocumentSpecificationSettingsProperty, ProcessFields.ItemsEntityKey, PropertyName.All }));
+                SlotHolder129.AddPath(settingsInfo, new ParameterSet(new QueryNode[] { HolderItem.DocumentSpecificationSettingsProperty, ProcessFields.DocumentItemEntityKey, PropertyName.All }));
 
                 string documentType = "ZENDEVIA.DOCUMENT_SETTINGS";
 
@@ -103,12 +118,12 @@ namespace DocumentWorkflow
                 var attributeCurrency = staffilter;
                 var transfer = new PathExpression();
                 SlotHolder139.SetOperator(transfer, "+");
-                StaticHolder027.AddTerm(transfer, new ParameterSet(new QueryNode[] { HolderItem.Owner, SettingFields.Code, GroupFields.Name }));
+                StaticHolder027.AddTerm(transfer, new ParameterSet(new QueryNode[] { HolderItem.EntitiesProperty, EntityCollection.NameField }));
                 StaticHolder027.AddSuffix(transfer, new BooleanConstant("."));
                 StaticHolder027.AddTerm(attributeCurrency, transfer);
-                StaticHolder027.AddSuffix(staffilter, new ParameterSet(new QueryNode[] { HolderItem.Owner, SettingFields.All }));
+                StaticHolder027.AddSuffix(staffilter, new ParameterSet(new QueryNode[] { HolderItem.EntitiesProperty, PropertyName.All }));
 
-                var settingsQuery = new CodeTypeId(documentType, (QueryNode)new ConstantNode((QueryNode)staffilter, (QueryNode)new BooleanConstant(documentKey)));
+                var settingsQuery = new CodeTypeId(documentType, (QueryNode)new ConstantNode((QueryNode)new ParameterSet(new QueryNode[] { HolderItem.EntitiesProperty, EntityCollection.NameField }), (QueryNode)new BooleanConstant(documentKey)));
                 StaticHolder054.SetInfo(settingsQuery, settingsInfo);
 
                 var listObject = SelfHolder028.Load(settingsQuery);
@@ -160,13 +175,13 @@ namespace DocumentWorkflow
                     }
 
                     SelfHolder176.Bind(proc, valueInfo);
-                    SlotHolder129.AddPath(SlotHolder080.GetInfo(proc), new ParameterSet(new QueryNode[] { ProcessObject.ProcessObjectKey, ProcessStep.All }));
-                    SlotHolder129.AddPath(SlotHolder080.GetInfo(proc), new ParameterSet(new QueryNode[] { ProcessObject.ProcessObjectKey, ProcessStep.Settings, ProcessFields.Template }));
-                    SlotHolder129.AddPath(SlotHolder080.GetInfo(proc), new ParameterSet(new QueryNode[] { ProcessObject.ProcessObjectKey, ProcessStep.Inputs, StepInput.All }));
-                    SlotHolder129.AddPath(SlotHolder080.GetInfo(proc), new ParameterSet(new QueryNode[] { ProcessObject.ProcessObjectKey, ProcessStep.Inputs, StepInput.Value, ValueFields.All }));
-                    SlotHolder129.AddPath(SlotHolder080.GetInfo(proc), new ParameterSet(new QueryNode[] { ProcessObject.ProcessObjectKey, ProcessStep.Inputs, StepInput.Rule, MappingRule.Target, ProcessFields.Template }));
-                    StaticHolder023.Attach(SlotHolder080.GetInfo(proc), SelfHolder040.Child(childInfo, StepInput.Owner));
-                    StaticHolder023.Attach(SelfHolder040.Child(SlotHolder080.GetInfo(proc), ProcessObject.Parent), childInfo);
+                    SlotHolder129.AddPath(SlotHolder080.GetInfo(proc), new ParameterSet(new QueryNode[] { ProcessObject.DocumentPreviewGroupsProperty, PropertyName.All }));
+                    SlotHolder129.AddPath(SlotHolder080.GetInfo(proc), new ParameterSet(new QueryNode[] { ProcessObject.DocumentPreviewGroupsProperty, ProcessStep.SpecificationSettingKey, ProcessFields.ItemsEntityKey }));
+                    SlotHolder129.AddPath(SlotHolder080.GetInfo(proc), new ParameterSet(new QueryNode[] { ProcessObject.DocumentPreviewGroupsProperty, ProcessStep.PreviewItemsKey, PropertyName.All }));
+                    SlotHolder129.AddPath(SlotHolder080.GetInfo(proc), new ParameterSet(new QueryNode[] { ProcessObject.DocumentPreviewGroupsProperty, ProcessStep.PreviewItemsKey, StepInput.DocumentItemPreviewLinksProperty, PropertyName.All }));
+                    SlotHolder129.AddPath(SlotHolder080.GetInfo(proc), new ParameterSet(new QueryNode[] { ProcessObject.DocumentPreviewGroupsProperty, ProcessStep.PreviewItemsKey, StepInput.DocumentSpecificationSettingItemProperty, MappingRule.DocumentSpecificationSettingKey, ProcessFields.ItemsEntityKey }));
+                    StaticHolder023.Attach(SlotHolder080.GetInfo(proc), SelfHolder040.Child(childInfo, ChildProcess.PreviewLinksProperty));
+                    StaticHolder023.Attach(SelfHolder040.Child(SlotHolder080.GetInfo(proc), ChildProcess.DocumentProperty), childInfo);
                     SlotHolder112.Prepare(proc, false, true);
 
                     foreach (string name in new List<string>(templateTypes.Keys))
@@ -228,7 +243,7 @@ namespace DocumentWorkflow
                             {
                                 var child = SlotHolder070.EvaluateFirst(
                                     new SortedQuery(
-                                        (QueryNode)ProcessObject.Parent,
+                                        (QueryNode)ChildProcess.DocumentProperty,
                                         (SortNode)new SortOrder((QueryNode)PropertyName.Order, 1),
                                         (QueryNode)new ConstantNode(
                                             (QueryNode)new ParameterSet(new QueryNode[] { new FieldReference(StaticHolder060.ToText(StaticHolder051.GetName(entry))), path }),
@@ -238,7 +253,7 @@ namespace DocumentWorkflow
 
                                 if (child == null)
                                 {
-                                    child = (ChildProcess)SlotHolder062.CreateProcess(((ProcessItem)proc).Context, SelfHolder068.AsString(StaticHolder039.GetProcessType(StaticHolder051.GetName(entry))), true);
+                                    child = (ChildProcess)SlotHolder062.CreateProcess(((ProcessItem)proc).Session, SelfHolder068.AsString(StaticHolder039.GetProcessType(StaticHolder051.GetName(entry))), true);
                                     SelfHolder164.SetParent(child, proc);
                                     StaticHolder150.SetSource(child, path, source);
                                     child.IsCurrent = true;
@@ -255,7 +270,7 @@ namespace DocumentWorkflow
                     var candidates = documentSettingsId.HasValue
                         ? ((IEnumerable)SlotHolder070.Evaluate(
                             new SortedQuery(
-                                (QueryNode)ProcessObject.Parent,
+                                (QueryNode)ChildProcess.DocumentProperty,
                                 (SortNode)new SortOrder((QueryNode)PropertyName.Order, -1),
                                 (QueryNode)new ConstantNode(
                                     (QueryNode)new ParameterSet(new QueryNode[]
@@ -305,7 +320,7 @@ namespace DocumentWorkflow
 
                                 var rows = ((IEnumerable)SlotHolder070.Evaluate(
                                     new SortedQuery(
-                                        (QueryNode)ProcessObject.Parent,
+                                        (QueryNode)ChildProcess.DocumentProperty,
                                         (SortNode)new SortOrder((QueryNode)new CompositeNode(new QueryNode[] { PropertyName.Order, path }), -1),
                                         (QueryNode)condition),
                                     proc,

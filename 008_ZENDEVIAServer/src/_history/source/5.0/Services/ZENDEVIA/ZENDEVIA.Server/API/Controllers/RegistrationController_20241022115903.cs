@@ -1,12 +1,15 @@
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
-using ZENDEVIA.Entities;
+// using ZENDEVIA.Entities; // no such namespace: nothing of it is used here
 using RabbitMQ.Client;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using VCLib.Common;
+using VCLib.Entities;
+using ZENDEVIAUsers = UserEntities.UserEntity;
+using OrganizationRequest = UserRequests.UserRequest;
 using VCLib.Common.Interface;
 using VCLib.Server;
 using WebAPI.Common.Exceptions;
@@ -21,11 +24,11 @@ namespace ZENDEVIA.Server.API.Controllers
         [HttpPost]        
         public IActionResult RecoveryUser([FromBody] UserRequest userData)
         {
-            if (string.IsNullOrEmpty(userData.Email))
+            if (string.IsNullOrEmpty(userData.email))
             {
                 return Custom.Error(this, "Не указан адес электронной почты");
             }
-            if (string.IsNullOrEmpty(userData.Referer))
+            if (string.IsNullOrEmpty(userData.referer))
             {
                 return Custom.Error(this, "Не указан referer");
             }
@@ -36,8 +39,8 @@ namespace ZENDEVIA.Server.API.Controllers
                 SessionManager.SetViewer(proc0, "ZENDEVIA.USERS");
                 proc0.Fields.Add(new ParameterSet(new QueryNode[]
                 {
-                    ZENDEVIAUsers.PeopleField,
-                    PersonLink.PersonField,
+                    ZENDEVIAUsers.PersonKey,
+                    Persons.Person.ActualPersonNameProperty,
                     PropertyName.All
                 }));
                 proc0.Fields.Add(new ParameterSet(new QueryNode[]
@@ -59,7 +62,7 @@ namespace ZENDEVIA.Server.API.Controllers
                 subFilter1.Field = new ParameterSet(new QueryNode[] { EntityObject.ParentField, PeopleObject.ChildrenField });
                 SessionManager.SetViewer(subFilter1, "VCLib.LOGIN");
                 QueryCondition conditions = new QueryCondition();
-                conditions.Add(new ConstantNode(new ParameterSet(Login.EmailField), new BooleanConstant(userData.Email)));
+                conditions.Add(new ConstantNode(new ParameterSet(Login.EmailField), new BooleanConstant(userData.email)));
                 conditions.Add(new ConstantNode(new ParameterSet(Login.DisabledField), new BooleanConstant(false)));
                 conditions.Add(new ConstantNode(new ParameterSet(Login.AuthenticationTypeField), new AliasConstant(0, "VCLib.LOGIN", "AuthenticationType")));
                 subFilter1.Condition = conditions;
@@ -79,11 +82,11 @@ namespace ZENDEVIA.Server.API.Controllers
                     ZENDEVIAUsers id = (ZENDEVIAUsers)ids[0];
                     (string lastName, string firstName, string middleName) = ("", "", "");
 
-                    if (id.People?.Person != null)
+                    if (id.Person?.ActualPersonName != null)
                     {
-                        lastName = id.People.Value.LastName.ToString();
-                        firstName = id.People.Value.Name.ToString();
-                        middleName = id.People.Value.MiddleName.ToString();
+                        lastName = id.Person.ActualPersonName.LastName.ToString();
+                        firstName = id.Person.ActualPersonName.FirstName.ToString();
+                        middleName = id.Person.ActualPersonName.Middlename.ToString();
                     } else
                     {
                         string[] parts = id.Parent.Name.ToString().Split(new[] { " " }, StringSplitOptions.RemoveEmptyEntries);
@@ -96,17 +99,17 @@ namespace ZENDEVIA.Server.API.Controllers
                     // Proc запроса
                     OrganizationRequest request = (OrganizationRequest)SessionManager.GetProcessor("ZENDEVIA.USER_REQUEST", true);
                     SessionManager.SetValue(request.LastName, lastName);
-                    SessionManager.SetValue(request.Name, firstName);
+                    SessionManager.SetValue(request.FirstName, firstName);
                     SessionManager.SetValue(request.MiddleName, middleName);
-                    SessionManager.SetValue(request.Email, userData.Email);
-                    SessionManager.SetValue(request.Note, string.Empty);
-                    SessionManager.SetValue(request.Organization, id.Company.Name.ToString());
+                    SessionManager.SetValue(request.Email, userData.email);
+                    SessionManager.SetValue(request.Comment, string.Empty);
+                    SessionManager.SetValue(request.OrgCode, id.Company.Name.ToString());
                     SessionManager.SetValue(request.RequestDate, DateTime.Now);
-                    SessionManager.SetValue(request.Referer, userData.Referer);
-                    SessionManager.SetValue(request.State, 2);
+                    SessionManager.SetValue(request.RegistrationDomen, userData.referer);
+                    SessionManager.SetValue(request.RequestStatus, 2);
                     SessionManager.SetValue(request.RequestType, 1);
 
-                    request.User = id;
+                    request.Users = id;
 
                     SessionManager.UpdateViewer(request);
 
@@ -131,12 +134,12 @@ namespace ZENDEVIA.Server.API.Controllers
             try
             {
                 QueryCondition conditions0 = new();
-                conditions0.Add(new ConstantNode(OrganizationRequest.IdField, new BooleanConstant(id)));
-                conditions0.Add(new ConstantNode(OrganizationRequest.StateField, new BooleanConstant(0)));
+                conditions0.Add(new ConstantNode(OrganizationRequest.UserRequestIdField, new BooleanConstant(id)));
+                conditions0.Add(new ConstantNode(OrganizationRequest.RequestStatusField, new BooleanConstant(0)));
 
                 CodeTypeId proc = new("ZENDEVIA.USER_REQUEST");
                 SessionManager.SetViewer(proc, "ZENDEVIA.USER_REQUEST");
-                SessionManager.AddField(proc, new ProcessInfo(OrganizationRequest.StateField));
+                SessionManager.AddField(proc, new ProcessInfo(OrganizationRequest.RequestStatusField));
                 proc.Condition = conditions0;
                 proc.MaxRows = 1;
 
@@ -144,7 +147,7 @@ namespace ZENDEVIA.Server.API.Controllers
                 if (result.Count() == 1)
                 {
                     OrganizationRequest request = (OrganizationRequest)result[0];
-                    SessionManager.SetValue(request.State, 1);
+                    SessionManager.SetValue(request.RequestStatus, 1);
                     SessionManager.UpdateViewer(request);
 
                     return Custom.Success(this);
@@ -175,7 +178,7 @@ namespace ZENDEVIA.Server.API.Controllers
                 TableCondition request = new("ZENDEVIA.USER_REQUEST", conditions0);
 
                 SessionManager.SetViewer(request, "ZENDEVIA.USER_REQUEST");
-                request.Field = OrganizationRequest.IdField;
+                request.Field = OrganizationRequest.UserRequestIdField;
 
                 request.Condition = conditions0;
                 request.MaxRows = 1;
@@ -207,19 +210,19 @@ namespace ZENDEVIA.Server.API.Controllers
 
             SearchQuery subUpdate = new();
             subUpdate.Not = true;
-            subUpdate.Field = new ParameterSet(new QueryNode[] { OrganizationRequest.UserField, EntityObject.ParentField, PeopleObject.ChildrenField });
+            subUpdate.Field = new ParameterSet(new QueryNode[] { OrganizationRequest.UsersField, EntityObject.ParentField, PeopleObject.ChildrenField });
             SessionManager.SetViewer(subUpdate, "VCLib.LOGIN");
             subUpdate.Condition = sub_3;
 
             SearchQuery subUpdate2 = new();
-            subUpdate2.Field = new ParameterSet(new QueryNode[] { OrganizationRequest.UserField, EntityObject.ParentField, PeopleObject.ChildrenField });
+            subUpdate2.Field = new ParameterSet(new QueryNode[] { OrganizationRequest.UsersField, EntityObject.ParentField, PeopleObject.ChildrenField });
             SessionManager.SetViewer(subUpdate2, "VCLib.LOGIN");
             subUpdate2.Condition = sub_3;
 
             QueryCondition condition = new();
-            condition.Add(new ConstantNode(OrganizationRequest.IdField, new BooleanConstant(id)));
-            condition.Add(new ConstantNode(OrganizationRequest.StateField, new BooleanConstant(2)));
-            condition.Add(new ConstantNode(OrganizationRequest.UserField, new BooleanConstant((BooleanConstant)null), true));
+            condition.Add(new ConstantNode(OrganizationRequest.UserRequestIdField, new BooleanConstant(id)));
+            condition.Add(new ConstantNode(OrganizationRequest.RequestStatusField, new BooleanConstant(2)));
+            condition.Add(new ConstantNode(OrganizationRequest.UsersField, new BooleanConstant((BooleanConstant)null), true));
 
             sub_1.Add(new ConstantNode(OrganizationRequest.RequestTypeField, new BooleanConstant(0)));
             sub_1.Add(subUpdate);
@@ -247,8 +250,8 @@ namespace ZENDEVIA.Server.API.Controllers
                 CodeTypeId requestProc = new("ZENDEVIA.USER_REQUEST");
                 SessionManager.SetViewer(requestProc, "ZENDEVIA.USER_REQUEST");
                 SessionManager.AddField(requestProc, new ProcessInfo(PropertyName.All));
-                requestProc.Fields.Add(new ParameterSet(new QueryNode[] { OrganizationRequest.UserField, EntityObject.ParentField, PeopleObject.ChildrenField, PropertyName.All }));
-                requestProc.Fields.Add(new ParameterSet(new QueryNode[] { OrganizationRequest.UserField, EntityObject.CompanyField }));
+                requestProc.Fields.Add(new ParameterSet(new QueryNode[] { OrganizationRequest.UsersField, EntityObject.ParentField, PeopleObject.ChildrenField, PropertyName.All }));
+                requestProc.Fields.Add(new ParameterSet(new QueryNode[] { OrganizationRequest.UsersField, EntityObject.CompanyField }));
 
                 requestProc.Condition = conditions0;
                 requestProc.MaxRows = 1;
@@ -258,12 +261,12 @@ namespace ZENDEVIA.Server.API.Controllers
                 {
                     List<Process> processes = new();
                     OrganizationRequest request = (OrganizationRequest)executeQueryResult[0];
-                    if (request.User is null)
+                    if (request.Users is null)
                     {
                         return Custom.Error(this, "Ваш запрос был обработан не корректно!");
                     }
                     // NOTE - Делаем проверку на дубликат адреса электронной почты
-                    if (request.RequestType.Value == 0)
+                    if ((int)request.RequestType.Value == 0)
                     {
                         TableCondition query = new("VCLib.LOGIN", new ConstantNode(new ParameterSet(Login.EmailField), new BooleanConstant(request.Email.ToString())));
                         query.MaxRows = 1;
@@ -277,25 +280,25 @@ namespace ZENDEVIA.Server.API.Controllers
                     {
 
                         // NOTE - Записи с этим адресом электронной почты
-                        List<Login> logins = request.User.Parent.Children.OfType<Login>().Where(x => string.Equals(x.Email.ToString(), request.Email.ToString())).ToList();
+                        List<Login> logins = request.Users.Parent.Children.OfType<Login>().Where(x => string.Equals(x.Email.ToString(), request.Email.ToString())).ToList();
                         foreach (Login login in logins)
                         {
                             processes.Add(login.GetDeleteProcess());
-                            request.User.Parent.Children.Remove(login);
+                            request.Users.Parent.Children.Remove(login);
                         }
                     }
 
                     // NOTE - Создание пользователя из запроса
                     Login user = (Login)SessionManager.GetProcessor("VCLib.LOGIN", true);
                     SessionManager.SetValue(user.Email, request.Email.ToString());
-                    SessionManager.SetValue(user.Password, passwordInfo.Password);
+                    SessionManager.SetValue(user.Password, passwordInfo.password);
                     SessionManager.SetValue(user.AuthenticationType, 0);
-                    user.Parent = (PeopleObject)request.User.Parent.GetValue();
-                    user.Company = (CompanyObject)request.User.Company.GetValue();
+                    user.Parent = request.Users.Parent;
+                    user.Company = request.Users.Company;
 
                     processes.Add(user.GetSaveProcess());
                     // NOTE - Обновление статуса запроса пользователя
-                    SessionManager.SetValue(request.State, 3);
+                    SessionManager.SetValue(request.RequestStatus, 3);
                     processes.Add(request.GetSaveProcess());
 
 

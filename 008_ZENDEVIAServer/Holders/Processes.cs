@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json;
+using VCLib.Common;
+using VCLib.Entities;
+using VCLib.Server;
+
+namespace Holders
+{
+    // a process: its name, value, parameters, result and errors
+    public static partial class SlotHolder071
+    {
+        public static string GetProcessName(Process process) => process.ProcessDefinitionName;
+        public static string GetCode(Process process) => process.ProcessDefinitionName;
+    }
+
+    public static partial class SlotHolder055
+    {
+        public static object GetTarget(Process process) => process.Value;
+        public static object GetProcessItem(Process process) => process.Value;
+    }
+
+    public static partial class StaticHolder045
+    {
+        public static bool Matches(string a, string b) => string.Equals(a, b);
+    }
+
+    public static partial class StaticHolder096
+    {
+        public static object GetParameter(Process process, string name) => process[name];
+        public static object GetParameterValue(Process process, string name) => process[name];
+    }
+
+    public static partial class StaticHolder040
+    {
+        public static void SetParameter(Process process, string name, object value) => process[name] = value;
+    }
+
+    public static partial class StaticHolder163
+    {
+        public static void SetHandled(Process process, bool handled) => process.IsProcessed = handled;
+        public static void SetCompleted(Process process, bool completed) => process.IsProcessed = completed;
+    }
+
+    public static partial class SelfHolder095
+    {
+        public static void SetResult(ProcessOutput output, Process process, object value) => output.SetResult(process, value);
+        public static void AddResult(ProcessOutput output, Process process, object value) => output.SetResult(process, value);
+    }
+
+    public static partial class SlotHolder130
+    {
+        public static void SetError(Process process, string message) => ProcessPipeline.OutputOf(process).AddError(message);
+    }
+
+    public static partial class StaticHolder022
+    {
+        /// <summary>Runs the child process as part of the parent (after its database step, in its transaction).</summary>
+        public static void RunChild(Process parent, Process child) => parent.AddSubProcess(child);
+    }
+
+    public static partial class StaticHolder137
+    {
+        public static string Format(string format, object[] args) => string.Format(format, args);
+    }
+
+    public static partial class SlotHolder114
+    {
+        public static string Serialize(object value) => JsonConvert.SerializeObject(value);
+    }
+
+    // the fields to read and the values of a record
+    public static partial class SlotHolder129
+    {
+        public static void AddPath(ProcessInfo info, ParameterSet path) => info.AddPath(path);
+    }
+
+    public static partial class StaticHolder156
+    {
+        public static void AddField(ProcessInfo info, QueryNode field) => info.AddField(field);
+    }
+
+    public static partial class SelfHolder176
+    {
+        public static void Load(DataRecord item, ProcessInfo info) => QueryExecutor.Load(item, info.Nodes);
+    }
+
+    public static partial class SlotHolder136
+    {
+        /// <summary>With false: the values read are taken as the stored ones (not changes of the record).</summary>
+        public static void Refresh(DataRecord item, bool modified) => SetModified(item, modified);
+        public static void SetModified(DataRecord item, bool modified)
+        {
+            if (!modified)
+                foreach (FieldValue f in item.Fields)
+                    f.AcceptChanges();
+        }
+    }
+
+    public static partial class StaticHolder111
+    {
+        public static object GetValue(DataRecord item, QueryNode field) => QueryExecutor.Value(item, field);
+    }
+
+    public static partial class SlotHolder051
+    {
+        public static object GetValue(DataRecord item, ParameterSet path) => QueryExecutor.Value(item, path);
+    }
+
+    public static partial class SelfHolder004
+    {
+        /// <summary>The key of the item: the stored record known by its key only.</summary>
+        public static DataRecord GetKey(DataRecord item) => item.Definition.CreateRecord(item.Session, item.Key);
+    }
+
+    public static partial class SlotHolder023
+    {
+        public static object ToParameterValue(FieldValue id) => id.Value;
+        public static object ToValue(FieldValue id) => id.Value;
+    }
+
+    public static partial class StaticHolder017
+    {
+        public static int ToInt32(object value) => Convert.ToInt32(value);
+    }
+
+    public static partial class SelfHolder063
+    {
+        public static void Add(QueryCondition condition, QueryNode node) => condition.Add(node);
+    }
+
+    public static partial class SelfHolder028
+    {
+        public static List<DataRecord> Load(CodeTypeId query) => QueryExecutor.Find(query);
+        public static List<DataRecord> Query(CodeTypeId query) => QueryExecutor.Find(query);
+    }
+}

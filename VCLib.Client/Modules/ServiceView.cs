@@ -1,0 +1,135 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using CustomControls;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using VCLib.Common;
+using VCLib.Entities;
+
+namespace VCLib.Client
+{
+    /// <summary>
+    /// The client's channel to the server: each process (read, query, save, ...) is posted to the server's process
+    /// endpoint and its output read back. Client commands (<see cref="ClientCommandManager.Commands"/>) run in the client.
+    /// </summary>
+    public class ServerChannel : IDataController, IProcessExecutor
+    {
+        public ServerChannel(string url)
+        {
+            Url = url.TrimEnd('/') + "/process";
+        }
+
+        public string Url { get; }
+
+        /// <summary>Runs the process on the server (in the session's user's name) and gives its output (its errors included).</summary>
+        public ProcessOutput Run(Process process)
+        {
+            if (ClientContext.Current.Session != null)
+                process["SessionUserId"] = ClientContext.Current.Session.UserId;
+            if (ClientContext.Current.Session?.ClientModule != null)
+                process["SessionClientModule"] = ClientContext.Current.Session.ClientModule;
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Url);
+            request.Method = "POST";
+            request.ContentType = "application/json; charset=utf-8";
+            byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(process));
+            using (Stream s = request.GetRequestStream())
+                s.Write(body, 0, body.Length);
+            using (WebResponse response = request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+            {
+                ProcessOutput output = JsonConvert.DeserializeObject<ProcessOutput>(reader.ReadToEnd());
+                // the wire does not say a number's type: a whole number that fits is the Int32 its callers take
+                if (output.Value is long l && l >= int.MinValue && l <= int.MaxValue)
+                    output.Value = (int)l;
+                return output;
+            }
+        }
+
+        /// <summary>Runs the process and gives its result value; the server's errors are thrown.</summary>
+        public object Execute(Process process) => Checked(Run(process)).Value;
+
+        /// <summary>Runs the process and gives the entities it read or saved; the server's errors are thrown.</summary>
+        public System.Collections.Generic.List<DataRecord> Read(Process process) => Checked(Run(process)).Entities;
+
+        private static ProcessOutput Checked(ProcessOutput output)
+        {
+            if (output.HasErrors)
+                throw new InvalidOperationException(string.Join(Environment.NewLine, output.Errors));
+            return output;
+        }
+
+        public IProcessExecutor GetLexem(Process process)
+        {
+            IProcessExecutor command;
+            return ClientCommandManager.Commands.TryGetValue(process.ProcessDefinitionName, out command) ? command : this;
+        }
+
+        /// <summary>The channel of the running client.</summary>
+        public static ServerChannel Current => (ServerChannel)DB.Controller;
+    }
+
+    /// <summary>The organisation the session works for.</summary>
+    public class SessionOrganization
+    {
+        public Guid Id { get; set; }
+        public string Name { get; set; }
+    }
+
+    /// <summary>The client's session: the user the server gave it to, and the user's organisation.</summary>
+    public class ClientSession
+    {
+        public Guid UserId { get; set; }
+        public string UserName { get; set; }
+        public string FullName { get; set; }
+        public SessionOrganization Organization { get; set; }
+        /// <summary>The client module the client works in (BaseForm.WorkIn).</summary>
+        public string ClientModule { get; set; }
+
+        public static ClientSession Current => ClientContext.Current.Session;
+    }
+
+    /// <summary>The running client's context: its session.</summary>
+    public class ClientContext
+    {
+        public static ClientContext Current { get; } = new ClientContext();
+
+        public ClientSession Session { get; set; }
+    }
+
+    /// <summary>
+    /// The services of the client: the channel to the server (appSettings "ServerUrl"), the session the server gives
+    /// for the user that appSettings "UserName" names, and the record source of the link boxes.
+    /// </summary>
+    public class ServiceView : ModuleBase
+    {
+        public ServiceView(ModuleStarter starter) : base(starter) { }
+
+        public override string ModuleCode => "VCLib";
+
+        public override void RegisterDataProviders()
+        {
+            // the entities of VCLib (users, groups, the entities' list, ...): the records the server gives back of them
+            foreach (Type t in typeof(DataRecord).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(DataRecord)) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null))
+                ObjectDefinition.Register(ObjectDefinition.Get(t).DataName, t);
+            ServerChannel channel = new ServerChannel(ConfigurationManager.AppSettings["ServerUrl"]);
+            DB.Controller = channel;
+            LinkBox.RecordSource = field => new CommandEntity(ObjectDefinition.Get(field.TargetType).DataName).GetEntities();
+            Process process = new Process("GetSession");
+            process.AddParameter("UserName", ConfigurationManager.AppSettings["UserName"]);
+            JObject s = (JObject)channel.Execute(process);
+            ClientSession session = new ClientSession
+            {
+                UserId = (Guid)s["UserId"],
+                UserName = (string)s["UserName"],
+                FullName = (string)s["FullName"],
+                Organization = new SessionOrganization { Id = (Guid)s["OrganizationId"], Name = (string)s["OrganizationName"] },
+            };
+            ClientContext.Current.Session = session;
+            SessionContext.Current = new SessionContext { UserId = session.UserId, UserName = session.UserName, OrganizationId = session.Organization.Id };
+        }
+    }
+}

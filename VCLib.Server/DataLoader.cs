@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using VCLib.Common;
+using VCLib.Entities;
+
+namespace VCLib.Server
+{
+    /// <summary>
+    /// Reads stored records anew: the record of an object's key, with the field paths its <see cref="ProcessInfo"/> names
+    /// (and its child collections when <see cref="LoadRelated"/> is set).
+    /// </summary>
+    public static class DataLoader
+    {
+        private static readonly ConditionalWeakTable<DataRecord, ProcessInfo> infos = new ConditionalWeakTable<DataRecord, ProcessInfo>();
+        private static readonly ConditionalWeakTable<DataRecord, object> related = new ConditionalWeakTable<DataRecord, object>();
+
+        extension(DataRecord record)
+        {
+            /// <summary>The fields to read when the record is read anew.</summary>
+            public ProcessInfo ProcessInfo
+            {
+                get => infos.TryGetValue(record, out ProcessInfo info) ? info : null;
+                set => infos.AddOrUpdate(record, value);
+            }
+
+            /// <summary>Whether the record is read anew with its child collections.</summary>
+            public bool LoadRelated
+            {
+                get => related.TryGetValue(record, out object v) && (bool)v;
+                set => related.AddOrUpdate(record, value);
+            }
+        }
+
+        public static T Load<T>(object item) where T : DataRecord
+        {
+            DataRecord r = (DataRecord)item;
+            using (DbSession.Open())
+            {
+                DataRecord stored = r.LoadRelated ? EntityStore.Load(r.Definition, r.Key)
+                    : EntityStore.Query(r.Definition, new Dictionary<string, object> { [r.Definition.KeyField.Name] = r.Key }, null, 0).SingleOrDefault();
+                if (stored != null && r.ProcessInfo != null)
+                    QueryExecutor.Load(stored, r.ProcessInfo.Nodes);
+                return (T)stored;
+            }
+        }
+    }
+
+    /// <summary>The state of the records a process writes.</summary>
+    public static class RowStates
+    {
+        /// <summary>A record marked changed is written with the process (in its transaction).</summary>
+        public static void MarkChanged(DataRecord row, bool changed)
+        {
+            if (changed)
+                using (DbSession.Open())
+                    EntityStore.Save(row);
+        }
+    }
+
+    public static class CollectionExtensions
+    {
+        /// <summary>A new record of the collection's child entity, linked back to the collection's owner, added to it.</summary>
+        public static DataRecord AddNew(this AttachmentCollection collection)
+        {
+            FieldDefinition back;
+            ObjectDefinition child = ItemDefinition(collection, out back);
+            DataRecord r = child.CreateNew();
+            r.Fields[back.Name].Value = collection.Owner;
+            collection.Add(r);
+            return r;
+        }
+
+        /// <summary>
+        /// The child entity of a collection: its child table, else the entity linking to the owner's class whose table the
+        /// collection names (ChildActorRelations: ACTOR_RELATION), through the link the collection names (ChildActor).
+        /// </summary>
+        public static ObjectDefinition ItemDefinition(AttachmentCollection collection, out FieldDefinition back)
+        {
+            DataRecord owner = collection.Owner;
+            ObjectDefinition d = EntityStore.ChildTable(owner.Definition, collection.Name, out back);
+            if (d != null)
+                return d;
+            string name = collection.Name.ToUpperInvariant();
+            d = ObjectDefinition.Registered.Single(x => x.KeyField != null && name.Contains(x.Table.Replace("_", ""))
+                && x.Fields.Any(f => f.IsLink && f.TargetType.IsInstanceOfType(owner)));
+            List<FieldDefinition> links = d.Fields.Where(f => f.IsLink && f.TargetType.IsInstanceOfType(owner)).ToList();
+            back = links.FirstOrDefault(f => name.Contains(f.Name.ToUpperInvariant())) ?? links.Single();
+            return d;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using VCLib.Common;
+using VCLib.Entities;
+
+namespace VCLib.Server
+{
+    /// <summary>
+    /// The session of a process: the user its "SessionUserId" parameter names (a client sends its session's user with a
+    /// process), read from "VCLib"."BASE_USERS", working in the client module its "SessionClientModule" names; it is the
+    /// request's <see cref="SessionContext.Current"/> from then on.
+    /// </summary>
+    public static class RequestSession
+    {
+        public const string Parameter = "SessionUserId";
+
+        public static void Open(Process process)
+        {
+            if (process[Parameter] == null)
+                return;
+            Guid id = Guid.Parse(Convert.ToString(process[Parameter]));
+            User user = (User)EntityStore.Load(ObjectDefinition.Get(typeof(User)), id) ?? throw new ArgumentException("Пользователь не найден: " + id);
+            SessionContext.Request = new SessionContext { UserId = id, UserName = (string)user.Name.Value, User = user, ClientModule = process["SessionClientModule"] as string };
+        }
+    }
+}

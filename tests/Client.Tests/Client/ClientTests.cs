@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using App.Components;
+using Newtonsoft.Json.Linq;
+using VCLib.Client;
+using VCLib.Common;
+using Process = System.Diagnostics.Process;
+using VCLib.Entities;
+using Xunit;
+
+// the client tests share one client (and its static holders) with the form tests: one test at a time
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Client.Tests.Client
+{
+    /// <summary>
+    /// The server (the built 008 program, on a database of its own and the port of this assembly's config file "ServerUrl")
+    /// and the client started from ClientApp._App against it.
+    /// </summary>
+    public sealed class ClientFixture : IDisposable
+    {
+        private const string Database = "zendevia_client_test";
+        private readonly Process server;
+        private volatile bool started;
+
+        public ClientFixture()
+        {
+            string root = Root(), bin = Path.Combine(root, "008_ZENDEVIAServer/bin/Debug/net10.0");
+            int port = new Uri(ConfigurationManager.AppSettings["ServerUrl"]).Port;
+            DropDatabase();
+            string config = Path.Combine(Path.GetTempPath(), "zendevia-client-test.config"), runtime = Path.ChangeExtension(config, ".runtimeconfig.json");
+            File.WriteAllText(config, File.ReadAllText(Path.Combine(bin, "ZENDEVIA.Server.dll.config"))
+                .Replace("Database=zendevia;", "Database=" + Database + ";").Replace("\"ServerPort\" value=\"5080\"", "\"ServerPort\" value=\"" + port + "\""));
+            JObject rc = JObject.Parse(File.ReadAllText(Path.Combine(bin, "ZENDEVIA.Server.runtimeconfig.json")));
+            rc["runtimeOptions"]["configProperties"]["APP_CONFIG_FILE"] = config;
+            File.WriteAllText(runtime, rc.ToString());
+            server = Process.Start(new ProcessStartInfo("dotnet", "exec --runtimeconfig \"" + runtime + "\" \"" + Path.Combine(bin, "ZENDEVIA.Server.dll") + "\"")
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            // the server opens its port before its modules have started: it is ready when it says so
+            server.OutputDataReceived += (sender, e) => started |= e.Data?.StartsWith("ZENDEVIA server:") == true;
+            server.BeginOutputReadLine();
+            try
+            {
+                for (DateTime end = DateTime.Now.AddSeconds(90); !started || !Listening(port); Thread.Sleep(300))
+                    if (DateTime.Now > end || server.HasExited)
+                        throw new InvalidOperationException("the server did not start");
+                Main = (BaseForm)ClientApp._App.Start();
+                Main.Show();
+            }
+            catch
+            {
+                Stop();
+                throw;
+            }
+        }
+
+        public BaseForm Main { get; }
+
+        internal static string Root([CallerFilePath] string path = null) => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(path), "../../.."));
+
+        private static bool Listening(int port)
+        {
+            try
+            {
+                using (new TcpClient("127.0.0.1", port))
+                    return true;
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        private static void DropDatabase()
+        {
+            ProcessStartInfo drop = new ProcessStartInfo("dropdb", "--if-exists -h 127.0.0.1 -U postgres " + Database) { UseShellExecute = false };
+            drop.EnvironmentVariables["PGPASSWORD"] = "postgres";
+            Process.Start(drop).WaitForExit();
+        }
+
+        private void Stop()
+        {
+            if (!server.HasExited)
+                server.Kill();
+            server.WaitForExit();
+            DropDatabase();
+        }
+
+        public void Dispose()
+        {
+            Main.Close();
+            ClientApp._App.Stop();
+            Stop();
+        }
+    }
+
+    public class ClientTests : IClassFixture<ClientFixture>
+    {
+        private readonly BaseForm main;
+
+        public ClientTests(ClientFixture client)
+        {
+            main = client.Main;
+        }
+
+        private ToolStripMenuItem Menu(params string[] path)
+        {
+            ToolStripItemCollection items = main.MainMenuStrip.Items;
+            ToolStripMenuItem item = null;
+            foreach (string name in path)
+                items = (item = items.OfType<ToolStripMenuItem>().Single(i => i.Text == name)).DropDownItems;
+            return item;
+        }
+
+        private T Shown<T>() where T : Control => main.Tabs.SelectedTab.Controls.OfType<T>().Single();
+
+        private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+        private static List<DataRecord> Rows(EntityListForm list) => list.Items.Items.Cast<ListViewItem>().Select(i => (DataRecord)i.Tag).ToList();
+
+        [Fact]
+        public void ClientShowsMainWindowWithTheOrganisationAndTheMenusOfTheModulesAndLists()
+        {
+            Assert.Equal("СУЗО | ГБУЗ «Городская поликлиника № 1»", main.Text);
+            Assert.NotNull(Menu("Модуль Администратора", "Администрирование", "Настройки списков"));
+            Assert.Equal(new[] { "Виды деятельности", "Единицы измерения", "Типы должностей" }, Menu("Справочники").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+            Assert.NotNull(Menu("Кадры", "Сотрудники"));
+            Assert.NotNull(Menu("ZENDEVIA", "ZENDEVIA.EMPLOYEE"));
+            Assert.NotNull(Menu("ORG", "ORG.PERSON"));
+        }
+
+        [Fact]
+        public void ListSettingFromTheAdministratorMenuOpensInTheFormOfTheListsModule()
+        {
+            // no form is registered for ZENDEVIA.LISTS_ENTITY: ListSettingsProcess handles its COMMAND_OPEN_FORM
+            Menu("Модуль Администратора", "Администрирование", "Настройки списков").PerformClick();
+            EntityListForm list = Shown<EntityListForm>();
+            list.Open(Rows(list).Single(r => (string)r["ListName"].Value == "Типы должностей"));
+            FormHost host = Shown<FormHost>();
+            Assert.IsType<ListSettings.ListsSettingForm>(host.Form);
+            Assert.Equal("Справочники/Типы должностей", Find<TextBox>(host.Form, "Context").Text);
+        }
+
+        [Fact]
+        public void RecordOfAListFromTheMenuIsCreatedChangedAndReopenedInItsForm()
+        {
+            Menu("ZENDEVIA", "ZENDEVIA.STAFF_POSITION_TYPE").PerformClick();
+            EntityListForm list = Shown<EntityListForm>();
+            FormHost created = list.Create();
+            Assert.IsType<StaffPositionTypeViews.StaffPositionTypeForm>(created.Form);
+            Find<TextBox>(created.Form, "NameDbcTextBox").Text = "Врач";
+            Assert.True(created.Save(), created.Message);
+            DataRecord stored = Rows(list).Single(r => (string)r["Name"].Value == "Врач");
+
+            FormHost opened = (FormHost)list.Open(stored);
+            TextBox name = Find<TextBox>(opened.Form, "NameDbcTextBox");
+            Assert.Equal("Врач", name.Text);
+            name.Text = "Врач-терапевт";
+            Assert.True(opened.Save(), opened.Message);
+            Assert.Equal("Врач-терапевт", Find<TextBox>(((FormHost)list.Open(stored)).Form, "NameDbcTextBox").Text);
+            Assert.Equal("Врач-терапевт", CommandEntity.Load("ZENDEVIA.STAFF_POSITION_TYPE", stored.Key)["Name"].Value);
+        }
+
+        [Fact]
+        public void RecordDeletedFromItsFormLeavesTheServerAndTheList()
+        {
+            DataRecord unit = FormHost.NewRecord("ZENDEVIA.ACTIVITY_UNIT");
+            ServerChannel.Current.Execute(new VCLib.Common.Process("Save", unit));
+            Menu("ZENDEVIA", "ZENDEVIA.ACTIVITY_UNIT").PerformClick();
+            EntityListForm list = Shown<EntityListForm>();
+            FormHost host = (FormHost)list.Open(Rows(list).Single(r => Equals(r.Key, unit.Key)));
+            host.Delete();
+            Assert.DoesNotContain(Rows(list), r => Equals(r.Key, unit.Key));
+            Assert.Null(CommandEntity.Load("ZENDEVIA.ACTIVITY_UNIT", unit.Key));
+        }
+
+        [Fact]
+        public void SaveTheServerRejectsShowsItsErrorOnTheFormsControl()
+        {
+            // the client takes the user for a TFOMS employee, the server does not: only they may set status 2
+            SessionContext.Current.ClientModule = "ZENDEVIA.TFOMSClientModule";
+            try
+            {
+                FormHost host = main.OpenForm(new PlainDataForm("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT", "MovableDocumentForm"), new ModuleDescriptor("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT", null));
+                TextBox status = Find<TextBox>(host.Form, "Status");
+                status.Text = "2";
+                Assert.False(host.Save());
+                Assert.Equal("Устанавливать этот статус может только сотрудник ТФОМС", host.Form.errorProvider.GetError(status));
+                Assert.Null(CommandEntity.Load("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT", host.Form.Entity.Key));
+            }
+            finally
+            {
+                SessionContext.Current.ClientModule = null;
+            }
+        }
+
+        [Fact]
+        public void EachRegisteredFormOpensOnARecordOfItsDataName()
+        {
+            List<string> failed = new List<string>();
+            foreach (FormRegistration r in main.Forms)
+            {
+                try
+                {
+                    // the server stores the ZENDEVIA entities only: the others open on a new record of the client
+                    ModuleDescriptor record = r.Module == "ZENDEVIA" ? new ModuleDescriptor(r.EntityName, null) : (ModuleDescriptor)ObjectDefinition.Get(r.EntityName)?.CreateNew();
+                    if (record == null)
+                        continue;
+                    FormHost host = main.OpenForm((VCLibDataForm)Activator.CreateInstance(r.FormType), record);
+                    Assert.IsType(r.FormType, host.Form);
+                    Assert.Equal(r.EntityName, host.Form.Entity.DataName, StringComparer.OrdinalIgnoreCase);
+                    Assert.True(host.Form.Created);
+                    host.Close();
+                }
+                catch (Exception e)
+                {
+                    failed.Add(r.EntityName + " " + r.FormType.Name + ": " + e.GetBaseException().Message);
+                }
+            }
+            Assert.True(failed.Count == 0, string.Join(Environment.NewLine, failed));
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using Server.Tests.ServerTests;
+using VCLib.Common;
+using VCLib.Entities;
+using Xunit;
+
+namespace Server.Tests.Handlers
+{
+    /// <summary>The activity handlers: classifiers moved by swapping their order, the plan item of a new plan value.</summary>
+    [Collection("Server")]
+    public class ActivityHandlerTests
+    {
+        private readonly ServerFixture server;
+
+        public ActivityHandlerTests(ServerFixture server)
+        {
+            this.server = server;
+        }
+
+        private static DataRecord New(string dataName, params (string, object)[] values)
+        {
+            DataRecord r = ObjectDefinition.Get(dataName).CreateNew();
+            foreach ((string field, object value) in values)
+                r[field].Value = value;
+            return r;
+        }
+
+        private DataRecord Saved(DataRecord r)
+        {
+            ProcessOutput output = server.Run(new Process("Save", r));
+            Assert.Empty(output.Errors);
+            return output.Entities.Single();
+        }
+
+        private object Stored(DataRecord r, string field) => server.Query(r.DataName, r.KeyField.Name, r.Key).Single()[field].Value;
+
+        [Fact]
+        public void ClassifierMovesUpBySwappingItsOrderWithThePreviousOne()
+        {
+            DataRecord first = New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 1), ("Alias", "first"));
+            DataRecord second = Saved(New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 2), ("Alias", "second"), ("PrevActivityClassifier", first)));
+
+            ProcessOutput moved = server.Run(new Process("MOVE_ACTIVITY_CLASSIFIER_UP", second));
+            Assert.Empty(moved.Errors);
+            Assert.Equal(1, Stored(second, "OrderNumber"));
+            Assert.Equal(2, Stored(first, "OrderNumber"));
+            Assert.Contains(first.Key.ToString(), (string)moved.Value);
+
+            Assert.Empty(server.Run(new Process("MOVE_ACTIVITY_CLASSIFIER_UP", server.Query(first.DataName, "ActivityClassifierID", first.Key).Single())).Errors);
+            Assert.Equal(2, Stored(first, "OrderNumber"));
+        }
+
+        [Fact]
+        public void NewPlanValueGetsTheOnePlanItemItsDateFallsIn()
+        {
+            DataRecord activity = New("ZENDEVIA.ACTIVITY", ("Name", "Диспансеризация"));
+            DataRecord spring = New("ZENDEVIA.ACTIVITY_SETTINGS_SET", ("DateBegin", new DateTime(2024, 1, 1)), ("DateEnd", new DateTime(2024, 6, 30)));
+            DataRecord autumn = New("ZENDEVIA.ACTIVITY_SETTINGS_SET", ("DateBegin", new DateTime(2024, 7, 1)), ("DateEnd", new DateTime(2024, 12, 31)));
+            ((AttachmentCollection)activity["ActivitySettingsSets"]).Add(spring);
+            ((AttachmentCollection)activity["ActivitySettingsSets"]).Add(autumn);
+            activity = Saved(activity);
+
+            DataRecord Created(DateTime date) => server.Run(new Process("WebCreateObjectProcess", New("ZENDEVIA.ACTIVITY_VALUE_PLAN", ("Activity", activity), ("PlanDate", date)))).Entities.Single();
+            Assert.Equal(spring.Key, Stored(Created(new DateTime(2024, 3, 15)), "ActivitySettingsSet") is DataRecord s ? s.Key : null);
+            Assert.Null(Stored(Created(new DateTime(2025, 3, 15)), "ActivitySettingsSet"));
+        }
+    }
+}

@@ -1,0 +1,99 @@
+using System;
+using System.Linq;
+using Server.Tests.ServerTests;
+using VCLib.Common;
+using VCLib.Entities;
+using Xunit;
+
+namespace Server.Tests.Handlers
+{
+    /// <summary>The handlers of indicator values and groups and of employees and their persons.</summary>
+    [Collection("Server")]
+    public class ActorAndEmployeeTests
+    {
+        private readonly ServerFixture server;
+
+        public ActorAndEmployeeTests(ServerFixture server)
+        {
+            this.server = server;
+        }
+
+        private static DataRecord New(string dataName, params (string, object)[] values)
+        {
+            DataRecord r = ObjectDefinition.Get(dataName).CreateNew();
+            foreach ((string field, object value) in values)
+                r[field].Value = value;
+            return r;
+        }
+
+        private ProcessOutput Run(string name, object value, params (string, object)[] parameters)
+        {
+            Process p = ServerHostTests.Named(name, parameters);
+            p.Value = value;
+            return server.Run(p);
+        }
+
+        private DataRecord Saved(DataRecord r)
+        {
+            ProcessOutput output = Run("Save", r);
+            Assert.Empty(output.Errors);
+            return output.Entities.Single();
+        }
+
+        private bool Stored(DataRecord r) => server.Query(r.DataName, r.KeyField.Name, r.Key).Any();
+
+        [Fact]
+        public void DeletedIndicatorGroupTakesItsValuesWithIt()
+        {
+            DataRecord actor = Saved(New("ORG.ACTOR")), indicator = Saved(New("ZENDEVIA.ACTOR_INDICATOR", ("Name", "Посещения"))), other = Saved(New("ZENDEVIA.ACTOR_INDICATOR", ("Name", "Вызовы")));
+            DataRecord Value(DataRecord of) => Saved(New("ZENDEVIA.ACTOR_INDICATOR_VALUE", ("Actor", actor), ("ActorIndicator", of), ("DateBegin", DateTime.Today), ("DateEnd", DateTime.Today)));
+            DataRecord own = Value(indicator), same = Value(indicator), otherValue = Value(other);
+
+            Assert.Empty(Run("Delete", Saved(New("ZENDEVIA.ACTOR_INDICATOR_VALUE_GROUP", ("ActorIndicatorValue", own)))).Errors);
+            Assert.False(Stored(own));
+            Assert.True(Stored(same));
+
+            Assert.Empty(Run("Delete", Saved(New("ZENDEVIA.ACTOR_INDICATOR_VALUE_GROUP", ("Actor", actor), ("ActorIndicator", indicator)))).Errors);
+            Assert.False(Stored(same));
+            Assert.True(Stored(otherValue));
+        }
+
+        [Fact]
+        public void NewIndicatorValueOutsideAGroupKeepsItsIndicator()
+        {
+            DataRecord value = New("ZENDEVIA.ACTOR_INDICATOR_VALUE", ("DateBegin", DateTime.Today), ("DateEnd", DateTime.Today));
+            DataRecord created = Run("WebCreateObjectProcess", value).Entities.Single();
+            Assert.Null(created["ActorIndicator"].Value);
+            Assert.True(Stored(created));
+        }
+
+        [Fact]
+        public void NewEmployeeGetsANewPersonWithNamesAndItsRelation()
+        {
+            DataRecord employee = Run("WebInitObjectProcess", null, ("DataName", "ZENDEVIA.EMPLOYEE")).Entities.Single();
+            DataRecord person = (DataRecord)employee["Person"].Value;
+            Assert.True(person.IsNew && person.DataName == "ORG.PERSON");
+
+            DataRecord personWithName = Run("WebInitObjectProcess", null, ("DataName", "ORG.PERSON")).Entities.Single();
+            DataRecord name = (DataRecord)personWithName["ActualPersonName"].Value;
+            Assert.Equal(DateTime.Today, name["DateBegin"].Value);
+            Assert.Same(name, ((AttachmentCollection)personWithName["PersonNames"]).Single());
+
+            string lastName = "Иванов-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            name["LastName"].Value = lastName;
+            name["FirstName"].Value = "Пётр";
+            employee["Person"].Value = personWithName;
+            Assert.Empty(Run("Save", employee, ("FromWebApi", true)).Errors);
+            DataRecord relation = server.Query("ORG.ACTOR_RELATION", "ChildActor", personWithName.Key).Single();
+            Assert.Equal("02", ((DataRecord)relation["ActorRelationType"].Value)["Code"].Value);
+
+            DataRecord second = Run("WebInitObjectProcess", null, ("DataName", "ZENDEVIA.EMPLOYEE")).Entities.Single();
+            DataRecord secondPerson = Run("WebInitObjectProcess", null, ("DataName", "ORG.PERSON")).Entities.Single();
+            ((DataRecord)secondPerson["ActualPersonName"].Value)["LastName"].Value = lastName;
+            ((DataRecord)secondPerson["ActualPersonName"].Value)["FirstName"].Value = "Пётр";
+            second["Person"].Value = secondPerson;
+            Assert.Empty(Run("Save", second, ("FromWebApi", true)).Errors);
+            Assert.Equal(personWithName.Key, ((DataRecord)server.Query("ZENDEVIA.EMPLOYEE", "EmployeeID", second.Key).Single()["Person"].Value).Key);
+        }
+    }
+}

@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using Npgsql;
+using Server.Tests.ServerTests;
+using VCLib.Common;
+using VCLib.Entities;
+using Xunit;
+
+namespace Server.Tests.WebApi
+{
+    /// <summary>The web API of the running server (its controllers), and the DaData lookup of a saved organisation.</summary>
+    [Collection("Server")]
+    public class WebApiTests
+    {
+        private readonly ServerFixture server;
+        private readonly HttpClient http = new HttpClient();
+
+        public WebApiTests(ServerFixture server)
+        {
+            this.server = server;
+        }
+
+        private (HttpStatusCode, string) Send(HttpMethod method, string path, string json = null)
+        {
+            HttpRequestMessage request = new HttpRequestMessage(method, "http://127.0.0.1:" + server.Port + "/api/" + path);
+            if (json != null)
+                request.Content = new StringContent(json, Encoding.UTF8, "application/json");
+            HttpResponseMessage response = http.Send(request);
+            return (response.StatusCode, response.Content.ReadAsStringAsync().Result);
+        }
+
+        private List<DataRecord> Query(string dataName, string field, object value)
+        {
+            Process p = new Process("Query");
+            p["DataName"] = dataName;
+            p["Condition"] = new Dictionary<string, object> { [field] = value };
+            return server.Run(p).Entities;
+        }
+
+        private static DataRecord New(string dataName, params (string, object)[] values)
+        {
+            DataRecord r = ObjectDefinition.Get(dataName).CreateNew();
+            foreach ((string name, object value) in values)
+                r[name].Value = value;
+            return r;
+        }
+
+        [Fact]
+        public void RegionComesFromTheSettings()
+        {
+            Assert.Equal((HttpStatusCode.OK, "77"), Send(HttpMethod.Get, "info/region"));
+        }
+
+        [Fact]
+        public void DocumentRecalculationChecksItsEntityAndDocument()
+        {
+            string group = "/group/" + Guid.NewGuid();
+            Assert.Equal(HttpStatusCode.NotFound, Send(HttpMethod.Post, "document/recalc/ZENDEVIA.NO_SUCH/" + Guid.NewGuid() + group).Item1);
+            Assert.Equal((HttpStatusCode.BadRequest, "Объект не является документом"), Send(HttpMethod.Post, "document/recalc/ZENDEVIA.ACTIVITY/" + Guid.NewGuid() + group));
+            Assert.Equal(HttpStatusCode.NotFound, Send(HttpMethod.Post, "document/recalc/ZENDEVIA.ACTOR_APPLICATION/" + Guid.NewGuid() + group).Item1);
+        }
+
+        [Fact]
+        public void RecoveryMakesARequestWhosePasswordReplacesTheLogin()
+        {
+            DataRecord company = New("VCLib.COMPANY", ("Name", "ГБУЗ «ГП № 1»"));
+            DataRecord people = New("VCLib.PEOPLE", ("Name", "Иванов Иван Иванович"));
+            DataRecord user = New("ZENDEVIA.USERS", ("Company", company), ("Flags", 1));
+            DataRecord login = New("VCLib.LOGIN", ("Email", "ivanov@example.org"), ("Password", "old"), ("Company", company));
+            ((AttachmentCollection)people["Children"]).Add(user);
+            ((AttachmentCollection)people["Children"]).Add(login);
+            Assert.Empty(server.Run(new Process("Save", people)).Errors);
+
+            Assert.Equal((HttpStatusCode.BadRequest, "Не указан адес электронной почты"), Send(HttpMethod.Post, "register/recovery", "{\"referer\":\"zendevia.local\"}"));
+            Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Post, "register/recovery", "{\"email\":\"ivanov@example.org\",\"referer\":\"zendevia.local\"}").Item1);
+            DataRecord request = Query("ZENDEVIA.USER_REQUEST", "Email", "ivanov@example.org").Single();
+            Assert.Equal(new object[] { "Иванов", "Иван", "Иванович", "ГБУЗ «ГП № 1»", "zendevia.local", 2, 1, user.Key },
+                new[] { "LastName", "FirstName", "MiddleName", "OrgCode", "RegistrationDomen", "RequestStatus", "RequestType", "Users" }.Select(f => f == "Users" ? ((DataRecord)request[f].Value).Key : request[f].Value));
+
+            Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Get, "register/check/" + request.Key).Item1);
+            Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Post, "register/setpassword/" + request.Key, "{\"password\":\"new\"}").Item1);
+            DataRecord newLogin = Query("VCLib.LOGIN", "Email", "ivanov@example.org").Single();
+            Assert.Equal(("new", people.Key, company.Key), (newLogin["Password"].Value, ((DataRecord)newLogin["Parent"].Value).Key, ((DataRecord)newLogin["Company"].Value).Key));
+            Assert.NotEqual(login.Key, newLogin.Key);
+            Assert.Equal(3, Query("ZENDEVIA.USER_REQUEST", "UserRequestID", request.Key).Single()["RequestStatus"].Value);
+            Assert.Equal(HttpStatusCode.NotFound, Send(HttpMethod.Get, "register/check/" + request.Key).Item1);
+        }
+
+        [Fact]
+        public void ConfirmTakesANewRequestOnce()
+        {
+            DataRecord request = New("ZENDEVIA.USER_REQUEST", ("Email", "petrov@example.org"), ("RequestStatus", 0), ("RequestType", 0));
+            Assert.Empty(server.Run(new Process("Save", request)).Errors);
+            Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Get, "register/confirm/" + request.Key).Item1);
+            Assert.Equal(1, Query("ZENDEVIA.USER_REQUEST", "UserRequestID", request.Key).Single()["RequestStatus"].Value);
+            Assert.Equal(HttpStatusCode.NotFound, Send(HttpMethod.Get, "register/confirm/" + request.Key).Item1);
+        }
+
+        [Fact]
+        public void SavedOrganisationGetsItsNamesFromDaData()
+        {
+            DataRecord organization = New("ZENDEVIA.ORGANIZATION");
+            ((AttachmentCollection)organization["ActorCodes"]).Add(New("ZENDEVIA.ACTOR_CODE", ("Code", "0000000000")));
+            ((AttachmentCollection)organization["ActorCodes"]).Add(New("ZENDEVIA.ACTOR_CODE", ("Code", "1027700000011")));
+            Assert.Empty(server.Run(new Process("Save", organization)).Errors);
+
+            using NpgsqlConnection c = new NpgsqlConnection(server.ConnectionString);
+            c.Open();
+            using NpgsqlCommand cmd = new NpgsqlCommand("SELECT n.\"NameFull\" || '|' || n.\"NameShort\" FROM \"ZENDEVIA\".\"ORGANIZATION\" o JOIN \"ZENDEVIA\".\"ORGANIZATION_NAME\" n"
+                + " ON n.\"ActorNameID\" = o.\"ActualOrganizationName\" WHERE o.\"ActorID\" = @id", c);
+            cmd.Parameters.AddWithValue("id", organization.Key);
+            Assert.Equal("ГОСУДАРСТВЕННОЕ БЮДЖЕТНОЕ УЧРЕЖДЕНИЕ ЗДРАВООХРАНЕНИЯ «ГОРОДСКАЯ ПОЛИКЛИНИКА № 1»|ГБУЗ «ГП № 1»", cmd.ExecuteScalar());
+        }
+    }
+}
