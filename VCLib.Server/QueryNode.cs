@@ -16,6 +16,8 @@ namespace VCLib.Common
         public static readonly PropertyName All = new PropertyName("*");
         /// <summary>All the attributes (stored fields) of the record.</summary>
         public static readonly PropertyName AllAttrs = All;
+        /// <summary>The order of the record among its kind (its "Order" field).</summary>
+        public static readonly PropertyName Order = new PropertyName("Order");
 
         public PropertyName(string name)
         {

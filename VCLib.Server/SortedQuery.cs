@@ -32,7 +32,11 @@ namespace VCLib.Common
             foreach (ObjectDefinition d in ObjectDefinition.Registered.Where(d => d.KeyField != null && d.Fields.Any(f => f.IsLink && f.Name == Parent.Name && f.TargetType.IsInstanceOfType(record))))
                 foreach (DataRecord r in EntityStore.Query(d, new Dictionary<string, object> { [Parent.Name] = record.Key }, null, 0))
                     children[r.Key] = r;
-            foreach (DataRecord r in record.Fields.OfType<AttachmentCollection>().SelectMany(c => c).Where(c => c.Fields.Contains(Parent.Name) && c.Fields[Parent.Name].Value == record))
+            List<DataRecord> collected = record.Fields.OfType<AttachmentCollection>().SelectMany(c => c)
+                .Where(c => c.Fields.Contains(Parent.Name) && Equals((c.Fields[Parent.Name].Value as DataRecord)?.Key, record.Key)).ToList();
+            foreach (DataRecord r in children.Values.Where(c => !collected.Any(x => Equals(x.Key, c.Key))).ToList())
+                Collect(record, r);
+            foreach (DataRecord r in collected)
                 children[r.Key] = r;
             IEnumerable<DataRecord> found = children.Values.Where(c => !removed.Any(x => Equals(x.Key, c.Key)) && (Condition == null || executor.IsTrue(Condition, c)));
             SortOrder order = Sort as SortOrder;
@@ -47,6 +51,25 @@ namespace VCLib.Common
         }
 
         private static object Plain(object v) => v is DataRecord r ? r.Key : v;
+
+        /// <summary>A stored child read here joins the record's collection of its kind (linked back through Parent), as it stands stored.</summary>
+        private void Collect(DataRecord record, DataRecord child)
+        {
+            foreach (AttachmentCollection c in record.Fields.OfType<AttachmentCollection>())
+            {
+                FieldDefinition back;
+                ObjectDefinition d = EntityStore.ChildTable(record.Definition, c.Name, out back);
+                if (d == null || back.Name != Parent.Name || !d.Type.IsInstanceOfType(child) || c.Removed.Any(x => Equals(x.Key, child.Key)))
+                    continue;
+                bool changed = c.IsChanged;
+                child.Fields[Parent.Name].Value = record;
+                child.Fields[Parent.Name].AcceptChanges();
+                c.Add(child);
+                if (!changed)
+                    c.ResetChanges();
+                return;
+            }
+        }
     }
 
     /// <summary>An order of records.</summary>

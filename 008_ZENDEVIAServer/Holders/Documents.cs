@@ -19,6 +19,7 @@ using DocumentSpecifications;
 using Documents;
 using VCLib.Common;
 using VCLib.Entities;
+using VCLib.SDProcessing;
 using VCLib.Server;
 
 namespace Holders
@@ -27,6 +28,13 @@ namespace Holders
     public static partial class SelfHolder172
     {
         public static ActorCodeType ParseKey(string code) => (ActorCodeType)TypeOf("ORG.ACTOR_CODE_TYPE", code);
+        /// <summary>Sets the created (stored) object's link and writes it with the process.</summary>
+        internal static void Set(DataRecord item, FieldKey link, DataRecord value)
+        {
+            item[link.Name].Value = value;
+            RowStates.MarkChanged(item, true);
+        }
+
         internal static DataRecord TypeOf(string dataName, string code) => QueryExecutor.Find(new CodeTypeId(dataName, new ConstantNode(new PropertyName("Code"), new BooleanConstant(code)))).FirstOrDefault();
     }
 
@@ -42,17 +50,17 @@ namespace Holders
 
     public static partial class StaticHolder095
     {
-        public static void SetKey(ActorCode item, ActorCodeType type) => item[ActorCode.ActorCodeTypeColumn.Name].Value = type;
+        public static void SetKey(ActorCode item, ActorCodeType type) => SelfHolder172.Set(item, ActorCode.ActorCodeTypeColumn, type);
     }
 
     public static partial class StaticHolder169
     {
-        public static void SetKey(ActorAddress item, ActorAddressType type) => item[ActorAddress.ActorAddressTypeColumn.Name].Value = type;
+        public static void SetKey(ActorAddress item, ActorAddressType type) => SelfHolder172.Set(item, ActorAddress.ActorAddressTypeColumn, type);
     }
 
     public static partial class SlotHolder048
     {
-        public static void SetKey(ActorContact item, ActorContactType type) => item[ActorContact.ActorContactTypeColumn.Name].Value = type;
+        public static void SetKey(ActorContact item, ActorContactType type) => SelfHolder172.Set(item, ActorContact.ActorContactTypeColumn, type);
     }
 
     public static partial class SlotHolder031
@@ -72,7 +80,7 @@ namespace Holders
 
     public static partial class SelfHolder072
     {
-        public static void SetStaffPosition(App.Personnel.Employee employee, StaffPositions.StaffPosition position) => employee.StaffPosition = position;
+        public static void SetStaffPosition(App.Personnel.Employee employee, StaffPositions.StaffPosition position) => SelfHolder172.Set(employee, App.Personnel.Employee.F_StaffPosition, position);
     }
 
     // the document settings: specifications (fields), their rules (items) and the settings' parameters
@@ -84,6 +92,7 @@ namespace Holders
     public static partial class SelfHolder182
     {
         public static bool IdEquals(FieldValue id, Guid value) => Equals(id.Value, value);
+        public static bool IdEquals(FieldValue id, FieldValue other) => Equals(id.Value, other.Value);
     }
 
     public static partial class SlotHolder103
@@ -99,8 +108,17 @@ namespace Holders
 
     public static partial class SelfHolder071
     {
-        public static AttachmentCollection GetFields(DocumentSettingsModel.DocumentSettings settings) => settings.DocumentSpecificationSettings;
-        public static AttachmentCollection GetParameters(DocumentSettingsModel.DocumentSettings settings) => settings.Parameters;
+        public static AttachmentCollection GetFields(DocumentSettingsModel.DocumentSettings settings) => Read(settings, DocumentSettingsModel.DocumentSettings.DocumentSpecificationSettingsProperty);
+        public static AttachmentCollection GetParameters(DocumentSettingsModel.DocumentSettings settings) => Read(settings, DocumentSettingsModel.DocumentSettings.ParametersProperty);
+
+        /// <summary>The record's collection, its stored rows read (once: what the process changes in it stays).</summary>
+        internal static AttachmentCollection Read(DataRecord record, FieldKey collection)
+        {
+            AttachmentCollection c = (AttachmentCollection)record[collection.Name];
+            if (!DocumentItemState.Read(c))
+                QueryExecutor.Load(record, new QueryNode[] { collection });
+            return c;
+        }
     }
 
     public static partial class StaticHolder051
@@ -124,7 +142,7 @@ namespace Holders
 
     public static partial class SelfHolder029
     {
-        public static AttachmentCollection GetRules(DocumentSpecificationSetting specification) => specification.DocumentSpecificationSettingItems;
+        public static AttachmentCollection GetRules(DocumentSpecificationSetting specification) => SelfHolder071.Read(specification, DocumentSpecificationSetting.DocumentSpecificationSettingItemsKey);
     }
 
     public static partial class StaticHolder028
@@ -282,7 +300,7 @@ namespace Holders
 
     public static partial class SelfHolder025
     {
-        public static AttachmentCollection GetSteps(Document document) => document.DocumentPreviewGroups();
+        public static AttachmentCollection GetSteps(Document document) => SelfHolder071.Read(document, Document.DocumentPreviewGroupsProperty);
 
         /// <summary>The document's items, those of the entities derived from the document item read too.</summary>
         public static AttachmentCollection GetChildren(Document document)
@@ -324,13 +342,13 @@ namespace Holders
 
     public static partial class SlotHolder019
     {
-        public static AttachmentCollection GetInputs(DocumentPreviewGroup step) => step.DocumentPreviewItems;
+        public static AttachmentCollection GetInputs(DocumentPreviewGroup step) => SelfHolder071.Read(step, DocumentPreviewGroup.PreviewItemsKey);
     }
 
     public static partial class SlotHolder011
     {
         /// <summary>The document items an input shows.</summary>
-        public static AttachmentCollection GetValues(DocumentPreviewItem input) => input.DocumentItemPreviewLinks;
+        public static AttachmentCollection GetValues(DocumentPreviewItem input) => SelfHolder071.Read(input, DocumentPreviewItem.DocumentItemPreviewLinksProperty);
     }
 
     public static partial class SelfHolder152

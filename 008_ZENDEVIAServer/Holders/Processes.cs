@@ -127,7 +127,12 @@ namespace Holders
 
     public static partial class SelfHolder063
     {
-        public static void Add(QueryCondition condition, QueryNode node) => condition.Add(node);
+        /// <summary>Adds the condition (a missing one, null, adds nothing).</summary>
+        public static void Add(QueryCondition condition, QueryNode node)
+        {
+            if (node != null)
+                condition.Add(node);
+        }
     }
 
     public static partial class SelfHolder028

@@ -94,8 +94,8 @@ namespace Server.Tests.ServerTests
             Assert.Equal(5, Query("ZENDEVIA.LISTS_ENTITY", "ColorStyle", 0).Count);
             DataRecord unit = server.Run(Named("WebCreateObjectProcess", ("DataName", "ZENDEVIA.UNIT"))).Entities.Single();
 
-            ServerHost.Stop();
-            ServerHost.Start();
+            // off the test's synchronization context, as a program runs: a holder's BackgroundWorker started under it would keep the test from ending
+            System.Threading.Tasks.Task.Run(() => { ServerHost.Stop(); ServerHost.Start(); }).Wait();
 
             Assert.Single(Query("ZENDEVIA.UNIT", "UnitID", unit.Key));
             Assert.Single(Query("VCLib.USERS_GROUPS", "Name", "Все пользователи"));

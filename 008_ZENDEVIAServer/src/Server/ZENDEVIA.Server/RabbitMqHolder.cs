@@ -131,7 +131,7 @@ namespace ZENDEVIA.Server
 						}
 						finally
 						{
-							l_SaveProcesses.Add(new Process(EntityProcessHandler.Save, l_Message));
+							l_SaveProcesses.Add(l_Message.GetSaveProcess());
 						}
 					}
 					if (l_SaveProcesses.Count > 0)
@@ -328,7 +328,7 @@ namespace ZENDEVIA.Server
 					l_MessageEncoding = Encoding.GetEncoding(basicGetResult.BasicProperties.ContentEncoding);
 				}
 				l_Message.Body.Value = l_MessageEncoding.GetString(basicGetResult.Body);
-				p_Process.AddSubProcess(new Process(EntityProcessHandler.Save, l_Message));
+				p_Process.AddSubProcess(l_Message.GetSaveProcess());
 				p_ProcessOutput.SetResult(p_Process, true);
 			}
 		}

@@ -1,0 +1,88 @@
+using System;
+using System.Linq;
+using Server.Tests.ServerTests;
+using VCLib.Common;
+using VCLib.Entities;
+using VCLib.Server;
+using Xunit;
+using ZENDEVIA.ServerApp;
+
+namespace Server.Tests.Handlers
+{
+    /// <summary>The document process (by the seed settings of ZENDEVIA.DOCUMENT) and the keys of created objects.</summary>
+    [Collection("Server")]
+    public class DocumentTests
+    {
+        private readonly ServerFixture server;
+
+        public DocumentTests(ServerFixture server)
+        {
+            this.server = server;
+        }
+
+        private static DataRecord New(string dataName, params (string, object)[] values)
+        {
+            DataRecord r = ObjectDefinition.Get(dataName).CreateNew();
+            foreach ((string field, object value) in values)
+                r[field].Value = value;
+            return r;
+        }
+
+        private DataRecord Saved(DataRecord r)
+        {
+            ProcessOutput output = server.Run(new Process("Save", r));
+            Assert.Empty(output.Errors);
+            return output.Entities.Single();
+        }
+
+        /// <summary>The document process and the save of the document, in the server (as its web API runs them).</summary>
+        private void Build(object key)
+        {
+            IProcessingObject pipeline = ServerHost.GetStarter().Container.Resolve<IProcessingObject>();
+            DataRecord document = server.Query("ZENDEVIA.DOCUMENT", "DocumentID", key).Single();
+            Assert.Empty(pipeline.Execute(new Process("CREATE_DOCUMENT_PROCESS", document)).Errors);
+            Assert.Empty(pipeline.Execute(new Process("Save", document)).Errors);
+        }
+
+        [Fact]
+        public void DocumentGetsAnItemPerSourceRecordAndAnInputShowingThem()
+        {
+            string name = "Приём " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            DataRecord activity = Saved(New("ZENDEVIA.ACTIVITY", ("Name", name)));
+            DataRecord first = Saved(New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", activity), ("Value", 3m)));
+            DataRecord second = Saved(New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", activity), ("Value", 4m)));
+            Saved(New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", Saved(New("ZENDEVIA.ACTIVITY", ("Name", "другая")))), ("Value", 9m)));
+            DataRecord document = Saved(New("ZENDEVIA.DOCUMENT", ("DocNumber", name)));
+
+            Build(document.Key);
+            Assert.Equal(new[] { first.Key, second.Key }.OrderBy(k => k.ToString()), server.Query("ZENDEVIA.DOCUMENT_ITEM_ACTIVITY", "Document", document.Key)
+                .Select(i => ((DataRecord)i["ActivityValue"].Value).Key).OrderBy(k => k.ToString()));
+            DataRecord step = server.Query("ZENDEVIA.DOCUMENT_PREVIEW_GROUP", "Document", document.Key).Single();
+            DataRecord input = server.Query("ZENDEVIA.DOCUMENT_PREVIEW_ITEM", "DocumentPreviewGroup", step.Key).Single();
+            Assert.Equal("Объём", input["Name"].Value);
+            Assert.Equal(new[] { "3", "4" }, ((string)input["Value"].Value).Split("; ").OrderBy(v => v));
+            Assert.Equal(2, server.Query("ZENDEVIA.DOCUMENT_ITEM_PREVIEW_LINK", "DocumentPreviewItem", input.Key).Count);
+
+            Assert.Empty(server.Run(new Process("Delete", second)).Errors);
+            Build(document.Key);
+            Assert.Equal(first.Key, ((DataRecord)server.Query("ZENDEVIA.DOCUMENT_ITEM_ACTIVITY", "Document", document.Key).Single()["ActivityValue"].Value).Key);
+            DataRecord again = server.Query("ZENDEVIA.DOCUMENT_PREVIEW_ITEM", "DocumentPreviewGroup", step.Key).Single();
+            Assert.Equal("3", again["Value"].Value);
+        }
+
+        [Fact]
+        public void CreatedActorCodeGetsTheTypeOfItsKey()
+        {
+            string code = "C" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            DataRecord type = Saved(New("ORG.ACTOR_CODE_TYPE", ("Code", code)));
+            Process create = ServerHostTests.Named("WebCreateObjectProcess", ("key", code));
+            create.Value = New("ORG.ACTOR_CODE");
+            DataRecord created = server.Run(create).Entities.Single();
+            Assert.Equal(type.Key, ((DataRecord)server.Query("ORG.ACTOR_CODE", created.KeyField.Name, created.Key).Single()["ActorCodeType"].Value).Key);
+
+            create.Value = New("ORG.ACTOR_CODE");
+            create["key"] = "no such code";
+            Assert.Null(server.Query("ORG.ACTOR_CODE", created.KeyField.Name, server.Run(create).Entities.Single().Key).Single()["ActorCodeType"].Value);
+        }
+    }
+}
