@@ -65,6 +65,22 @@ namespace Server.Tests.WebApi
         }
 
         [Fact]
+        public void DocumentRecalculationBuildsTheItemsOfTheGroup()
+        {
+            string name = "Приём " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            DataRecord activity = New("ZENDEVIA.ACTIVITY", ("Name", name));
+            DataRecord value = New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", activity), ("Value", 5m));
+            DataRecord document = New("ZENDEVIA.DOCUMENT", ("DocNumber", name));
+            foreach (DataRecord r in new[] { value, document })
+                Assert.Empty(server.Run(new Process("Save", r)).Errors);
+
+            Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Post, "document/recalc/ZENDEVIA.DOCUMENT/" + document.Key + "/group/f7000000-0000-0000-0000-000000000011").Item1);
+            Assert.Equal(value.Key, ((DataRecord)Query("ZENDEVIA.DOCUMENT_ITEM_ACTIVITY", "Document", document.Key).Single()["ActivityValue"].Value).Key);
+            DataRecord group = Query("ZENDEVIA.DOCUMENT_PREVIEW_GROUP", "Document", document.Key).Single();
+            Assert.Equal("5", Query("ZENDEVIA.DOCUMENT_PREVIEW_ITEM", "DocumentPreviewGroup", group.Key).Single()["Value"].Value);
+        }
+
+        [Fact]
         public void RecoveryMakesARequestWhosePasswordReplacesTheLogin()
         {
             DataRecord company = New("VCLib.COMPANY", ("Name", "ГБУЗ «ГП № 1»"));
