@@ -38,6 +38,7 @@ namespace VCLib.Server
         public override void RegisterHolders()
         {
             RegisterHolder(Container, new HolderKey(Prefix, "EntityProcessHandler"), typeof(EntityProcessHandler));
+            RegisterHolder(Container, new HolderKey(Prefix, "LexemProcessHandler"), typeof(LexemProcessHandler));
             Container.Register<IProcessingObject>(new ProcessPipeline(Container));
         }
     }

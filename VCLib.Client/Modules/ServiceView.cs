@@ -45,6 +45,9 @@ namespace VCLib.Client
                 // the wire does not say a number's type: a whole number that fits is the Int32 its callers take
                 if (output.Value is long l && l >= int.MinValue && l <= int.MaxValue)
                     output.Value = (int)l;
+                // nor a list's: a list of Guid texts (or an empty one) is the List<Guid> its callers take (the user's groups)
+                else if (output.Value is JArray a && a.All(t => t.Type == JTokenType.String && Guid.TryParse((string)t, out _)))
+                    output.Value = a.Select(t => Guid.Parse((string)t)).ToList();
                 return output;
             }
         }

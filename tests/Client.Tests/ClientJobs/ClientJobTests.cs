@@ -147,8 +147,11 @@ namespace Client.Tests.ClientJobs
             Assert.Equal(typeof(UserGroups.UserGroupEntity), VCLib.Expressions.LexemRegistry.Types["GetUserGroups"]);
             Assert.Equal("Количество параметров должно быть 2.", Assert.Throws<ArgumentException>(() => new WebAlias.WebAliasEntity(new LexemList { "site" })).Message);
             WebAlias.WebAliasEntity alias = new WebAlias.WebAliasEntity(new LexemList { "site", "ZENDEVIA.UNIT" });
-            // no process of the server answers GetWebAlias
-            Assert.Null(alias.Calculate(null, new System.Collections.Hashtable()));
+            Assert.Equal("ZENDEVIA.UNIT", alias.Calculate(null, new System.Collections.Hashtable()));
+            // the session's user (admin) is no role's member
+            VCLib.Expressions.ILexemNameable groups = new UserGroups.UserGroupEntity();
+            groups.CalcName(null, new System.Collections.Hashtable());
+            Assert.Empty(((VCLib.Expressions.ListLexem)groups.Name).Items);
             System.Text.StringBuilder xml = new System.Text.StringBuilder();
             using (System.Xml.XmlWriter w = System.Xml.XmlWriter.Create(xml, new System.Xml.XmlWriterSettings { OmitXmlDeclaration = true }))
                 alias.Accept(new LexemVisitor(w));

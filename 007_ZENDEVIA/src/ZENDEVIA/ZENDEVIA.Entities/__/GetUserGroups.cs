@@ -44,7 +44,7 @@ namespace UserGroups
 
         protected override object ExecuteGetGroupIds(object visitor, Hashtable param)
         {
-            Process processObj = new Process("GetUserGroupIdsProcess");
+            Process processObj = new Process(ProcessName);
             return Process.ExecuteInProxy(DB.Controller.GetLexem(processObj), processObj);
         }
 
