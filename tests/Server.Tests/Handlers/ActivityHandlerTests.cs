@@ -18,28 +18,15 @@ namespace Server.Tests.Handlers
             this.server = server;
         }
 
-        private static DataRecord New(string dataName, params (string, object)[] values)
-        {
-            DataRecord r = ObjectDefinition.Get(dataName).CreateNew();
-            foreach ((string field, object value) in values)
-                r[field].Value = value;
-            return r;
-        }
 
-        private DataRecord Saved(DataRecord r)
-        {
-            ProcessOutput output = server.Run(new Process("Save", r));
-            Assert.Empty(output.Errors);
-            return output.Entities.Single();
-        }
 
         private object Stored(DataRecord r, string field) => server.Query(r.DataName, r.KeyField.Name, r.Key).Single()[field].Value;
 
         [Fact]
         public void ClassifierMovesUpBySwappingItsOrderWithThePreviousOne()
         {
-            DataRecord first = New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 1), ("Alias", "first"));
-            DataRecord second = Saved(New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 2), ("Alias", "second"), ("PrevActivityClassifier", first)));
+            DataRecord first = ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 1), ("Alias", "first"));
+            DataRecord second = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 2), ("Alias", "second"), ("PrevActivityClassifier", first)));
 
             ProcessOutput moved = server.Run(new Process("MOVE_ACTIVITY_CLASSIFIER_UP", second));
             Assert.Empty(moved.Errors);
@@ -54,14 +41,14 @@ namespace Server.Tests.Handlers
         [Fact]
         public void NewPlanValueGetsTheOnePlanItemItsDateFallsIn()
         {
-            DataRecord activity = New("ZENDEVIA.ACTIVITY", ("Name", "Диспансеризация"));
-            DataRecord spring = New("ZENDEVIA.ACTIVITY_SETTINGS_SET", ("DateBegin", new DateTime(2024, 1, 1)), ("DateEnd", new DateTime(2024, 6, 30)));
-            DataRecord autumn = New("ZENDEVIA.ACTIVITY_SETTINGS_SET", ("DateBegin", new DateTime(2024, 7, 1)), ("DateEnd", new DateTime(2024, 12, 31)));
+            DataRecord activity = ServerFixture.New("ZENDEVIA.ACTIVITY", ("Name", "Диспансеризация"));
+            DataRecord spring = ServerFixture.New("ZENDEVIA.ACTIVITY_SETTINGS_SET", ("DateBegin", new DateTime(2024, 1, 1)), ("DateEnd", new DateTime(2024, 6, 30)));
+            DataRecord autumn = ServerFixture.New("ZENDEVIA.ACTIVITY_SETTINGS_SET", ("DateBegin", new DateTime(2024, 7, 1)), ("DateEnd", new DateTime(2024, 12, 31)));
             ((AttachmentCollection)activity["ActivitySettingsSets"]).Add(spring);
             ((AttachmentCollection)activity["ActivitySettingsSets"]).Add(autumn);
-            activity = Saved(activity);
+            activity = server.Saved(activity);
 
-            DataRecord Created(DateTime date) => server.Run(new Process("WebCreateObjectProcess", New("ZENDEVIA.ACTIVITY_VALUE_PLAN", ("Activity", activity), ("PlanDate", date)))).Entities.Single();
+            DataRecord Created(DateTime date) => server.Run(new Process("WebCreateObjectProcess", ServerFixture.New("ZENDEVIA.ACTIVITY_VALUE_PLAN", ("Activity", activity), ("PlanDate", date)))).Entities.Single();
             Assert.Equal(spring.Key, Stored(Created(new DateTime(2024, 3, 15)), "ActivitySettingsSet") is DataRecord s ? s.Key : null);
             Assert.Null(Stored(Created(new DateTime(2025, 3, 15)), "ActivitySettingsSet"));
         }

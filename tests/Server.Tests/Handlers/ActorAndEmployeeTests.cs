@@ -18,13 +18,6 @@ namespace Server.Tests.Handlers
             this.server = server;
         }
 
-        private static DataRecord New(string dataName, params (string, object)[] values)
-        {
-            DataRecord r = ObjectDefinition.Get(dataName).CreateNew();
-            foreach ((string field, object value) in values)
-                r[field].Value = value;
-            return r;
-        }
 
         private ProcessOutput Run(string name, object value, params (string, object)[] parameters)
         {
@@ -33,27 +26,21 @@ namespace Server.Tests.Handlers
             return server.Run(p);
         }
 
-        private DataRecord Saved(DataRecord r)
-        {
-            ProcessOutput output = Run("Save", r);
-            Assert.Empty(output.Errors);
-            return output.Entities.Single();
-        }
 
         private bool Stored(DataRecord r) => server.Query(r.DataName, r.KeyField.Name, r.Key).Any();
 
         [Fact]
         public void DeletedIndicatorGroupTakesItsValuesWithIt()
         {
-            DataRecord actor = Saved(New("ORG.ACTOR")), indicator = Saved(New("ZENDEVIA.ACTOR_INDICATOR", ("Name", "Посещения"))), other = Saved(New("ZENDEVIA.ACTOR_INDICATOR", ("Name", "Вызовы")));
-            DataRecord Value(DataRecord of) => Saved(New("ZENDEVIA.ACTOR_INDICATOR_VALUE", ("Actor", actor), ("ActorIndicator", of), ("DateBegin", DateTime.Today), ("DateEnd", DateTime.Today)));
+            DataRecord actor = server.Saved(ServerFixture.New("ORG.ACTOR")), indicator = server.Saved(ServerFixture.New("ZENDEVIA.ACTOR_INDICATOR", ("Name", "Посещения"))), other = server.Saved(ServerFixture.New("ZENDEVIA.ACTOR_INDICATOR", ("Name", "Вызовы")));
+            DataRecord Value(DataRecord of) => server.Saved(ServerFixture.New("ZENDEVIA.ACTOR_INDICATOR_VALUE", ("Actor", actor), ("ActorIndicator", of), ("DateBegin", DateTime.Today), ("DateEnd", DateTime.Today)));
             DataRecord own = Value(indicator), same = Value(indicator), otherValue = Value(other);
 
-            Assert.Empty(Run("Delete", Saved(New("ZENDEVIA.ACTOR_INDICATOR_VALUE_GROUP", ("ActorIndicatorValue", own)))).Errors);
+            Assert.Empty(Run("Delete", server.Saved(ServerFixture.New("ZENDEVIA.ACTOR_INDICATOR_VALUE_GROUP", ("ActorIndicatorValue", own)))).Errors);
             Assert.False(Stored(own));
             Assert.True(Stored(same));
 
-            Assert.Empty(Run("Delete", Saved(New("ZENDEVIA.ACTOR_INDICATOR_VALUE_GROUP", ("Actor", actor), ("ActorIndicator", indicator)))).Errors);
+            Assert.Empty(Run("Delete", server.Saved(ServerFixture.New("ZENDEVIA.ACTOR_INDICATOR_VALUE_GROUP", ("Actor", actor), ("ActorIndicator", indicator)))).Errors);
             Assert.False(Stored(same));
             Assert.True(Stored(otherValue));
         }
@@ -61,7 +48,7 @@ namespace Server.Tests.Handlers
         [Fact]
         public void NewIndicatorValueOutsideAGroupKeepsItsIndicator()
         {
-            DataRecord value = New("ZENDEVIA.ACTOR_INDICATOR_VALUE", ("DateBegin", DateTime.Today), ("DateEnd", DateTime.Today));
+            DataRecord value = ServerFixture.New("ZENDEVIA.ACTOR_INDICATOR_VALUE", ("DateBegin", DateTime.Today), ("DateEnd", DateTime.Today));
             DataRecord created = Run("WebCreateObjectProcess", value).Entities.Single();
             Assert.Null(created["ActorIndicator"].Value);
             Assert.True(Stored(created));

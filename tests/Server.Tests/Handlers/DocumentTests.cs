@@ -20,20 +20,7 @@ namespace Server.Tests.Handlers
             this.server = server;
         }
 
-        private static DataRecord New(string dataName, params (string, object)[] values)
-        {
-            DataRecord r = ObjectDefinition.Get(dataName).CreateNew();
-            foreach ((string field, object value) in values)
-                r[field].Value = value;
-            return r;
-        }
 
-        private DataRecord Saved(DataRecord r)
-        {
-            ProcessOutput output = server.Run(new Process("Save", r));
-            Assert.Empty(output.Errors);
-            return output.Entities.Single();
-        }
 
         /// <summary>The document process and the save of the document, in the server (as its web API runs them).</summary>
         private void Build(object key)
@@ -48,11 +35,11 @@ namespace Server.Tests.Handlers
         public void DocumentGetsAnItemPerSourceRecordAndAnInputShowingThem()
         {
             string name = "Приём " + Guid.NewGuid().ToString("N").Substring(0, 6);
-            DataRecord activity = Saved(New("ZENDEVIA.ACTIVITY", ("Name", name)));
-            DataRecord first = Saved(New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", activity), ("Value", 3m)));
-            DataRecord second = Saved(New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", activity), ("Value", 4m)));
-            Saved(New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", Saved(New("ZENDEVIA.ACTIVITY", ("Name", "другая")))), ("Value", 9m)));
-            DataRecord document = Saved(New("ZENDEVIA.DOCUMENT", ("DocNumber", name)));
+            DataRecord activity = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY", ("Name", name)));
+            DataRecord first = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", activity), ("Value", 3m)));
+            DataRecord second = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", activity), ("Value", 4m)));
+            server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY", ("Name", "другая")))), ("Value", 9m)));
+            DataRecord document = server.Saved(ServerFixture.New("ZENDEVIA.DOCUMENT", ("DocNumber", name)));
 
             Build(document.Key);
             Assert.Equal(new[] { first.Key, second.Key }.OrderBy(k => k.ToString()), server.Query("ZENDEVIA.DOCUMENT_ITEM_ACTIVITY", "Document", document.Key)
@@ -74,13 +61,13 @@ namespace Server.Tests.Handlers
         public void CreatedActorCodeGetsTheTypeOfItsKey()
         {
             string code = "C" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            DataRecord type = Saved(New("ORG.ACTOR_CODE_TYPE", ("Code", code)));
+            DataRecord type = server.Saved(ServerFixture.New("ORG.ACTOR_CODE_TYPE", ("Code", code)));
             Process create = ServerHostTests.Named("WebCreateObjectProcess", ("key", code));
-            create.Value = New("ORG.ACTOR_CODE");
+            create.Value = ServerFixture.New("ORG.ACTOR_CODE");
             DataRecord created = server.Run(create).Entities.Single();
             Assert.Equal(type.Key, ((DataRecord)server.Query("ORG.ACTOR_CODE", created.KeyField.Name, created.Key).Single()["ActorCodeType"].Value).Key);
 
-            create.Value = New("ORG.ACTOR_CODE");
+            create.Value = ServerFixture.New("ORG.ACTOR_CODE");
             create["key"] = "no such code";
             Assert.Null(server.Query("ORG.ACTOR_CODE", created.KeyField.Name, server.Run(create).Entities.Single().Key).Single()["ActorCodeType"].Value);
         }

@@ -52,6 +52,23 @@ namespace Server.Tests.ServerTests
             return Run(ServerHostTests.Named("Query", ("DataName", dataName), ("Condition", new Dictionary<string, object> { [field] = value }))).Entities;
         }
 
+        /// <summary>A new record of the entity with those field values.</summary>
+        public static DataRecord New(string dataName, params (string, object)[] values)
+        {
+            DataRecord r = ObjectDefinition.Get(dataName).CreateNew();
+            foreach ((string field, object value) in values)
+                r[field].Value = value;
+            return r;
+        }
+
+        /// <summary>The record as the server's Save gives it back, with no errors.</summary>
+        public DataRecord Saved(DataRecord r)
+        {
+            ProcessOutput output = Run(new Process("Save", r));
+            Assert.Empty(output.Errors);
+            return output.Entities.Single();
+        }
+
         public void Dispose()
         {
             ServerHost.Stop();

@@ -41,13 +41,6 @@ namespace Server.Tests.WebApi
             return server.Run(p).Entities;
         }
 
-        private static DataRecord New(string dataName, params (string, object)[] values)
-        {
-            DataRecord r = ObjectDefinition.Get(dataName).CreateNew();
-            foreach ((string name, object value) in values)
-                r[name].Value = value;
-            return r;
-        }
 
         [Fact]
         public void RegionComesFromTheSettings()
@@ -68,9 +61,9 @@ namespace Server.Tests.WebApi
         public void DocumentRecalculationBuildsTheItemsOfTheGroup()
         {
             string name = "Приём " + Guid.NewGuid().ToString("N").Substring(0, 6);
-            DataRecord activity = New("ZENDEVIA.ACTIVITY", ("Name", name));
-            DataRecord value = New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", activity), ("Value", 5m));
-            DataRecord document = New("ZENDEVIA.DOCUMENT", ("DocNumber", name));
+            DataRecord activity = ServerFixture.New("ZENDEVIA.ACTIVITY", ("Name", name));
+            DataRecord value = ServerFixture.New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", activity), ("Value", 5m));
+            DataRecord document = ServerFixture.New("ZENDEVIA.DOCUMENT", ("DocNumber", name));
             foreach (DataRecord r in new[] { value, document })
                 Assert.Empty(server.Run(new Process("Save", r)).Errors);
 
@@ -83,10 +76,10 @@ namespace Server.Tests.WebApi
         [Fact]
         public void RecoveryMakesARequestWhosePasswordReplacesTheLogin()
         {
-            DataRecord company = New("VCLib.COMPANY", ("Name", "ГБУЗ «ГП № 1»"));
-            DataRecord people = New("VCLib.PEOPLE", ("Name", "Иванов Иван Иванович"));
-            DataRecord user = New("ZENDEVIA.USERS", ("Company", company), ("Flags", 1));
-            DataRecord login = New("VCLib.LOGIN", ("Email", "ivanov@example.org"), ("Password", "old"), ("Company", company));
+            DataRecord company = ServerFixture.New("VCLib.COMPANY", ("Name", "ГБУЗ «ГП № 1»"));
+            DataRecord people = ServerFixture.New("VCLib.PEOPLE", ("Name", "Иванов Иван Иванович"));
+            DataRecord user = ServerFixture.New("ZENDEVIA.USERS", ("Company", company), ("Flags", 1));
+            DataRecord login = ServerFixture.New("VCLib.LOGIN", ("Email", "ivanov@example.org"), ("Password", "old"), ("Company", company));
             ((AttachmentCollection)people["Children"]).Add(user);
             ((AttachmentCollection)people["Children"]).Add(login);
             Assert.Empty(server.Run(new Process("Save", people)).Errors);
@@ -109,7 +102,7 @@ namespace Server.Tests.WebApi
         [Fact]
         public void ConfirmTakesANewRequestOnce()
         {
-            DataRecord request = New("ZENDEVIA.USER_REQUEST", ("Email", "petrov@example.org"), ("RequestStatus", 0), ("RequestType", 0));
+            DataRecord request = ServerFixture.New("ZENDEVIA.USER_REQUEST", ("Email", "petrov@example.org"), ("RequestStatus", 0), ("RequestType", 0));
             Assert.Empty(server.Run(new Process("Save", request)).Errors);
             Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Get, "register/confirm/" + request.Key).Item1);
             Assert.Equal(1, Query("ZENDEVIA.USER_REQUEST", "UserRequestID", request.Key).Single()["RequestStatus"].Value);
@@ -119,9 +112,9 @@ namespace Server.Tests.WebApi
         [Fact]
         public void SavedOrganisationGetsItsNamesFromDaData()
         {
-            DataRecord organization = New("ZENDEVIA.ORGANIZATION");
-            ((AttachmentCollection)organization["ActorCodes"]).Add(New("ZENDEVIA.ACTOR_CODE", ("Code", "0000000000")));
-            ((AttachmentCollection)organization["ActorCodes"]).Add(New("ZENDEVIA.ACTOR_CODE", ("Code", "1027700000011")));
+            DataRecord organization = ServerFixture.New("ZENDEVIA.ORGANIZATION");
+            ((AttachmentCollection)organization["ActorCodes"]).Add(ServerFixture.New("ZENDEVIA.ACTOR_CODE", ("Code", "0000000000")));
+            ((AttachmentCollection)organization["ActorCodes"]).Add(ServerFixture.New("ZENDEVIA.ACTOR_CODE", ("Code", "1027700000011")));
             Assert.Empty(server.Run(new Process("Save", organization)).Errors);
 
             using NpgsqlConnection c = new NpgsqlConnection(server.ConnectionString);
