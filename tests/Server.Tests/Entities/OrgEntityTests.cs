@@ -57,7 +57,7 @@ namespace Server.Tests.Entities
                         links.ForEach(l => l.Value = Stored(l.TargetType));
                         Assert.Contains(m.Invoke(r, null), links.Select(l => l.Value));
                     }
-                    else if (ps.Length == 1 && m.ReturnType == typeof(void) && typeof(DataRecord).IsAssignableFrom(ps[0].ParameterType))
+                    else if (ps.Length == 1 && m.ReturnType == typeof(void) && typeof(DataRecord).IsAssignableFrom(ps[0].ParameterType) && !ps[0].ParameterType.IsAbstract)
                     {
                         DataRecord target = Stored(ps[0].ParameterType);
                         m.Invoke(r, new object[] { target });

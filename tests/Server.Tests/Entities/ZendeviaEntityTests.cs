@@ -21,50 +21,13 @@ namespace Server.Tests.Entities
 
         private static DataRecord Target(Type type) => ObjectDefinition.Get(type).CreateRecord(null, Guid.NewGuid());
 
-        private static bool IsAccessorType(Type t) => typeof(FieldValue).IsAssignableFrom(t) || typeof(DataRecord).IsAssignableFrom(t);
 
         [Fact]
         public void EveryRegisteredDataNameCreatesItsClassAndItsAccessorsReachItsFields()
         {
-            List<ObjectDefinition> definitions = ObjectDefinition.Registered.Where(d => d.DataName.StartsWith("ZENDEVIA.")).ToList();
-            Assert.Equal(110, definitions.Count);
-            foreach (ObjectDefinition d in definitions)
-            {
-                DataRecord r = d.CreateNew();
-                Assert.Equal(d.Type, r.GetType());
-                Assert.Equal(d.DataName, r.DataName);
-                Assert.True(r.IsNew);
-                if (d.Type.BaseType.Assembly == typeof(Actors.Actor).Assembly) // built on a 004 class, which keeps its own entity
-                    Assert.StartsWith("ORG.", ObjectDefinition.Get(d.Type.BaseType).DataName);
-                foreach (MethodInfo m in d.Type.GetMethods(BindingFlags.Instance | BindingFlags.Public).Where(m => m.DeclaringType != typeof(DataRecord) && m.DeclaringType != typeof(object)))
-                {
-                    ParameterInfo[] ps = m.GetParameters();
-                    if (ps.Length == 0 && typeof(FieldValue).IsAssignableFrom(m.ReturnType))
-                    {
-                        FieldValue f = (FieldValue)m.Invoke(r, null);
-                        Assert.Contains(f, r.Fields);
-                        if (f is AttachmentCollection c)
-                        {
-                            DataRecord child = Target(typeof(EntityCollection));
-                            c.Add(child);
-                            Assert.Same(child, ((AttachmentCollection)m.Invoke(r, null)).Single());
-                            Assert.Same(r, child.Parent);
-                        }
-                    }
-                    else if (ps.Length == 0 && typeof(DataRecord).IsAssignableFrom(m.ReturnType))
-                    {
-                        List<LinkField> links = r.Fields.OfType<LinkField>().Where(l => l.TargetType == m.ReturnType).ToList();
-                        links.ForEach(l => l.Value = Target(l.TargetType));
-                        Assert.Contains(m.Invoke(r, null), links.Select(l => l.Value));
-                    }
-                    else if (ps.Length == 1 && m.ReturnType == typeof(void) && typeof(DataRecord).IsAssignableFrom(ps[0].ParameterType) && !ps[0].ParameterType.IsAbstract)
-                    {
-                        DataRecord target = Target(ps[0].ParameterType);
-                        m.Invoke(r, new object[] { target });
-                        Assert.Contains(r.Fields.OfType<LinkField>(), l => l.Value == target);
-                    }
-                }
-            }
+            OrgEntityTests.CheckRegisteredClasses("ZENDEVIA.", 110);
+            foreach (ObjectDefinition d in ObjectDefinition.Registered.Where(d => d.DataName.StartsWith("ZENDEVIA.") && d.Type.BaseType.Assembly == typeof(Actors.Actor).Assembly))
+                Assert.StartsWith("ORG.", ObjectDefinition.Get(d.Type.BaseType).DataName); // built on a 004 class, which keeps its own entity
         }
 
         [Fact]
