@@ -21,7 +21,6 @@ namespace Server.Tests.Entities
 
         private static DataRecord Target(Type type) => ObjectDefinition.Get(type).CreateRecord(null, Guid.NewGuid());
 
-
         [Fact]
         public void EveryRegisteredDataNameCreatesItsClassAndItsAccessorsReachItsFields()
         {
