@@ -3,8 +3,8 @@ namespace VCLib.Exceptions { }
 namespace VCLib.Expressions.Client { }
 namespace MELSAREL.Entities { }
 
-// The ORG client modules that OrganizationModule registers by name (dictionaries, organizations); the first commit
-// gives them no members.
+// The ORG client modules that OrganizationModule registers by name (dictionaries, organizations); they have no
+// members.
 namespace App.Plugins.Primary
 {
     public class PrimaryPlugin { }

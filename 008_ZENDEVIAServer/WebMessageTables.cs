@@ -13,7 +13,7 @@ namespace ZENDEVIA.WebMessageTables
 namespace App.Persistence
 {
     // The field names of the users' web message table (UserTableMap's contracts): the user's account, its person and
-    // the person's contacts, phones, roles and settings. The first commit names them only there.
+    // the person's contacts, phones, roles and settings.
     public static class UserEntity
     {
         public static readonly FieldKey Account = new FieldKey("Account");

@@ -138,7 +138,8 @@ namespace VCLib.Server
         internal void CreateHolders()
         {
             Instances.Clear();
-            foreach (Type t in Holders.Values.Concat(Services.Values))
+            // one holder of each type, however many keys it is registered under
+            foreach (Type t in Holders.Values.Concat(Services.Values).Distinct())
                 Instances.Add(Activator.CreateInstance(t, true));
         }
     }

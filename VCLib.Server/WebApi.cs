@@ -112,12 +112,10 @@ namespace VCLib.WebApi.API.Common
     /// </summary>
     public class WebAliasAccessFilter : IActionFilter
     {
+        /// <param name="mode">the access the action is for (a WebEntityAccessMode); every known alias is given both</param>
         public WebAliasAccessFilter(int mode)
         {
-            Mode = (WebEntityAccessMode)mode;
         }
-
-        public WebEntityAccessMode Mode { get; }
 
         public void OnActionExecuting(ActionExecutingContext context)
         {

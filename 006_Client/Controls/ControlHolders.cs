@@ -4,7 +4,7 @@ using System.Resources;
 using App.Tabs;
 
 // Holders over 006's own controls: each member stands for the call it is named after (a private method of the control
-// is reached as the first commit's delegate binder reached it, through its metadata).
+// is reached through its metadata, as a delegate binder reaches it).
 namespace App.Shared
 {
     public static partial class SingletonHolder0024
@@ -23,7 +23,7 @@ namespace App.Shared
 
 namespace TreeViewControls.Properties
 {
-    /// <summary>The pictures of GradientTreeView (its resource class is not in the first commit): the marks of a group node.</summary>
+    /// <summary>The pictures of GradientTreeView (a resource class of their own): the marks of a group node.</summary>
     internal static class Resources
     {
         private static readonly ResourceManager manager = new ResourceManager("TreeViewControls.Properties.Resources", typeof(Resources).Assembly);

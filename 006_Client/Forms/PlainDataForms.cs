@@ -4,8 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using VCLib.Entities;
 
-// The forms MainForm registers (and ListSettingsProcess opens) that stand nowhere in the first commit: each is a plain
-// data form with a control for each field of its entity.
+// The forms MainForm registers (and ListSettingsProcess opens) that have no designed form: each is a plain data form
+// with a control for each field of its entity.
 namespace App.Components
 {
     /// <summary>A data form with a label and a bound control for each field of its entity (by the field's kind).</summary>

@@ -26,7 +26,7 @@ namespace ZendeviaServerModules {
             RegisterHolder(Container, new HolderRegistration.HolderKey(this.Prefix, "DeleteNotifyHandler"), typeof(Processes.Delete.DeleteProcess));
             RegisterHolder(Container, new HolderRegistration.HolderKey(this.Prefix, "ServerConfigurationHandler"), typeof(Processes.Numbering.NumberingProcess));
             RegisterHolder(Container, new HolderRegistration.HolderKey(this.Prefix, "ActivityClassifierOrderProcessHandler"), typeof(ActivityClassifierOrdering.ActivityClassifierOrderProcess));
-            // RegisterHolder(Container, new HolderRegistration.HolderKey(this.Prefix, "UniversalExportProcessHandler"), typeof(UniversalExport.UniversalExportProcess)); // out: another version of 011's EntityDataExport.EntityDataExportProcess, which IxbeVelModule registers
+            RegisterHolder(Container, new HolderRegistration.HolderKey(this.Prefix, "UniversalExportProcessHandler"), typeof(EntityDataExport.EntityDataExportProcess));
             RegisterHolder(Container, new HolderRegistration.HolderKey(this.Prefix, "ActorIndicatorProcessHandler"), typeof(ZendeviaActorIndicators.ActorIndicatorHandler));
             RegisterHolder(Container, new HolderRegistration.HolderKey(this.Prefix, "ActivityValuePlanProcessHandler"), typeof(ActivityValuePlanProcesses.WebCreateObjectPlanProcess));
             RegisterHolder(Container, new HolderRegistration.HolderKey(this.Prefix, "CreateEmployeeProcessHandler"), typeof(EmployeeSync.EmployeeRegistrationProcess));

@@ -110,9 +110,6 @@ namespace VCLib.Entities
                 f.AcceptChanges();
         }
 
-        /// <summary>A new record of the same entity.</summary>
-        public DataRecord NewCopy() => CreateCopy();
-
         /// <summary>Runs the checks of the record for the setting; errors go to the fields they name.</summary>
         public LinkResult Check(SettingEntity setting)
         {

@@ -18,7 +18,6 @@ namespace VCLib.Entities
         /// <summary>The DataName of the entity.</summary>
         public PropertyValue Name => (PropertyValue)Fields["Name"];
 
-        public static readonly FieldKey EntitiesIdField = new FieldKey("EntitiesID");
         public static readonly FieldKey NameField = new FieldKey("Name");
     }
 
@@ -34,8 +33,6 @@ namespace VCLib.Entities
         public PropertyValue FileName => (PropertyValue)Fields["FileName"];
         public BinaryValue Content => (BinaryValue)Fields["Content"];
 
-        public static readonly FieldKey ObjectIdField = new FieldKey("ObjectID");
-        public static readonly FieldKey FileNameField = new FieldKey("FileName");
         public static readonly FieldKey ContentField = new FieldKey("Content");
     }
 }

@@ -184,7 +184,7 @@ namespace GEst.Common
         public static void CheckType(XmlElement data, string tag, string name, string kind)
         {
             if (data.Name != tag || data.GetAttribute("name") != name)
-                throw new InvalidDataException("The data are not a " + kind + " " + name + ": <" + data.Name + " name=\"" + data.GetAttribute("name") + "\">");
+                throw new InvalidDataException("Данные не являются " + kind + " " + name + ": <" + data.Name + " name=\"" + data.GetAttribute("name") + "\">");
         }
     }
 }

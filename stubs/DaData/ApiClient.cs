@@ -16,21 +16,18 @@ namespace DaData
         /// <param name="url">where the organisations are: here the path of the data file</param>
         public ApiClient(string token, string url)
         {
-            Token = token;
             Url = url;
         }
 
-        public string Token { get; }
         public string Url { get; }
 
-        /// <summary>The organisations whose INN or OGRN is the query's, of that type (LEGAL, INDIVIDUAL) and branch type (MAIN, BRANCH) when given.</summary>
+        /// <summary>The organisations whose INN or OGRN is the query's (the type and branch type are not asked for).</summary>
         public Task<OrganizationResponse> FindOrganizationAsync(OrganizationRequest request, string type, string branchType)
         {
             List<OrganizationSuggestion> all = JsonConvert.DeserializeObject<List<OrganizationSuggestion>>(File.ReadAllText(Url));
             return Task.FromResult(new OrganizationResponse
             {
-                Suggestions = all.Where(s => (s.Data.Inn == request.Query || s.Data.Ogrn == request.Query)
-                    && (type == null || s.Data.Type == type) && (branchType == null || s.Data.BranchType == branchType)).ToList()
+                Suggestions = all.Where(s => s.Data.Inn == request.Query || s.Data.Ogrn == request.Query).ToList()
             });
         }
     }
@@ -60,9 +57,6 @@ namespace DaData.Models.Additional.Responses
 
     public class OrganizationSuggestion
     {
-        [JsonProperty("value")]
-        public string Value { get; set; }
-
         [JsonProperty("data")]
         public OrganizationData Data { get; set; }
     }
@@ -74,12 +68,6 @@ namespace DaData.Models.Additional.Responses
 
         [JsonProperty("ogrn")]
         public string Ogrn { get; set; }
-
-        [JsonProperty("type")]
-        public string Type { get; set; }
-
-        [JsonProperty("branch_type")]
-        public string BranchType { get; set; }
 
         [JsonProperty("name")]
         public OrganizationName Name { get; set; }

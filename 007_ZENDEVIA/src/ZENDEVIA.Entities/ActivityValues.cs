@@ -1,5 +1,5 @@
 // The four activity classes that EntityMappingRegistry.cs (ACTIVITY_UNIT, ACTIVITY_VALUE, ACTIVITY_VALUE_PLAN,
-// ACTIVITY_VALUE_FACT) and DocumentItemActivity name but no file of the first commit holds. Their fields are the ones
+// ACTIVITY_VALUE_FACT) and DocumentItemActivity name. Their fields are the ones
 // their callers use: the 006 ActivityValueForm (Activity, ActivityUnit, Value), the Activity's ActivityUnits collection,
 // the 008 plan check (PlanDate and the plan item of a plan value).
 using System;

@@ -10,7 +10,7 @@ using VCLib.Server;
 using VCLib.WebApi;
 using IxbeVel.Server;
 using LabServerStarter = IxbeVel.Module.IxbeVelModule; // the IxbeVel (ElmevioLab) server module of 011
-// using ORG.Server; // issue 7: nothing of ORG.Server is in the build yet
+using ORG.Server;
 using VCLib.WebApi.Scoped;
 
 /// <summary>

@@ -183,26 +183,6 @@ namespace Client.Tests.Client
         }
 
         [Fact]
-        public void SaveTheServerRejectsShowsItsErrorOnTheFormsControl()
-        {
-            // the client takes the user for a TFOMS employee, the server does not: only they may set status 2
-            SessionContext.Current.ClientModule = "ZENDEVIA.TFOMSClientModule";
-            try
-            {
-                FormHost host = main.OpenForm(new PlainDataForm("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT", "MovableDocumentForm"), new ModuleDescriptor("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT", null));
-                TextBox status = Find<TextBox>(host.Form, "Status");
-                status.Text = "2";
-                Assert.False(host.Save());
-                Assert.Equal("Устанавливать этот статус может только сотрудник ТФОМС", host.Form.errorProvider.GetError(status));
-                Assert.Null(CommandEntity.Load("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT", host.Form.Entity.Key));
-            }
-            finally
-            {
-                SessionContext.Current.ClientModule = null;
-            }
-        }
-
-        [Fact]
         public void EachRegisteredFormOpensOnARecordOfItsDataName()
         {
             List<string> failed = new List<string>();

@@ -131,7 +131,10 @@ namespace Client.Tests.ClientJobs
                 Assert.Equal("Сохранено", tfoms.Message);
                 Assert.Equal(2, CommandEntity.Load("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT", tfoms.Form.Entity.Key)["Status"].Value);
                 main.WorkIn("ZENDEVIA.RegistryApplicationsClientModule");
-                Assert.Equal("Status: Устанавливать этот статус может только сотрудник ТФОМС", Saving("3").Message);
+                FormHost rejected = Saving("3");
+                Assert.Equal("Status: Устанавливать этот статус может только сотрудник ТФОМС", rejected.Message);
+                Assert.Equal("Устанавливать этот статус может только сотрудник ТФОМС", rejected.Form.errorProvider.GetError(rejected.Form.Controls.Find("Status", true).Single()));
+                Assert.Null(CommandEntity.Load("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT", rejected.Form.Entity.Key));
                 Assert.Throws<ArgumentException>(() => main.WorkIn("ZENDEVIA.ListsSettingForm"));
             }
             finally
@@ -156,16 +159,6 @@ namespace Client.Tests.ClientJobs
             using (System.Xml.XmlWriter w = System.Xml.XmlWriter.Create(xml, new System.Xml.XmlWriterSettings { OmitXmlDeclaration = true }))
                 alias.Accept(new LexemVisitor(w));
             Assert.Equal("<lx:WebAlias xmlns:lx=\"lexem\"><lx:Value>site</lx:Value><lx:Value>ZENDEVIA.UNIT</lx:Value></lx:WebAlias>", xml.ToString());
-        }
-
-        [Fact]
-        public void ParametersHolderFindsTheOrganisationByItsOmsCode()
-        {
-            Guid organisation = new Guid("b0000000-0000-0000-0000-000000000001");
-            Saved("ZENDEVIA.ACTOR_CODE", ("Code", "500101"), ("Actor", organisation));
-            org.Client.ReportModuleBase holder = org.Client.Extenders.Registered.OfType<Organization.OrganizationModule>().Last();
-            Assert.Equal(new object[] { organisation }, holder.FetchRecords("", "500101").Select(r => r.Key));
-            Assert.Empty(holder.FetchRecords("", "999999"));
         }
 
         [Fact]

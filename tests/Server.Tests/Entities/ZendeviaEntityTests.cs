@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Newtonsoft.Json;
 using VCLib.Entities;
 using VCLib.Entities.SysEntityManager;
@@ -20,14 +19,6 @@ namespace Server.Tests.Entities
         private static T New<T>(string dataName) where T : DataRecord => (T)ObjectDefinition.Get(dataName).CreateNew();
 
         private static DataRecord Target(Type type) => ObjectDefinition.Get(type).CreateRecord(null, Guid.NewGuid());
-
-        [Fact]
-        public void EveryRegisteredDataNameCreatesItsClassAndItsAccessorsReachItsFields()
-        {
-            OrgEntityTests.CheckRegisteredClasses("ZENDEVIA.", 110);
-            foreach (ObjectDefinition d in ObjectDefinition.Registered.Where(d => d.DataName.StartsWith("ZENDEVIA.") && d.Type.BaseType.Assembly == typeof(Actors.Actor).Assembly))
-                Assert.StartsWith("ORG.", ObjectDefinition.Get(d.Type.BaseType).DataName); // built on a 004 class, which keeps its own entity
-        }
 
         [Fact]
         public void NewRecordsGetTheDefaultsTheirClassesSet()

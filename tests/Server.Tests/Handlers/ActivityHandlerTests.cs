@@ -18,8 +18,6 @@ namespace Server.Tests.Handlers
             this.server = server;
         }
 
-
-
         private object Stored(DataRecord r, string field) => server.Query(r.DataName, r.KeyField.Name, r.Key).Single()[field].Value;
 
         [Fact]
@@ -36,6 +34,33 @@ namespace Server.Tests.Handlers
 
             Assert.Empty(server.Run(new Process("MOVE_ACTIVITY_CLASSIFIER_UP", server.Query(first.DataName, "ActivityClassifierID", first.Key).Single())).Errors);
             Assert.Equal(2, Stored(first, "OrderNumber"));
+        }
+
+        [Fact]
+        public void ClassifierMovesDownBySwappingItsOrderWithTheNextOne()
+        {
+            DataRecord last = ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 2), ("Alias", "last"));
+            DataRecord first = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 1), ("Alias", "first"), ("NextActivityClassifier", last)));
+
+            Assert.Empty(server.Run(new Process("MOVE_ACTIVITY_CLASSIFIER_DOWN", first)).Errors);
+            Assert.Equal(2, Stored(first, "OrderNumber"));
+            Assert.Equal(1, Stored(last, "OrderNumber"));
+        }
+
+        [Fact]
+        public void SwapGivesEachClassifierTheOrderOfTheOther()
+        {
+            DataRecord a = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 5), ("Alias", "a")));
+            DataRecord b = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 6), ("Alias", "b")));
+            Process swap = new Process("SWAP_ACTIVITY_CLASSIFIER_ORDER");
+            swap["AC_ID_1"] = a.Key.ToString();
+            swap["AC_ID_2"] = b.Key.ToString();
+            swap["AC_ORDER_1"] = 5;
+            swap["AC_ORDER_2"] = 6;
+
+            Assert.Empty(server.Run(swap).Errors);
+            Assert.Equal(6, Stored(a, "OrderNumber"));
+            Assert.Equal(5, Stored(b, "OrderNumber"));
         }
 
         [Fact]
