@@ -16,11 +16,11 @@ namespace EmailMessaging
     {
         private bool OnMessageSending(EmailMessage item)
         {
-            if (item.LastSendTime().Value != null)
-                return true;
             try
             {
                 QueryExecutor.Load(item, CreateProcessInfo().Nodes);
+                if (item.LastSendTime().Value != null)
+                    return true;
                 using (MailMessage mail = new MailMessage())
                 {
                     mail.From = new MailAddress(ConfigurationManager.AppSettings["SmtpFrom"]);

@@ -56,6 +56,11 @@ namespace Server.Tests.Handlers
             Assert.Contains("report.txt", Mail());
             Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("attached report")), Mail());
             Assert.True(Until(() => server.Query(message.DataName, "EmailMessageID", message.Key).Single()["LastSendTime"].Value != null));
+
+            // asked again with the message's key only, the sent message is not sent a second time
+            Assert.Empty(server.Run(new Process("SendMessageProcess", ObjectDefinition.Get(message.DataName).CreateRecord(null, message.Key))).Errors);
+            Thread.Sleep(2000);
+            Assert.Single(Directory.GetFiles(folder), f => File.ReadAllText(f).Contains(subject));
         }
 
         [Fact]
