@@ -71,6 +71,10 @@ namespace EntityDataExport
         public bool IsDefault() => !Definition.IsCollection;
         /// <summary>A single value (not a list of records).</summary>
         public static bool IsExportableType(Type type) => type == typeof(string) || !typeof(IEnumerable).IsAssignableFrom(type);
+
+        /// <summary>The same field of the same owning entity, whichever entity's Records gave it.</summary>
+        public override bool Equals(object obj) => obj is EntityRecord r && r.Entity == Entity && r.Name == Name;
+        public override int GetHashCode() => Name.GetHashCode();
     }
 
     /// <summary>A link field: the entity it refers to.</summary>

@@ -83,7 +83,7 @@ namespace Server.Tests.ChatTests
         }
 
         [Fact]
-        public void ExportWritesTheSelectedRecordsOfAnEntity()
+        public void ExportWritesTheSelectedRecordsOfAnEntityAndOfOneDerivedFromIt()
         {
             List<DataRecord> messages = new[] { "A", "B", "C" }.Select(text =>
             {
@@ -107,6 +107,16 @@ namespace Server.Tests.ChatTests
                 Assert.Equal(("20250301", "Администратор", "Иванова Мария Петровна"), ((string)e.Attribute("MessageTime"), (string)e.Attribute("UserFrom"), (string)e.Attribute("UserTo")));
                 Assert.Null(e.Attribute("ChatGroup"));
             });
+
+            // records of an entity and of one derived from it: each with its own and its inherited fields once
+            DataRecord activity = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY", ("Name", "Экспорт")));
+            DataRecord value = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", activity), ("Value", 3m)));
+            DataRecord plan = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_VALUE_PLAN", ("Activity", activity), ("Value", 7m), ("PlanDate", new DateTime(2026, 3, 1))));
+            output = server.Run(new Process("EntityDataExportProcess", new List<DataRecord> { value, plan }));
+            Assert.Empty(output.Errors);
+            load = XDocument.Load(new MemoryStream(Convert.FromBase64String((string)output.Value))).Root;
+            Assert.Equal(new[] { "ZENDEVIA.ACTIVITY_VALUE:3:", "ZENDEVIA.ACTIVITY_VALUE_PLAN:7:20260301" },
+                load.Elements().Select(e => e.Name + ":" + (string)e.Attribute("Value") + ":" + (string)e.Attribute("PlanDate")).OrderBy(t => t, StringComparer.Ordinal));
         }
 
         [Fact]

@@ -51,7 +51,7 @@ namespace EntityDataExport
 
                     var l_oMainEntity = l_roEntityList.Aggregate((f, s) => f.IsInHierarchy(s, true) ? f : s);
 
-                    var l_roRecords = l_roEntityList.SelectMany(e => e.Records).Where(r => !r.IsExpression() && r.IsDefault() && EntityRecord.IsExportableType(r.Type)).ToList();
+                    var l_roRecords = l_roEntityList.SelectMany(e => e.Records).Distinct().Where(r => !r.IsExpression() && r.IsDefault() && EntityRecord.IsExportableType(r.Type)).ToList();
 
                     Condition[] l_roColumns = l_roEntityItems.Select(i => new ExportColumn(i.Field.Value)).ToArray();
 
