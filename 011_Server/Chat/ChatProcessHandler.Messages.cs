@@ -59,6 +59,9 @@ namespace ChatProcesses
         {
             Chat.Messages.ChatMessage message = copy.GetChatMessage();
             User from = message.UserFrom(), to = message.UserTo();
+            foreach (User user in new[] { from, to })
+                if (user != null)
+                    QueryExecutor.Load(user, new QueryNode[0]);
             ChatFile file = (message as ChatDataMessage)?.AttachedFile;
             return new ChatMessageData
             {

@@ -56,7 +56,7 @@ namespace Server.Tests.ChatTests
             Assert.Equal(("Администратор", Admin, true), (me.Name, me.Id, me.IsOnline));
             ChatMessage first = Chat("SendMessageProcess", new ChatMessage { RecipientId = Doctor, Text = "Здравствуйте" }, Admin).ToObject<ChatMessage>();
             ChatMessage second = Chat("SendMessageProcess", new ChatMessage { RecipientId = Doctor, Text = "Приём в 10:00" }, Admin).ToObject<ChatMessage>();
-            Assert.Equal((Admin, Doctor, StateKind.None), (second.SenderId, second.RecipientId, second.Status));
+            Assert.Equal((Admin, Doctor, StateKind.None, "Иванова Мария Петровна"), (second.SenderId, second.RecipientId, second.Status, second.Recipient.Name));
 
             List<ChatUser> users = Chat("GetUsersProcess", null, Doctor).ToObject<List<ChatUser>>();
             Assert.DoesNotContain(users, u => u.Id == Doctor);
@@ -64,12 +64,12 @@ namespace Server.Tests.ChatTests
 
             // delivered (received) to the doctor in order, and still new until read; not in the history before
             Assert.Equal(new[] { "Здравствуйте", "Приём в 10:00" }, NewFromAdmin().Select(m => m.Text));
-            Assert.All(NewFromAdmin(), m => Assert.Equal(StateKind.Active, m.Status));
+            Assert.All(NewFromAdmin(), m => Assert.Equal((StateKind.Active, "Администратор", "Иванова Мария Петровна"), (m.Status, m.Sender.Name, m.Recipient.Name)));
             Assert.Empty(History(Doctor, Admin, 0, 10));
 
             Chat("MessageReadProcess", new ChatMessage { Id = first.Id, SenderId = Admin, Status = StateKind.Closed }, Doctor);
             Assert.Equal(new[] { second.Id }, NewFromAdmin().Select(m => m.Id));
-            Assert.Equal(new[] { first.Id }, History(Doctor, Admin, 0, 10).Select(m => m.Id));
+            Assert.Equal(new[] { (first.Id, "Администратор", "Иванова Мария Петровна") }, History(Doctor, Admin, 0, 10).Select(m => (m.Id, m.Sender.Name, m.Recipient.Name)));
             // the sender's history: all he sent, the latest first, by pages
             Assert.Equal(new[] { second.Id, first.Id }, History(Admin, Doctor, 0, 10).Select(m => m.Id));
             Assert.Equal(new[] { first.Id }, History(Admin, Doctor, 1, 1).Select(m => m.Id));
