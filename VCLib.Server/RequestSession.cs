@@ -6,7 +6,7 @@ namespace VCLib.Server
 {
     /// <summary>
     /// The session of a process: the user its "SessionUserId" parameter names (a client sends its session's user with a
-    /// process), read from "VCLib"."BASE_USERS", working in the client module its "SessionClientModule" names; it is the
+    /// process), read from "VCLib"."BASE_USERS" with its organisation, working in the client module its "SessionClientModule" names; it is the
     /// request's <see cref="SessionContext.Current"/> from then on.
     /// </summary>
     public static class RequestSession
@@ -20,6 +20,8 @@ namespace VCLib.Server
             Guid id = Guid.Parse(Convert.ToString(process[Parameter]));
             User user = (User)EntityStore.Load(ObjectDefinition.Get(typeof(User)), id) ?? throw new ArgumentException("Пользователь не найден: " + id);
             SessionContext.Request = new SessionContext { UserId = id, UserName = (string)user.Name.Value, User = user, ClientModule = process["SessionClientModule"] as string };
+            using (Npgsql.NpgsqlCommand cmd = DbSession.Current.Command("SELECT \"OrganizationID\" FROM \"VCLib\".\"BASE_USERS\" WHERE \"UsersID\" = @p0", id))
+                SessionContext.Request.OrganizationId = cmd.ExecuteScalar() as Guid? ?? Guid.Empty;
         }
     }
 }

@@ -70,16 +70,18 @@ namespace Server.Tests.Handlers
             name["LastName"].Value = lastName;
             name["FirstName"].Value = "Пётр";
             employee["Person"].Value = personWithName;
-            Assert.Empty(Run("Save", employee, ("FromWebApi", true)).Errors);
+            // saved in the seed user's name, as the client saves: the person is the employee of the user's organisation
+            Assert.Empty(Run("Save", employee, ("FromWebApi", true), ("SessionUserId", "a0000000-0000-0000-0000-000000000001")).Errors);
             DataRecord relation = server.Query("ORG.ACTOR_RELATION", "ChildActor", personWithName.Key).Single();
             Assert.Equal("02", ((DataRecord)relation["ActorRelationType"].Value)["Code"].Value);
+            Assert.Equal(new Guid("b0000000-0000-0000-0000-000000000001"), ((DataRecord)relation["ParentActor"].Value).Key);
 
             DataRecord second = Run("WebInitObjectProcess", null, ("DataName", "ZENDEVIA.EMPLOYEE")).Entities.Single();
             DataRecord secondPerson = Run("WebInitObjectProcess", null, ("DataName", "ORG.PERSON")).Entities.Single();
             ((DataRecord)secondPerson["ActualPersonName"].Value)["LastName"].Value = lastName;
             ((DataRecord)secondPerson["ActualPersonName"].Value)["FirstName"].Value = "Пётр";
             second["Person"].Value = secondPerson;
-            Assert.Empty(Run("Save", second, ("FromWebApi", true)).Errors);
+            Assert.Empty(Run("Save", second, ("FromWebApi", true), ("SessionUserId", "a0000000-0000-0000-0000-000000000001")).Errors);
             Assert.Equal(personWithName.Key, ((DataRecord)server.Query("ZENDEVIA.EMPLOYEE", "EmployeeID", second.Key).Single()["Person"].Value).Key);
         }
     }

@@ -79,11 +79,13 @@ namespace EmployeeSync
             savedEmployee.ProcessInfo = processInfo;
             savedEmployee.LoadRelated = false;
 
+            // the employee's organisation: the one of the request's user
+            var organization = (Actors.Actor)EntityStore.Load(VCLib.Entities.ObjectDefinition.Get("ZENDEVIA.ORGANIZATION"), VCLib.Entities.SessionContext.Current.OrganizationId);
             if (savedEmployee.IsNew)
             {
                 var actorSearch = new SearchQuery("ORG.ACTOR_RELATION",
                     new ParameterSet(Person.ChildActorRelationsColumn),
-                    new ConstantNode(PersonActorRelation.ParentActorColumn, new ItemReference(savedEmployee.Session.User, (string)null)));
+                    new ConstantNode(PersonActorRelation.ParentActorColumn, new ItemReference(organization, (string)null)));
 
                 var condition = new QueryCondition();
                 condition.Add(actorSearch);
@@ -110,7 +112,7 @@ namespace EmployeeSync
                 }
 
                 var actorRelation = (PersonActorRelation)savedEmployee.Person.ChildActorRelations.AddNew();
-                actorRelation.ParentActor = (Actors.Actor)savedEmployee.Session.User;
+                actorRelation.ParentActor = organization;
                 actorRelation.ActorRelationType = DataLoader.Load<ActorRelation>(employeeRelationType.Value);
                 return;
             }
