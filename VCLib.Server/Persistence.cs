@@ -114,7 +114,7 @@ namespace VCLib.Server
                     result.Add(Fill(d.CreateRecord(SessionContext.Current, null), columns, reader));
             foreach (DataRecord r in result)
                 foreach (LinkField link in r.Fields.OfType<LinkField>().Where(l => (l.Value as DataRecord)?.Key != null && Registered(l.TargetType) != null))
-                    LoadFields((DataRecord)link.Value);
+                    LoadLinked(link);
             return result;
         }
 
@@ -129,8 +129,9 @@ namespace VCLib.Server
                 FieldDefinition back;
                 ObjectDefinition child = ChildTable(r.Definition, c.Name, out back);
                 if (child != null)
-                    foreach (DataRecord x in Query(child, new Dictionary<string, object> { [back.Name] = r.Key }, null, 0))
-                        Delete(x);
+                    foreach (ObjectDefinition table in ObjectDefinition.ChildTables(child))
+                        foreach (DataRecord x in Query(table, new Dictionary<string, object> { [back.Name] = r.Key }, null, 0))
+                            Delete(x);
             }
             Execute("DELETE FROM " + TableOf(r.Definition) + " WHERE " + Quote(r.Definition.KeyField.Name) + " = @p0", r.Key);
         }
@@ -185,18 +186,40 @@ namespace VCLib.Server
             return r;
         }
 
-        /// <summary>Reads the stored fields of a record that carries only its key.</summary>
-        public static void LoadFields(DataRecord r)
+        /// <summary>Reads the stored fields of a record that carries only its key; whether its table holds it.</summary>
+        public static bool LoadFields(DataRecord r)
         {
             List<FieldDefinition> columns = Columns(r.Definition).ToList();
             using (NpgsqlCommand cmd = DbSession.Current.Command("SELECT " + string.Join(", ", columns.Select(c => Quote(c.Name))) + " FROM "
                 + TableOf(r.Definition) + " WHERE " + Quote(r.Definition.KeyField.Name) + " = @p0", r.Key))
             using (NpgsqlDataReader reader = cmd.ExecuteReader())
-                if (reader.Read())
-                    Fill(r, columns, reader);
+            {
+                if (!reader.Read())
+                    return false;
+                Fill(r, columns, reader);
+                return true;
+            }
         }
 
-        /// <summary>Fills each child collection with the rows of its child table that link back to the record.</summary>
+        /// <summary>
+        /// Reads a linked record's stored fields: from its entity's table, else from the table of a registered entity derived
+        /// from it, whose record then takes its place in the link.
+        /// </summary>
+        private static void LoadLinked(LinkField link)
+        {
+            DataRecord target = (DataRecord)link.Value;
+            foreach (ObjectDefinition d in QueryExecutor.Derived(target.Definition))
+            {
+                DataRecord found = d == target.Definition ? target : d.CreateRecord(target.Session, target.Key);
+                if (!LoadFields(found))
+                    continue;
+                link.Value = found;
+                link.AcceptChanges();
+                return;
+            }
+        }
+
+        /// <summary>Fills each child collection with the rows of its child tables that link back to the record (their link: the record).</summary>
         private static void LoadChildren(DataRecord r)
         {
             foreach (AttachmentCollection c in r.Fields.OfType<AttachmentCollection>())
@@ -205,8 +228,13 @@ namespace VCLib.Server
                 ObjectDefinition child = ChildTable(r.Definition, c.Name, out back);
                 if (child == null)
                     continue;
-                foreach (DataRecord x in Query(child, new Dictionary<string, object> { [back.Name] = r.Key }, null, 0))
-                    c.Add(x);
+                foreach (ObjectDefinition table in ObjectDefinition.ChildTables(child))
+                    foreach (DataRecord x in Query(table, new Dictionary<string, object> { [back.Name] = r.Key }, null, 0))
+                    {
+                        x.Fields[back.Name].Value = r;
+                        x.Fields[back.Name].AcceptChanges();
+                        c.Add(x);
+                    }
                 c.ResetChanges();
             }
         }

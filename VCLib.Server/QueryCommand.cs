@@ -123,7 +123,7 @@ namespace VCLib.Server
         }
 
         /// <summary>The entity's definition and those of the registered entities derived from it.</summary>
-        private static IEnumerable<ObjectDefinition> Derived(ObjectDefinition d)
+        internal static IEnumerable<ObjectDefinition> Derived(ObjectDefinition d)
         {
             return new[] { d }.Concat(ObjectDefinition.Registered.Where(x => x != d && x.KeyField != null && d.Type.IsAssignableFrom(x.Type)));
         }

@@ -149,7 +149,7 @@ namespace VCLib.Server
         {
             FieldDefinition back;
             ObjectDefinition child = EntityStore.ChildTable(owner.Definition, c.Name, out back);
-            var links = child != null ? new[] { new { d = child, f = back } }
+            var links = child != null ? ObjectDefinition.ChildTables(child).Select(d => new { d, f = back }).ToArray()
                 : ObjectDefinition.Registered.Where(d => d.KeyField != null).SelectMany(d => d.Fields.Where(f => f.IsLink && f.TargetType.IsInstanceOfType(owner)).Select(f => new { d, f })).ToArray();
             foreach (var l in links)
                 foreach (DataRecord x in EntityStore.Query(l.d, new Dictionary<string, object> { [l.f.Name] = owner.Key }, null, 0))

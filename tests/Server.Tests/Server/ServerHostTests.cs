@@ -171,6 +171,24 @@ namespace Server.Tests.ServerTests
         }
 
         [Fact]
+        public void OrganizationReadsBackWithItsCodesAndName()
+        {
+            DataRecord name = ServerFixture.New("ZENDEVIA.ORGANIZATION_NAME", ("NameFull", "ООО «Ромашка»"), ("NameShort", "Ромашка"));
+            DataRecord organization = ServerFixture.New("ZENDEVIA.ORGANIZATION", ("ActualOrganizationName", name));
+            ((AttachmentCollection)organization["ActorCodes"]).Add(ServerFixture.New("ZENDEVIA.ACTOR_CODE", ("Code", "7701000099")));
+            ((AttachmentCollection)organization["ActorCodes"]).Add(ServerFixture.New("ORG.ACTOR_CODE", ("Code", "1027700000099")));
+            server.Saved(organization);
+
+            DataRecord loaded = server.Run(Named("Load", ("DataName", "ZENDEVIA.ORGANIZATION"), ("Key", organization.Key))).Entities.Single();
+            Assert.Equal(new[] { "ORG.ACTOR_CODE:1027700000099", "ZENDEVIA.ACTOR_CODE:7701000099" },
+                ((AttachmentCollection)loaded["ActorCodes"]).Select(c => c.DataName + ":" + c["Code"].Value).OrderBy(x => x));
+            DataRecord loadedName = (DataRecord)loaded["ActualOrganizationName"].Value;
+            Assert.Equal("ZENDEVIA.ORGANIZATION_NAME", loadedName.DataName);
+            Assert.Equal("ООО «Ромашка»", loadedName["NameFull"].Value);
+            Assert.Equal("Ромашка", loadedName["NameShort"].Value);
+        }
+
+        [Fact]
         public void UnknownProcessAndRejectedSaveComeBackAsErrors()
         {
             Assert.Contains("NO_SUCH_PROCESS", server.Run(new Process("NO_SUCH_PROCESS")).Errors.Single());
