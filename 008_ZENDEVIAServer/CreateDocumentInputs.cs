@@ -10,7 +10,7 @@ namespace DocumentWorkflow
 {
     /// <summary>
     /// The inputs half of the document process: an input (preview item) shows the document items of its rows (a link to
-    /// each) and the values the rule's value expression gives in them, joined.
+    /// each) and the values the rule's value expression gives in them, joined; and the save of the document built.
     /// </summary>
     internal partial class CreateDocumentProcess
     {
@@ -31,6 +31,13 @@ namespace DocumentWorkflow
                 }
             }
             input.Value.Value = string.Join("; ", values);
+        }
+
+        /// <summary>The document the process built is saved with it (in its transaction), which gives it back.</summary>
+        public override void ExecuteSwapUpdate(Process process, ProcessOutput output)
+        {
+            if (process.ProcessDefinitionName == "CREATE_DOCUMENT_PROCESS")
+                process.AddSubProcess(new Process("Save", process.Value));
         }
 
         /// <summary>A value of an evaluation as itself (unwrapped).</summary>

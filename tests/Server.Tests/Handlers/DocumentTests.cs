@@ -58,6 +58,20 @@ namespace Server.Tests.Handlers
         }
 
         [Fact]
+        public void DocumentProcessThroughTheEndpointGivesBackAndKeepsTheDocument()
+        {
+            string name = "Вызов " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            DataRecord value = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY", ("Name", name)))), ("Value", 5m)));
+            DataRecord document = server.Saved(ServerFixture.New("ZENDEVIA.DOCUMENT", ("DocNumber", name)));
+
+            ProcessOutput output = server.Run(new Process("CREATE_DOCUMENT_PROCESS", document));
+            Assert.Empty(output.Errors);
+            DataRecord item = ((AttachmentCollection)output.Entities.Single()["DocumentItems"]).Single();
+            Assert.Equal(value.Key, ((DataRecord)item["ActivityValue"].Value).Key);
+            Assert.Equal(item.Key, server.Query("ZENDEVIA.DOCUMENT_ITEM_ACTIVITY", "Document", document.Key).Single().Key);
+        }
+
+        [Fact]
         public void CreatedActorCodeGetsTheTypeOfItsKey()
         {
             string code = "C" + Guid.NewGuid().ToString("N").Substring(0, 6);
