@@ -217,6 +217,9 @@ namespace VCLib.Common.ObjectEntity
 
         public static object GetValue(this DataRecord r, AttributeRef attribute) => r.Fields[attribute.Name].Value;
 
+        /// <summary>The value an expression of the record (a setting's lexem) gives in it, read as far as needed.</summary>
+        public static object GetValue(this DataRecord r, QueryNode expression) => QueryExecutor.Value(r, expression);
+
         /// <summary>The record at the end of the path.</summary>
         public static DataRecord GetReferencedItem(this DataRecord r, ParameterSet path) => QueryExecutor.Value(r, path) as DataRecord;
 

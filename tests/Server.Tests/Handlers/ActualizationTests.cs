@@ -1,8 +1,11 @@
+using System;
 using System.Linq;
+using System.Threading;
 using Server.Tests.ServerTests;
 using VCLib.Common;
 using VCLib.Entities;
 using Xunit;
+using ZENDEVIA.ServerApp;
 
 namespace Server.Tests.Handlers
 {
@@ -17,10 +20,11 @@ namespace Server.Tests.Handlers
             this.server = server;
         }
 
-        private DataRecord SavedTrigger(bool enabled)
+        private DataRecord SavedTrigger(bool enabled, string field = "Value", string lexem = null)
         {
             DataRecord setting = ObjectDefinition.Get("ZENDEVIA.ACTUAL_INFORMATION_SETTING").CreateNew();
-            setting["Name"].Value = "Value";
+            setting["Name"].Value = field;
+            setting["Lexem"].Value = lexem;
             setting["IsActive"].Value = true;
             DataRecord observed = ObjectDefinition.Get("VCLib.ENTITIES").CreateNew();
             observed["Name"].Value = "ZENDEVIA.ACTIVITY_VALUE";
@@ -41,6 +45,42 @@ namespace Server.Tests.Handlers
             Assert.Equal("ZENDEVIA.ACTIVITY_VALUE", setting["AttributeEntities"].Value);
 
             Assert.Null(SavedTrigger(false)["MainEntity"].Value);
+        }
+
+        /// <summary>
+        /// A setting keeping an activity's Descr as its lexem ("Name") gives it, read by the server's start; an activity
+        /// whose Descr is another value.
+        /// </summary>
+        private (DataRecord Setting, DataRecord Activity) ActualizedDescr()
+        {
+            DataRecord setting = SavedTrigger(true, "Descr", "Name");
+            System.Threading.Tasks.Task.Run(() => { ServerHost.Stop(); ServerHost.Start(); }).Wait();
+            return (setting, server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY", ("Name", "Приём " + Guid.NewGuid().ToString("N").Substring(0, 6)), ("Descr", "прежнее"))));
+        }
+
+        /// <summary>The activity's Descr once the server's process queue has set it to its Name (or what it is after 10 s).</summary>
+        private object ActualDescr(DataRecord activity)
+        {
+            object descr = null;
+            for (int i = 0; i < 100 && !Equals(descr, activity["Name"].Value); i++, Thread.Sleep(100))
+                descr = server.Query("ZENDEVIA.ACTIVITY", "ActivityID", activity.Key).Single()["Descr"].Value;
+            return descr;
+        }
+
+        [Fact]
+        public void ActualizeObjectProcessSetsTheFieldToItsSettingsLexemValue()
+        {
+            DataRecord activity = ActualizedDescr().Activity;
+            Assert.Empty(server.Run(new Process("ActualizeObjectProcess", activity)).Errors);
+            Assert.Equal(activity["Name"].Value, ActualDescr(activity));
+        }
+
+        [Fact]
+        public void ActualizeAllObjectsProcessSetsTheFieldOfEveryTargetToItsSettingsLexemValue()
+        {
+            (DataRecord setting, DataRecord activity) = ActualizedDescr();
+            Assert.Empty(server.Run(new Process("ActualizeAllObjectsProcess", setting)).Errors);
+            Assert.Equal(activity["Name"].Value, ActualDescr(activity));
         }
     }
 }

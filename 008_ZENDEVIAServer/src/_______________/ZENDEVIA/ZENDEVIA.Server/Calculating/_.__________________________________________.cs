@@ -87,6 +87,8 @@ namespace Actualization
             {
                 if (p.Value is ProcessItem)
                 {
+                    if (p["ActualizationInfosParam"] == null)
+                        p["ActualizationInfosParam"] = new HashSet<CalcParameters>(_updateWithDependencies.Values.SelectMany(x => x).Where(x => x.Mode.ResolveClass(EntityClass.Get(x.PrimaryKey)).Definition.Type.IsInstanceOfType(p.Value)));
                     ProcessQueue.Enqueue(p, true);
                 }
                 return;
@@ -132,7 +134,6 @@ namespace Actualization
                 var bag = (HashSet<CalcParameters>)p["ActualizationInfosParam"];
                 var attrs = new ProcessInfo();
                 attrs.AddRange(new AttributeSet(bag.Select(foo => new ParameterSet(new AttributeRef(foo.SecondaryKey))).ToArray()));
-                attrs.AddRange(new AttributeSet(bag.Select(foo => new ParameterSet(new AttributeRef(foo.Label))).ToArray()));
 
                 objectInfo = objectInfo.GetCurrentVersion();
                 objectInfo.Refresh();
@@ -141,7 +142,7 @@ namespace Actualization
 
                 foreach (var inf in bag)
                 {
-                    objectInfo.AddAttrRelation(new AttributeRef(inf.SecondaryKey), objectInfo.GetValue(new AttributeRef(inf.Label)));
+                    objectInfo.AddAttrRelation(new AttributeRef(inf.SecondaryKey), objectInfo.GetValue(inf.Label));
                 }
                 ProcessQueue.Enqueue(objectInfo.ToProcess());
                 return;
