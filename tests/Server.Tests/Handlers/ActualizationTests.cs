@@ -9,7 +9,7 @@ using ZENDEVIA.ServerApp;
 
 namespace Server.Tests.Handlers
 {
-    /// <summary>The actualization holder: a saved trigger names the classes its setting keeps up to date.</summary>
+    /// <summary>The actualization holder: a saved trigger names the classes its setting keeps up to date; its processes set the kept field to the value of the setting's lexem.</summary>
     [Collection("Server")]
     public class ActualizationTests
     {
