@@ -82,8 +82,19 @@ namespace VCLib.Entities
         public bool IsChanged => IsNew || fields.Any(f => f.IsChanged);
         public bool HasErrors => fields.Any(f => f.Error != null);
 
-        /// <summary>The text that names the record: its Name field, or else its key.</summary>
-        public string DisplayValue => Convert.ToString(fields.Contains("Name") ? fields["Name"].Value : Key);
+        /// <summary>The text that names the record: its Name field, or else its first text field that has a value (a code's Code, a name's NameFull), or else its key.</summary>
+        public string DisplayValue
+        {
+            get
+            {
+                if (fields.Contains("Name"))
+                    return Convert.ToString(fields["Name"].Value);
+                foreach (FieldValue f in fields)
+                    if (f.ValueType == typeof(string) && f.Value != null)
+                        return Convert.ToString(f.Value);
+                return Convert.ToString(Key);
+            }
+        }
 
         /// <summary>A link (or untyped) field gives its value (the linked entity), any other field the field itself.</summary>
         public object GetProperty(FieldKey key)
