@@ -188,6 +188,13 @@ namespace VCLib.Client
             control.CreateControl();
         }
 
+        /// <summary>Closes the tab that shows the control; the focus leaves the tab first.</summary>
+        internal static void CloseTab(Control control)
+        {
+            control.Parent?.Parent?.Focus();
+            control.Parent?.Dispose();
+        }
+
         /// <summary>Reads the open lists of the entity again.</summary>
         internal void RefreshLists(string entityName)
         {
@@ -310,7 +317,7 @@ namespace VCLib.Client
 
         public void Close()
         {
-            Parent?.Dispose();
+            BaseForm.CloseTab(this);
         }
 
         private bool Show(IEnumerable<string> lines)
@@ -331,7 +338,7 @@ namespace VCLib.Client
             Tools.Items.Add("Создать", null, delegate { Create(); });
             Tools.Items.Add("Открыть", null, delegate { if (Selected != null) Open(Selected); });
             Tools.Items.Add("Обновить", null, delegate { RefreshList(); });
-            Tools.Items.Add("Закрыть", null, delegate { Parent?.Dispose(); });
+            Tools.Items.Add("Закрыть", null, delegate { BaseForm.CloseTab(this); });
             Tools.Items.Add(message);
             Items = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = true, HideSelection = false };
             Items.DoubleClick += delegate { if (Selected != null) Open(Selected); };

@@ -183,6 +183,23 @@ namespace Client.Tests.Client
         }
 
         [Fact]
+        public void TabsClosedWhileTheirControlHasTheFocusLeaveTheClientOnTheOtherTabs()
+        {
+            Menu("Справочники", "Виды деятельности").PerformClick();
+            EntityListForm list = Shown<EntityListForm>();
+            FormHost host = list.Create();
+            Find<TextBox>(host.Form, "NameDbcTextBox").Focus();
+            host.Tools.Items.Cast<ToolStripItem>().Single(i => i.Text == "Закрыть").PerformClick();
+            Application.DoEvents();
+            Assert.Same(list, Shown<EntityListForm>());
+            int open = main.Tabs.TabCount;
+            list.Items.Focus();
+            list.Tools.Items.Cast<ToolStripItem>().Single(i => i.Text == "Закрыть").PerformClick();
+            Application.DoEvents();
+            Assert.Equal(open - 1, main.Tabs.TabCount);
+        }
+
+        [Fact]
         public void SaveTheServerRejectsShowsItsErrorOnTheFormsControl()
         {
             // the client takes the user for a TFOMS employee, the server does not: only they may set status 2
