@@ -17,6 +17,8 @@ namespace VCLib.Client
 
         protected internal ErrorProvider errorProvider;
         private readonly List<IDataControl> controls = new List<IDataControl>();
+        /// <summary>The controls whose edit their field did not take, with the error shown on them.</summary>
+        private readonly Dictionary<IDataControl, string> refused = new Dictionary<IDataControl, string>();
         private DataRecord entity;
         private IDataControl writing;
         private bool bound;
@@ -141,10 +143,13 @@ namespace VCLib.Client
                 ShowField(c);
         }
 
-        /// <summary>Runs the entity's checks for this form and shows their errors on the controls.</summary>
+        /// <summary>Reads the texts left in the boxes, runs the entity's checks for this form, adds the errors of the edits the fields did not take and shows all on the controls.</summary>
         public LinkResult CheckData()
         {
+            ValidateChildren();
             LinkResult result = entity.Check(new SettingEntity { FormName = Name });
+            foreach (KeyValuePair<IDataControl, string> r in refused)
+                result.AddError(entity, r.Key.DataKey, r.Value);
             foreach (IDataControl c in controls)
                 errorProvider.SetError((Control)c, FieldOf(c)?.Error ?? "");
             return result;
@@ -171,6 +176,7 @@ namespace VCLib.Client
         private void ShowField(IDataControl c)
         {
             FieldValue field = FieldOf(c);
+            refused.Remove(c);
             if (ReadOnly)
                 ((Control)c).Enabled = false;
             c.ShowValue(field);
@@ -203,6 +209,9 @@ namespace VCLib.Client
                 writing = null;
             }
             field.Error = error;
+            refused.Remove(c);
+            if (error != null)
+                refused[c] = error;
             errorProvider.SetError((Control)c, error ?? "");
             if (error == null)
                 OnDataChanged();

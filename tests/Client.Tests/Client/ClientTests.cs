@@ -200,6 +200,20 @@ namespace Client.Tests.Client
         }
 
         [Fact]
+        public void ValueThatDoesNotParseKeepsItsErrorAndTheRecordUnsaved()
+        {
+            Menu("Справочники", "Виды деятельности").PerformClick();
+            FormHost host = Shown<EntityListForm>().Create();
+            Find<TextBox>(host.Form, "NameDbcTextBox").Text = "Розничная торговля";
+            TextBox date = host.Form.Controls.Find("DateEndVCLibDateBox", true).OfType<TextBox>().Single(b => b.Parent.Parent == host.Form);
+            date.Text = "31.13.2026";
+            Assert.False(host.Save());
+            Assert.Equal("DateEnd: Неверное значение", host.Message);
+            Assert.Equal("Неверное значение", host.Form.errorProvider.GetError(date));
+            Assert.True(host.Form.Entity.IsNew);
+        }
+
+        [Fact]
         public void SaveTheServerRejectsShowsItsErrorOnTheFormsControl()
         {
             // the client takes the user for a TFOMS employee, the server does not: only they may set status 2
