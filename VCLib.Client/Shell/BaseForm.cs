@@ -10,8 +10,7 @@ using VCLib.Entities;
 namespace VCLib.Client
 {
     /// <summary>
-    /// The main window: its menu (the entries the client process modules add, then a menu per module of the lists
-    /// of the entities it registered forms for), and a tab per open list or record. It runs the client commands
+    /// The main window: its menu (the entries the client process modules add) and a tab per open list or record. It runs the client commands
     /// COMMAND_OPEN_LIST (a list of records) and COMMAND_OPEN_FORM (a record in the form registered for its DataName).
     /// </summary>
     public class BaseForm : Form, IProcessExecutor
@@ -74,12 +73,6 @@ namespace VCLib.Client
                 {
                     ErrorList.Current.Add(new EXError(m.GetType().Name, "Execute", e.Message));
                 }
-            }
-            foreach (FormRegistration r in forms)
-            {
-                CommandRequest request = new CommandRequest { Caption = r.EntityName, EntityEditor = true };
-                ((IEntityBinding)request).EntityName = r.EntityName;
-                MenuTree.GetObjectMenuItem(r.Module).Add(new ObjectMenuItem(request));
             }
             Fill(menu.Items, MenuTree);
             UpdateTitle();

@@ -131,10 +131,17 @@ namespace Client.Tests.Client
         {
             Assert.Equal("СУЗО | ГБУЗ «Городская поликлиника № 1»", main.Text);
             Assert.NotNull(Menu("Модуль Администратора", "Администрирование", "Настройки списков"));
-            Assert.Equal(new[] { "Виды деятельности", "Единицы измерения", "Типы должностей" }, Menu("Справочники").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+            Assert.Equal(new[] { "Модуль Администратора", "Справочники", "Кадры", "Документы" }, main.MainMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text));
             Assert.NotNull(Menu("Кадры", "Сотрудники"));
-            Assert.NotNull(Menu("ZENDEVIA", "ZENDEVIA.EMPLOYEE"));
-            Assert.NotNull(Menu("ORG", "ORG.PERSON"));
+        }
+
+        [Fact]
+        public void EachRegisteredFormIsReachedFromAListOfTheMenuAndEachListHasAForm()
+        {
+            List<string> lists = new List<string>();
+            foreach (TreeNode2 menu in main.MenuTree.Items.OfType<TreeNode2>().Where(m => m.Name != "Модуль Администратора"))
+                lists.AddRange(menu.Items.OfType<ObjectMenuItem>().Select(i => ((IEntityBinding)i.Request).EntityName));
+            Assert.Equal(main.Forms.Select(f => f.EntityName).OrderBy(n => n), lists.OrderBy(n => n));
         }
 
         [Fact]
@@ -152,7 +159,7 @@ namespace Client.Tests.Client
         [Fact]
         public void RecordOfAListFromTheMenuIsCreatedChangedAndReopenedInItsForm()
         {
-            Menu("ZENDEVIA", "ZENDEVIA.STAFF_POSITION_TYPE").PerformClick();
+            Menu("Справочники", "Типы должностей").PerformClick();
             EntityListForm list = Shown<EntityListForm>();
             FormHost created = list.Create();
             Assert.IsType<StaffPositionTypeViews.StaffPositionTypeForm>(created.Form);
@@ -174,7 +181,7 @@ namespace Client.Tests.Client
         {
             DataRecord unit = FormHost.NewRecord("ZENDEVIA.ACTIVITY_UNIT");
             ServerChannel.Current.Execute(new VCLib.Common.Process("Save", unit));
-            Menu("ZENDEVIA", "ZENDEVIA.ACTIVITY_UNIT").PerformClick();
+            Menu("Справочники", "Единицы учета видов деятельности").PerformClick();
             EntityListForm list = Shown<EntityListForm>();
             FormHost host = (FormHost)list.Open(Rows(list).Single(r => Equals(r.Key, unit.Key)));
             host.Delete();

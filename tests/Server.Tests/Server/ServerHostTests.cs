@@ -108,7 +108,7 @@ namespace Server.Tests.ServerTests
             Assert.Equal("77", VCLib.SDProcessing.DataXmlProcessor.RegionCode);
             JObject session = (JObject)server.Run(Named("GetSession", ("UserName", "admin"))).Value;
             Assert.Equal("a0000000-0000-0000-0000-000000000001", (string)session["UserId"]);
-            Assert.Equal(5, Query("ZENDEVIA.LISTS_ENTITY", "ColorStyle", 0).Count);
+            Assert.Equal(32, Query("ZENDEVIA.LISTS_ENTITY", "ColorStyle", 0).Count);
             DataRecord unit = server.Run(Named("WebCreateObjectProcess", ("DataName", "ZENDEVIA.UNIT"))).Entities.Single();
 
             // off the test's synchronization context, as a program runs: a holder's BackgroundWorker started under it would keep the test from ending
