@@ -31,7 +31,7 @@ namespace VCLib.Server
 
         public override void RegisterEntities()
         {
-            foreach (Type t in new[] { typeof(EntityCollection), typeof(UsersGroup), typeof(RoleCollection), typeof(RoleMember), typeof(PeopleObject), typeof(CompanyObject), typeof(Login), typeof(User) })
+            foreach (Type t in new[] { typeof(EntityCollection), typeof(UsersGroup), typeof(RoleCollection), typeof(RoleMember), typeof(PeopleObject), typeof(CompanyObject), typeof(Login), typeof(User), typeof(NewsBox) })
                 Container.Entities.Register(ObjectDefinition.Get(t).DataName, t);
         }
 

@@ -68,7 +68,7 @@ namespace App.Components
 
 namespace VCLib.Client
 {
-    /// <summary>The news box (VCLib.NEWS_BOX; no entity of that name stands in the project).</summary>
+    /// <summary>The news box (VCLib.NEWS_BOX).</summary>
     public class NewsForm : App.Components.PlainDataForm
     {
         public NewsForm() : base("VCLib.NEWS_BOX", "NewsForm") { }

@@ -177,6 +177,20 @@ namespace Client.Tests.Client
         }
 
         [Fact]
+        public void NewsFormOpensOnANewAndOnAStoredNewsItem()
+        {
+            Menu("Справочники", "Новости").PerformClick();
+            EntityListForm list = Shown<EntityListForm>();
+            FormHost created = list.Create();
+            Assert.IsType<NewsForm>(created.Form);
+            Find<TextBox>(created.Form, "Name").Text = "Новый график приёма";
+            Assert.True(created.Save(), created.Message);
+            FormHost opened = (FormHost)list.Open(Rows(list).Single(r => (string)r["Name"].Value == "Новый график приёма"));
+            Assert.IsType<NewsForm>(opened.Form);
+            Assert.Equal("Новый график приёма", Find<TextBox>(opened.Form, "Name").Text);
+        }
+
+        [Fact]
         public void RecordDeletedFromItsFormLeavesTheServerAndTheList()
         {
             DataRecord unit = FormHost.NewRecord("ZENDEVIA.ACTIVITY_UNIT");

@@ -16,6 +16,12 @@ CREATE TABLE "VCLib"."LOGIN" (
   "Parent" uuid,
   "Company" uuid
 );
+CREATE TABLE "VCLib"."NEWS_BOX" (
+  "NewsBoxID" uuid PRIMARY KEY,
+  "NewsDate" timestamp,
+  "Name" text,
+  "Text" text
+);
 CREATE TABLE "VCLib"."PEOPLE" (
   "PeopleID" uuid PRIMARY KEY,
   "Name" text
