@@ -12,6 +12,8 @@ namespace VCLib.Controls
     /// A list view over a child collection of the entity: one row per child record (those the where condition
     /// selects, in the sort order), one column per display column (else the record's display value). The selected
     /// child is shown in the detail controls; the add and delete buttons add a new child and remove the selected one.
+    /// Its menu adds a child and opens it, opens the selected one (also on a double click) and removes it, unless the form
+    /// switched that off (<see cref="AllowEdit"/>, <see cref="AllowDelete"/>).
     /// </summary>
     public class DbcListView : ListView, IDataControl
     {
@@ -22,6 +24,17 @@ namespace VCLib.Controls
         public DbcListView()
         {
             SelectedIndexChanged += delegate { ShowDetails(); };
+            DoubleClick += delegate { if (AllowEdit && SelectedObject != null) OpenChild(SelectedObject); };
+            ContextMenuStrip = new ContextMenuStrip();
+            ToolStripItem add = ContextMenuStrip.Items.Add("Добавить", null, delegate { DataRecord added = AddChild(); if (added != null) OpenChild(added); });
+            ToolStripItem open = ContextMenuStrip.Items.Add("Открыть", null, delegate { if (SelectedObject != null) OpenChild(SelectedObject); });
+            ToolStripItem remove = ContextMenuStrip.Items.Add("Удалить", null, delegate { RemoveChild(); });
+            ContextMenuStrip.Opening += delegate
+            {
+                add.Enabled = AllowEdit;
+                open.Enabled = AllowEdit && SelectedObject != null;
+                remove.Enabled = AllowDelete && SelectedObject != null;
+            };
         }
 
         public FieldKey DataKey { get; private set; }
@@ -38,9 +51,11 @@ namespace VCLib.Controls
         /// <summary>Raised when the rows were filled.</summary>
         public event EventHandler DataLoaded;
 
+        /// <summary>The user may remove child rows.</summary>
+        public bool AllowDelete { get; set; } = true;
+        /// <summary>The user may add child rows and open them.</summary>
+        public bool AllowEdit { get; set; } = true;
         // kept for the designer
-        public bool AllowDelete { get; set; }
-        public bool AllowEdit { get; set; }
         public bool FreeEdit { get; set; }
         public bool AllowMultipleItemDrag { get; set; }
         public bool ExistingItemDrag { get; set; }
@@ -125,16 +140,37 @@ namespace VCLib.Controls
             }
         }
 
-        private void AddChild()
+        private DataRecord AddChild()
         {
             DataRecord parent = children?.Owner;
             ObjectDefinition child = parent == null ? null : ObjectDefinition.ChildTable(parent.Definition, DataKey.Name, out _);
             if (child == null)
-                return;
+                return null;
             DataRecord record = child.CreateNew();
             children.Add(record);
             ItemAdded?.Invoke(this, new ItemsEventArgs(record));
             RefreshItems();
+            return record;
+        }
+
+        /// <summary>
+        /// Opens the child record in a window of its own, in the form registered for its DataName (else a plain data form);
+        /// the edits go to the record, the rows show them when the window closes.
+        /// </summary>
+        public Form OpenChild(DataRecord record)
+        {
+            FormRegistration registered = BaseForm.MainForm?.Forms.FirstOrDefault(f => string.Equals(f.EntityName, record.DataName, StringComparison.OrdinalIgnoreCase));
+            VCLibDataForm form = registered != null ? (VCLibDataForm)Activator.CreateInstance(registered.FormType) : new App.Components.PlainDataForm(record.DataName, record.DataName);
+            form.Entity = record;
+            form.Dock = DockStyle.Fill;
+            Form window = new Form { Text = record.DataName, Size = new System.Drawing.Size(720, 520), StartPosition = FormStartPosition.CenterParent };
+            Button close = new Button { Text = "Закрыть", Dock = DockStyle.Bottom };
+            close.Click += delegate { window.Close(); };
+            window.Controls.Add(form);
+            window.Controls.Add(close);
+            window.FormClosed += delegate { RefreshItems(); };
+            window.Show(FindForm());
+            return window;
         }
 
         private void RemoveChild()

@@ -58,6 +58,22 @@ namespace VCLib.Entities
                 w.WritePropertyName("Original");
                 WriteFields(w, changed, f => f.OriginalValue, refs, s);
             }
+            List<AttachmentCollection> removed = r.Fields.OfType<AttachmentCollection>().Where(c => c.Removed.Count > 0).ToList();
+            if (removed.Count > 0)
+            {
+                // the children taken out of the collections, to be deleted with the record's save
+                w.WritePropertyName("Removed");
+                w.WriteStartObject();
+                foreach (AttachmentCollection c in removed)
+                {
+                    w.WritePropertyName(c.Name);
+                    w.WriteStartArray();
+                    foreach (DataRecord item in c.Removed)
+                        Write(w, item, refs, s);
+                    w.WriteEndArray();
+                }
+                w.WriteEndObject();
+            }
             if (r.HasErrors)
             {
                 w.WritePropertyName("Errors");
@@ -108,6 +124,9 @@ namespace VCLib.Entities
                 if (f is AttachmentCollection c) c.ResetChanges(); else f.AcceptChanges();
             for (int i = 0; i < originals.Count; i++)
                 r.Fields[originals[i].Name].Value = current[i];
+            foreach (JProperty p in ((JObject)o["Removed"])?.Properties() ?? Enumerable.Empty<JProperty>())
+                foreach (JToken item in p.Value)
+                    ((AttachmentCollection)r.Fields[p.Name]).Removed.Add(Read(item, refs, null));
             r.IsNew = (bool)o["IsNew"];
             foreach (JProperty p in ((JObject)o["Errors"])?.Properties() ?? Enumerable.Empty<JProperty>())
                 r.Fields[p.Name].Error = (string)p.Value;

@@ -191,6 +191,29 @@ namespace Client.Tests.Client
         }
 
         [Fact]
+        public void ChildRowsAreAddedOpenedAndRemovedInTheListOfTheirFormAndGoWithTheSave()
+        {
+            Menu("Справочники", "Физические лица").PerformClick();
+            FormHost host = Shown<EntityListForm>().Create();
+            VCLib.Controls.DbcListView names = Find<VCLib.Controls.DbcListView>(host.Form, "PersonNamesDbcListView2");
+            int count = names.Items.Count;
+            names.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Добавить").PerformClick();
+            Form window = Application.OpenForms.Cast<Form>().Last();
+            Find<TextBox>(window, "LastName").Text = "Иванова";
+            window.Close();
+            Assert.True(host.Save(), host.Message);
+            Func<List<DataRecord>> stored = () => ((IEnumerable<DataRecord>)CommandEntity.Load("ORG.PERSON", host.Form.Entity.Key)["PersonNames"].Value).ToList();
+            Assert.Equal(count + 1, stored().Count);
+            Assert.Contains(stored(), n => (string)n["LastName"].Value == "Иванова");
+
+            names = Find<VCLib.Controls.DbcListView>(host.Form, "PersonNamesDbcListView2");
+            names.Items.Cast<ListViewItem>().Single(i => (string)((DataRecord)i.Tag)["LastName"].Value == "Иванова").Selected = true;
+            names.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Удалить").PerformClick();
+            Assert.True(host.Save(), host.Message);
+            Assert.DoesNotContain(stored(), n => (string)n["LastName"].Value == "Иванова");
+        }
+
+        [Fact]
         public void RecordDeletedFromItsFormLeavesTheServerAndTheList()
         {
             DataRecord unit = FormHost.NewRecord("ZENDEVIA.ACTIVITY_UNIT");
