@@ -10,8 +10,7 @@ using VCLib.Entities;
 namespace VCLib.Client
 {
     /// <summary>
-    /// The main window: its menu (the entries the client process modules add, then a menu per module of the lists
-    /// of the entities it registered forms for), and a tab per open list or record. It runs the client commands
+    /// The main window: its menu (the entries the client process modules add) and a tab per open list or record. It runs the client commands
     /// COMMAND_OPEN_LIST (a list of records) and COMMAND_OPEN_FORM (a record in the form registered for its DataName).
     /// </summary>
     public class BaseForm : Form, IProcessExecutor
@@ -74,12 +73,6 @@ namespace VCLib.Client
                 {
                     ErrorList.Current.Add(new EXError(m.GetType().Name, "Execute", e.Message));
                 }
-            }
-            foreach (FormRegistration r in forms)
-            {
-                CommandRequest request = new CommandRequest { Caption = r.EntityName, EntityEditor = true };
-                ((IEntityBinding)request).EntityName = r.EntityName;
-                MenuTree.GetObjectMenuItem(r.Module).Add(new ObjectMenuItem(request));
             }
             Fill(menu.Items, MenuTree);
             UpdateTitle();
@@ -186,6 +179,13 @@ namespace VCLib.Client
             Tabs.TabPages.Add(page);
             Tabs.SelectedTab = page;
             control.CreateControl();
+        }
+
+        /// <summary>Closes the tab that shows the control; the focus leaves the tab first.</summary>
+        internal static void CloseTab(Control control)
+        {
+            control.Parent?.Parent?.Focus();
+            control.Parent?.Dispose();
         }
 
         /// <summary>Reads the open lists of the entity again.</summary>
@@ -310,7 +310,7 @@ namespace VCLib.Client
 
         public void Close()
         {
-            Parent?.Dispose();
+            BaseForm.CloseTab(this);
         }
 
         private bool Show(IEnumerable<string> lines)
@@ -331,7 +331,7 @@ namespace VCLib.Client
             Tools.Items.Add("Создать", null, delegate { Create(); });
             Tools.Items.Add("Открыть", null, delegate { if (Selected != null) Open(Selected); });
             Tools.Items.Add("Обновить", null, delegate { RefreshList(); });
-            Tools.Items.Add("Закрыть", null, delegate { Parent?.Dispose(); });
+            Tools.Items.Add("Закрыть", null, delegate { BaseForm.CloseTab(this); });
             Tools.Items.Add(message);
             Items = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = true, HideSelection = false };
             Items.DoubleClick += delegate { if (Selected != null) Open(Selected); };

@@ -131,10 +131,17 @@ namespace Client.Tests.Client
         {
             Assert.Equal("СУЗО | ГБУЗ «Городская поликлиника № 1»", main.Text);
             Assert.NotNull(Menu("Модуль Администратора", "Администрирование", "Настройки списков"));
-            Assert.Equal(new[] { "Виды деятельности", "Единицы измерения", "Типы должностей" }, Menu("Справочники").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+            Assert.Equal(new[] { "Модуль Администратора", "Справочники", "Кадры", "Документы" }, main.MainMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text));
             Assert.NotNull(Menu("Кадры", "Сотрудники"));
-            Assert.NotNull(Menu("ZENDEVIA", "ZENDEVIA.EMPLOYEE"));
-            Assert.NotNull(Menu("ORG", "ORG.PERSON"));
+        }
+
+        [Fact]
+        public void EachRegisteredFormIsReachedFromAListOfTheMenuAndEachListHasAForm()
+        {
+            List<string> lists = new List<string>();
+            foreach (TreeNode2 menu in main.MenuTree.Items.OfType<TreeNode2>().Where(m => m.Name != "Модуль Администратора"))
+                lists.AddRange(menu.Items.OfType<ObjectMenuItem>().Select(i => ((IEntityBinding)i.Request).EntityName));
+            Assert.Equal(main.Forms.Select(f => f.EntityName).OrderBy(n => n), lists.OrderBy(n => n));
         }
 
         [Fact]
@@ -152,7 +159,7 @@ namespace Client.Tests.Client
         [Fact]
         public void RecordOfAListFromTheMenuIsCreatedChangedAndReopenedInItsForm()
         {
-            Menu("ZENDEVIA", "ZENDEVIA.STAFF_POSITION_TYPE").PerformClick();
+            Menu("Справочники", "Типы должностей").PerformClick();
             EntityListForm list = Shown<EntityListForm>();
             FormHost created = list.Create();
             Assert.IsType<StaffPositionTypeViews.StaffPositionTypeForm>(created.Form);
@@ -170,16 +177,84 @@ namespace Client.Tests.Client
         }
 
         [Fact]
+        public void NewsFormOpensOnANewAndOnAStoredNewsItem()
+        {
+            Menu("Справочники", "Новости").PerformClick();
+            EntityListForm list = Shown<EntityListForm>();
+            FormHost created = list.Create();
+            Assert.IsType<NewsForm>(created.Form);
+            Find<TextBox>(created.Form, "Name").Text = "Новый график приёма";
+            Assert.True(created.Save(), created.Message);
+            FormHost opened = (FormHost)list.Open(Rows(list).Single(r => (string)r["Name"].Value == "Новый график приёма"));
+            Assert.IsType<NewsForm>(opened.Form);
+            Assert.Equal("Новый график приёма", Find<TextBox>(opened.Form, "Name").Text);
+        }
+
+        [Fact]
+        public void ChildRowsAreAddedOpenedAndRemovedInTheListOfTheirFormAndGoWithTheSave()
+        {
+            Menu("Справочники", "Физические лица").PerformClick();
+            FormHost host = Shown<EntityListForm>().Create();
+            VCLib.Controls.DbcListView names = Find<VCLib.Controls.DbcListView>(host.Form, "PersonNamesDbcListView2");
+            int count = names.Items.Count;
+            names.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Добавить").PerformClick();
+            Form window = Application.OpenForms.Cast<Form>().Last();
+            Find<TextBox>(window, "LastName").Text = "Иванова";
+            window.Close();
+            Assert.True(host.Save(), host.Message);
+            Func<List<DataRecord>> stored = () => ((IEnumerable<DataRecord>)CommandEntity.Load("ORG.PERSON", host.Form.Entity.Key)["PersonNames"].Value).ToList();
+            Assert.Equal(count + 1, stored().Count);
+            Assert.Contains(stored(), n => (string)n["LastName"].Value == "Иванова");
+
+            names = Find<VCLib.Controls.DbcListView>(host.Form, "PersonNamesDbcListView2");
+            names.Items.Cast<ListViewItem>().Single(i => (string)((DataRecord)i.Tag)["LastName"].Value == "Иванова").Selected = true;
+            names.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Удалить").PerformClick();
+            Assert.True(host.Save(), host.Message);
+            Assert.DoesNotContain(stored(), n => (string)n["LastName"].Value == "Иванова");
+        }
+
+        [Fact]
         public void RecordDeletedFromItsFormLeavesTheServerAndTheList()
         {
             DataRecord unit = FormHost.NewRecord("ZENDEVIA.ACTIVITY_UNIT");
             ServerChannel.Current.Execute(new VCLib.Common.Process("Save", unit));
-            Menu("ZENDEVIA", "ZENDEVIA.ACTIVITY_UNIT").PerformClick();
+            Menu("Справочники", "Единицы учета видов деятельности").PerformClick();
             EntityListForm list = Shown<EntityListForm>();
             FormHost host = (FormHost)list.Open(Rows(list).Single(r => Equals(r.Key, unit.Key)));
             host.Delete();
             Assert.DoesNotContain(Rows(list), r => Equals(r.Key, unit.Key));
             Assert.Null(CommandEntity.Load("ZENDEVIA.ACTIVITY_UNIT", unit.Key));
+        }
+
+        [Fact]
+        public void TabsClosedWhileTheirControlHasTheFocusLeaveTheClientOnTheOtherTabs()
+        {
+            Menu("Справочники", "Виды деятельности").PerformClick();
+            EntityListForm list = Shown<EntityListForm>();
+            FormHost host = list.Create();
+            Find<TextBox>(host.Form, "NameDbcTextBox").Focus();
+            host.Tools.Items.Cast<ToolStripItem>().Single(i => i.Text == "Закрыть").PerformClick();
+            Application.DoEvents();
+            Assert.Same(list, Shown<EntityListForm>());
+            int open = main.Tabs.TabCount;
+            list.Items.Focus();
+            list.Tools.Items.Cast<ToolStripItem>().Single(i => i.Text == "Закрыть").PerformClick();
+            Application.DoEvents();
+            Assert.Equal(open - 1, main.Tabs.TabCount);
+        }
+
+        [Fact]
+        public void ValueThatDoesNotParseKeepsItsErrorAndTheRecordUnsaved()
+        {
+            Menu("Справочники", "Виды деятельности").PerformClick();
+            FormHost host = Shown<EntityListForm>().Create();
+            Find<TextBox>(host.Form, "NameDbcTextBox").Text = "Розничная торговля";
+            TextBox date = host.Form.Controls.Find("DateEndVCLibDateBox", true).OfType<TextBox>().Single(b => b.Parent.Parent == host.Form);
+            date.Text = "31.13.2026";
+            Assert.False(host.Save());
+            Assert.Equal("DateEnd: Неверное значение", host.Message);
+            Assert.Equal("Неверное значение", host.Form.errorProvider.GetError(date));
+            Assert.True(host.Form.Entity.IsNew);
         }
 
         [Fact]
