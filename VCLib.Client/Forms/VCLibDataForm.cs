@@ -78,9 +78,6 @@ namespace VCLib.Client
         /// <summary>The caption of the form's tab in the main window.</summary>
         public string TabText { get; set; }
 
-        /// <summary>The controls bound to the entity's fields, in the order they were registered.</summary>
-        internal IReadOnlyList<IDataControl> BoundControls => controls;
-
         /// <summary>Called when the form shows its record, its controls bound.</summary>
         public virtual void OnLoaded()
         {
@@ -96,11 +93,6 @@ namespace VCLib.Client
         protected void OnDataChanged(object sender = null, EventArgs e = null)
         {
             changeNotifier.Raise(sender ?? this, e ?? EventArgs.Empty);
-        }
-
-        internal void OnDataSaved()
-        {
-            DataSaved?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>The binding hook: the form binds its controls and registers them here, once they exist.</summary>
