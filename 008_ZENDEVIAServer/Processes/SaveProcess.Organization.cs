@@ -12,7 +12,7 @@ namespace Processes.Save
     {
         /// <summary>
         /// The save of an organisation without a name: the organisation is looked up in DaData by its codes (INN or OGRN),
-        /// the first one found gives its full and short names.
+        /// the first one found gives its full and short names, kept among its names as the actual one.
         /// </summary>
         public override void Execute(ProcessStatus status, Process process, ProcessOutput output)
         {
@@ -29,6 +29,8 @@ namespace Processes.Save
                 OrganizationName name = new OrganizationName();
                 name.NameFull.Value = found.Data.Name.FullWithOpf;
                 name.NameShort.Value = found.Data.Name.ShortWithOpf;
+                name["Actor"].Value = organization;
+                organization.OrganizationNames.Add(name);
                 organization.ActualOrganizationName = name;
                 return;
             }

@@ -120,7 +120,7 @@ namespace Server.Tests.WebApi
             using NpgsqlConnection c = new NpgsqlConnection(server.ConnectionString);
             c.Open();
             using NpgsqlCommand cmd = new NpgsqlCommand("SELECT n.\"NameFull\" || '|' || n.\"NameShort\" FROM \"ZENDEVIA\".\"ORGANIZATION\" o JOIN \"ZENDEVIA\".\"ORGANIZATION_NAME\" n"
-                + " ON n.\"ActorNameID\" = o.\"ActualOrganizationName\" WHERE o.\"ActorID\" = @id", c);
+                + " ON n.\"ActorNameID\" = o.\"ActualOrganizationName\" AND n.\"Actor\" = o.\"ActorID\" WHERE o.\"ActorID\" = @id", c);
             cmd.Parameters.AddWithValue("id", organization.Key);
             Assert.Equal("ГОСУДАРСТВЕННОЕ БЮДЖЕТНОЕ УЧРЕЖДЕНИЕ ЗДРАВООХРАНЕНИЯ «ГОРОДСКАЯ ПОЛИКЛИНИКА № 1»|ГБУЗ «ГП № 1»", cmd.ExecuteScalar());
         }
