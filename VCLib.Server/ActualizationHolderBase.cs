@@ -14,9 +14,8 @@ using VCLib.Server.API;
 namespace Processing
 {
     /// <summary>
-    /// A holder keeping dependent values up to date: its actualization settings are loaded with its configuration; a process
-    /// of it is put in the server's process queue when started (<see cref="RunProcess"/>) and actualizes when the queue runs
-    /// it (<see cref="ExecuteActualization"/>).
+    /// A holder keeping dependent values up to date (settings loaded with its configuration): <see cref="RunProcess"/> queues
+    /// a process, which actualizes when the queue runs it (<see cref="ExecuteActualization"/>).
     /// </summary>
     public abstract class ActualizationHolderBase : ProcessHolderBase
     {
@@ -54,10 +53,7 @@ namespace VCLib.Server.API
 {
     public delegate void ErrorHandlingMethod(Exception exception);
 
-    /// <summary>
-    /// The server's queue of processes run later, one after another, on a thread of its own (each in a transaction of its
-    /// own); a process may have a successor, run when it has finished.
-    /// </summary>
+    /// <summary>The server's queue of processes run later, one by one on its thread, each in its own transaction, then its successor.</summary>
     public static class ProcessQueue
     {
         private static readonly LinkedList<(Process Process, ErrorHandlingMethod OnError)> queue = new LinkedList<(Process, ErrorHandlingMethod)>();

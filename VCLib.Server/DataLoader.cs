@@ -6,10 +6,7 @@ using VCLib.Entities;
 
 namespace VCLib.Server
 {
-    /// <summary>
-    /// Reads stored records anew: the record of an object's key, with the field paths its <see cref="ProcessInfo"/> names
-    /// (and its child collections when <see cref="LoadRelated"/> is set).
-    /// </summary>
+    /// <summary>Reads a stored record anew, with the paths its <see cref="ProcessInfo"/> names (and children if <see cref="LoadRelated"/>).</summary>
     public static class DataLoader
     {
         private static readonly ConditionalWeakTable<DataRecord, ProcessInfo> infos = new ConditionalWeakTable<DataRecord, ProcessInfo>();

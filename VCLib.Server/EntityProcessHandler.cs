@@ -9,10 +9,7 @@ using VCLib.Entities;
 
 namespace VCLib.Server
 {
-    /// <summary>
-    /// The server's own processes on entities: load by key, query by condition, save, delete, a new record (WebInit), a
-    /// created and stored record (WebCreate), and the session of a user.
-    /// </summary>
+    /// <summary>The server's processes on entities: load, query, save, delete, WebInit, WebCreate, and a user's session.</summary>
     public class EntityProcessHandler : ProcessHandlerBase
     {
         public const string Load = "Load", Query = "Query", Save = "Save", Delete = "Delete";

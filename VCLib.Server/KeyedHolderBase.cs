@@ -9,8 +9,8 @@ using VCLib.Server;
 namespace Processing
 {
     /// <summary>
-    /// A holder keeping the stored records of one entity (<see cref="HolderEntityClassName"/>) by their key: read with its
-    /// configuration (with the fields <see cref="CreateProcessInfo"/> names), each with the date it was put in.
+    /// A holder of the stored records of <see cref="HolderEntityClassName"/> by key, read with its configuration (with the
+    /// fields of <see cref="CreateProcessInfo"/>), each dated.
     /// </summary>
     public abstract class KeyedHolderBase<TKey, TItem> : ProcessHolderBase<TKey, TItem> where TItem : DataRecord
     {

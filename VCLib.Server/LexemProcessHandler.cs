@@ -10,9 +10,8 @@ using VCLib.Expressions;
 namespace VCLib.Server
 {
     /// <summary>
-    /// Answers the process of a registered lexem (its <see cref="ObjectLexem.ProcessName"/>) by evaluating the lexem on the
-    /// server: "GetWebAlias" the web alias of the entity ("Entities"), "GetUserGroups" the ids of the session user's groups
-    /// (the roles whose members name the user).
+    /// Answers a registered lexem's process on the server: "GetWebAlias" the entity's web alias, "GetUserGroups" the ids of
+    /// the roles whose members name the session user.
     /// </summary>
     public class LexemProcessHandler : ProcessFramework.ProcessHandlerBase
     {

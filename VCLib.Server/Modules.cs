@@ -64,8 +64,8 @@ namespace ModuleFramework
         public virtual void OnResuming() { }
 
         /// <summary>
-        /// Registers the entity classes of the module's entity assembly (Prefix + ".Entities") and of the entity assemblies
-        /// it is built on (referenced ones named "*.Entities", first): their RegisterEntityTypes/RegisterTypes(ManagerEntity) methods are run.
+        /// Runs RegisterEntityTypes/RegisterTypes(ManagerEntity) of the module's entity assembly (Prefix + ".Entities"), after
+        /// those of the "*.Entities" assemblies it references.
         /// </summary>
         protected void RegisterEntityTypes(SystemContainer container)
         {
@@ -113,10 +113,7 @@ namespace VCLib.Server
         public void Register(Type type, object serializer) => this[type] = serializer;
     }
 
-    /// <summary>
-    /// What the modules register: entity classes, holders (by key; made once at start, in the order registered),
-    /// services (by name), assemblies and the program-wide objects resolved by type.
-    /// </summary>
+    /// <summary>What the modules register: entities, holders (by key; made at start, in order), services, assemblies, objects by type.</summary>
     public class SystemContainer
     {
         private readonly Dictionary<Type, object> resolved = new Dictionary<Type, object>();

@@ -74,8 +74,8 @@ namespace VCLib.Server
     }
 
     /// <summary>
-    /// Entities in PostgreSQL: a DataName "SCHEMA.TABLE" is the table "SCHEMA"."TABLE", a field key a column (links hold
-    /// the linked record's key; child collections are the rows of the child table that link back to the record).
+    /// Entities in PostgreSQL: DataName "SCHEMA.TABLE" is table "SCHEMA"."TABLE", a field key a column (a link holds the
+    /// key); a child collection is the rows of the child table linking back.
     /// </summary>
     public static class EntityStore
     {
@@ -201,10 +201,7 @@ namespace VCLib.Server
             }
         }
 
-        /// <summary>
-        /// Reads a linked record's stored fields: from its entity's table, else from the table of a registered entity derived
-        /// from it, whose record then takes its place in the link.
-        /// </summary>
+        /// <summary>Reads a linked record's fields: from its entity's table, else from a derived entity's, whose record takes its place.</summary>
         private static void LoadLinked(LinkField link)
         {
             DataRecord target = (DataRecord)link.Value;

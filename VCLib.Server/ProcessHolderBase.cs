@@ -14,10 +14,7 @@ namespace ServerState
 
 namespace Processing
 {
-    /// <summary>
-    /// A process handler with a life of its own: started with the server (its configuration is loaded, its listeners and
-    /// threads started) and stopped with it.
-    /// </summary>
+    /// <summary>A process handler started with the server (configuration, listeners, threads) and stopped with it.</summary>
     public abstract class ProcessHolderBase : HolderBase
     {
         protected ProcessHolderBase() { }
@@ -50,7 +47,7 @@ namespace Processing
         /// <summary>Forgets the listeners once they are stopped.</summary>
         protected virtual void ClearListeners() { }
 
-        /// <summary>The properties of the holder's own process queue: here processes run through the server's pipeline, so a holder has none to fill.</summary>
+        /// <summary>A holder's processes run through the server's pipeline: no queue of its own to fill.</summary>
         protected void FillQueueProperties() { }
 
         /// <summary>Starts the worker threads the holder keeps in its fields.</summary>
@@ -75,7 +72,7 @@ namespace Processing
         }
     }
 
-    /// <summary>A holder keeping items by key, read and written under a reader/writer lock; a reverse index of them is rebuilt with its configuration.</summary>
+    /// <summary>A holder of items by key, under a reader/writer lock; their reverse index is rebuilt with its configuration.</summary>
     public abstract class ProcessHolderBase<TKey, TValue> : ProcessHolderBase
     {
         private readonly ReaderWriterLock itemsLock = new ReaderWriterLock();

@@ -39,11 +39,7 @@ namespace VCLib.Common
 
 namespace ProcessFramework
 {
-    /// <summary>
-    /// A process handler: the processes it runs and those it is told of (name and entity), and what it does in each step
-    /// of a process: the phases (<see cref="Execute(ProcessStatus, Process, ProcessOutput)"/>), the execute step, the
-    /// database step (in the process's transaction) and the step after the commit.
-    /// </summary>
+    /// <summary>A process handler: the processes it runs and is told of (name and entity), and its part in each step of a process.</summary>
     public abstract class ProcessHandlerBase
     {
         /// <summary>The processes the handler runs.</summary>
@@ -67,9 +63,8 @@ namespace ProcessFramework
 namespace VCLib.Server
 {
     /// <summary>
-    /// The process pipeline: a process goes to the registered handlers that name it (for its entity's DataName), step by
-    /// step, in one database transaction; its sub-processes run after its database step, in the same transaction; an error
-    /// stops it and rolls back. A process no handler names (and without sub-processes) is an error.
+    /// The process pipeline: a process goes step by step, in one transaction, to the handlers that name it (for its entity);
+    /// its sub-processes run after its database step; an error rolls back. One no handler names (nor sub-processes) is an error.
     /// </summary>
     public class ProcessPipeline : IProcessingObject
     {

@@ -8,9 +8,9 @@ using VCLib.Entities;
 namespace VCLib.Common
 {
     /// <summary>
-    /// A query of columns (<see cref="TableCondition.Field"/>: one node, or a <see cref="NodeList"/>) of the records of an
-    /// entity: grouped by nodes (a <see cref="MaxNode"/> column then takes the greatest value of the group), ordered, a page
-    /// of the rows. In a column list it is a sub-query: the first column of its first row, for each record of the outer query.
+    /// A query of columns (<see cref="TableCondition.Field"/>: a node or a <see cref="NodeList"/>) of an entity's records:
+    /// grouped (a <see cref="MaxNode"/> takes the group's greatest value), ordered, paged. In a column list, a sub-query: the
+    /// first column of its first row, per record of the outer query.
     /// </summary>
     public partial class TableCondition : QueryNode, IQueryRequest
     {
@@ -67,8 +67,7 @@ namespace VCLib.Common
 
 namespace VCLib.Server
 {
-    // Rows of table queries, sub-queries, paths through "the record as entity X" steps and from the outer query's record,
-    // and the records of derived entities (an object of a derived entity is one of its base entity too).
+    // Rows of table queries, sub-queries, paths (with "as entity X" steps, from the outer query's record) and derived entities.
     public partial class QueryExecutor
     {
         /// <summary>The records of the enclosing queries, the nearest first.</summary>
@@ -128,10 +127,7 @@ namespace VCLib.Server
             return new[] { d }.Concat(ObjectDefinition.Registered.Where(x => x != d && x.KeyField != null && d.Type.IsAssignableFrom(x.Type)));
         }
 
-        /// <summary>
-        /// Reads a linked record: from its entity's table, else from the table of a derived entity, whose record then takes
-        /// its place in the link.
-        /// </summary>
+        /// <summary>Reads a linked record: from its entity's table, else from a derived entity's, whose record takes its place.</summary>
         private static DataRecord Actual(FieldValue link, DataRecord target)
         {
             foreach (ObjectDefinition d in Derived(target.Definition))

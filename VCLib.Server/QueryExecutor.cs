@@ -8,8 +8,8 @@ using VCLib.Entities;
 namespace VCLib.Server
 {
     /// <summary>
-    /// Runs queries on the stored records: the records of the entity are read and those meeting the condition kept; the
-    /// linked records and child collections a condition or a field path goes through are read as it reaches them.
+    /// Runs queries: the entity's stored records meeting the condition; links and child collections on a condition's or
+    /// path's way are read as it reaches them.
     /// </summary>
     public partial class QueryExecutor
     {
@@ -141,10 +141,7 @@ namespace VCLib.Server
             return new[] { f.Value };
         }
 
-        /// <summary>
-        /// Fills a child collection: the rows of its child table, or, when no one table is the collection's, the records of
-        /// every entity linking to the record's class.
-        /// </summary>
+        /// <summary>Fills a child collection from its child table, else from every entity linking to the record's class.</summary>
         private static void LoadChildren(DataRecord owner, AttachmentCollection c)
         {
             FieldDefinition back;

@@ -5,9 +5,8 @@ using VCLib.Entities;
 namespace VCLib.Server
 {
     /// <summary>
-    /// The session of a process: the user its "SessionUserId" parameter names (a client sends its session's user with a
-    /// process), read from "VCLib"."BASE_USERS" with its organisation, working in the client module its "SessionClientModule" names; it is the
-    /// request's <see cref="SessionContext.Current"/> from then on.
+    /// The session of a process: the user of its "SessionUserId" (from "VCLib"."BASE_USERS", with its organisation) in the
+    /// client module of its "SessionClientModule"; the request's <see cref="SessionContext.Current"/> from then on.
     /// </summary>
     public static class RequestSession
     {

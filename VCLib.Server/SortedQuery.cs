@@ -8,9 +8,8 @@ using VCLib.Server;
 namespace VCLib.Common
 {
     /// <summary>
-    /// The records that belong to the record through a link of theirs (<see cref="Parent"/>: its field key): the stored ones
-    /// and those in its collections not stored yet, meeting the condition, in the order of <see cref="Sort"/>. Sorted by a
-    /// <see cref="CompositeNode"/>, a record gives the row of its nodes' values instead of itself.
+    /// The records linking to the record through <see cref="Parent"/> (stored, or new in its collections) that meet the
+    /// condition, in the order of <see cref="Sort"/>; sorted by a <see cref="CompositeNode"/>, each gives its row of values.
     /// </summary>
     public class SortedQuery : QueryNode, IEvaluatedNode
     {
@@ -166,8 +165,8 @@ namespace VCLib.Common
     }
 
     /// <summary>
-    /// The expressions of the settings (lexems): "path.to.field", "'text'", a number, true/false, "@parameter"; two of them
-    /// joined by "=" or "&lt;&gt;" compare, conditions joined by " and " must all hold. Empty text: no expression.
+    /// The settings' expressions: "path.to.field", "'text'", a number, true/false, "@parameter"; "=" and "&lt;&gt;" compare
+    /// two, " and " joins conditions. Empty text: no expression.
     /// </summary>
     public static class ExpressionParser
     {

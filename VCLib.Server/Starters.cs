@@ -43,10 +43,7 @@ namespace VCLib.Server
         }
     }
 
-    /// <summary>
-    /// Reads a <see cref="Process"/> as the client writes it: name, value and parameters; an object with a DataName is an
-    /// entity, one with a "$type" an object of that type (a message of the chat, ...).
-    /// </summary>
+    /// <summary>Reads a <see cref="Process"/> as the client writes it; an object with a DataName is an entity, one with a "$type" of that type.</summary>
     public static class ProcessJson
     {
         public static Process Read(string json)
@@ -112,8 +109,8 @@ namespace VCLib.WebApi
     public enum WebApiMode { Full }
 
     /// <summary>
-    /// The web host on 127.0.0.1 (port "ServerPort"): POST /process takes a serialized Process and returns its ProcessOutput;
-    /// the controllers of the assemblies the "WebApiHolder" holder adds answer their routes.
+    /// The web host on 127.0.0.1:"ServerPort": POST /process runs a serialized Process and returns its ProcessOutput; the
+    /// controllers of the assemblies "WebApiHolder" adds answer their routes.
     /// </summary>
     public class WebApiStarter : ModuleBase
     {

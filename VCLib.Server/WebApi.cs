@@ -106,10 +106,7 @@ namespace VCLib.WebApi.API.Common
 {
     public enum WebEntityAccessMode { Read, Edit }
 
-    /// <summary>
-    /// Finds the entity the route's "entity" names and keeps its alias in the request's storage ("EntitiesWebAlias") for the
-    /// action; an entity that is not known gives 404.
-    /// </summary>
+    /// <summary>Keeps the alias of the route's "entity" in the request's storage ("EntitiesWebAlias"); an unknown one gives 404.</summary>
     public class WebAliasAccessFilter : IActionFilter
     {
         /// <param name="mode">the access the action is for (a WebEntityAccessMode); every known alias is given both</param>

@@ -5,8 +5,8 @@ using VCLib.Common;
 namespace Threading2
 {
     /// <summary>
-    /// A background thread doing a piece of work again and again: it starts after a short pause, and after each
-    /// <see cref="DoWork"/> sleeps the time the work asked for, or until it is stopped. Work that returns false ends the thread.
+    /// A background thread repeating <see cref="DoWork"/> after a short first pause, sleeping between runs the time the work
+    /// asked for or until stopped; work that returns false ends it.
     /// </summary>
     public abstract class WorkerThread
     {

@@ -75,10 +75,7 @@ namespace VCLib.Client
         public CollectionBinding Display { get; }
     }
 
-    /// <summary>
-    /// A check list bound to a child collection: it lists the records of <see cref="ItemsSource"/>, checked where the
-    /// collection holds the record; checking one adds it to the collection, unchecking takes it out.
-    /// </summary>
+    /// <summary>A check list of <see cref="ItemsSource"/> bound to a child collection: checked is in the collection.</summary>
     public class EntityLinksCheckedList : CheckedListBox, IDataControl
     {
         private AttachmentCollection links;

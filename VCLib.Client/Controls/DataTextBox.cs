@@ -7,8 +7,8 @@ using VCLib.Entities;
 namespace VCLib.Client
 {
     /// <summary>
-    /// A text box bound to a field: the subclasses read the typed text as the field's kind of value. The value goes to
-    /// the field as soon as the text reads (or is empty); text that doesn't read shows its error when the box is left.
+    /// A text box bound to a field (subclasses read the text as their kind of value): the value goes to the field as soon as
+    /// the text reads (or is empty); text that doesn't read shows its error when the box is left.
     /// </summary>
     public abstract class DataTextBox : TextBox, IDataControl
     {

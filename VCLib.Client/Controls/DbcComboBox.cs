@@ -6,10 +6,7 @@ using VCLib.Entities;
 
 namespace ComboBoxes
 {
-    /// <summary>
-    /// A combo box bound to a field: the selected item goes to the field. With <see cref="AutoLoad"/>, a link field's
-    /// items are the records the link boxes' source offers for it.
-    /// </summary>
+    /// <summary>A combo box bound to a field; with <see cref="AutoLoad"/>, a link's items are those the link boxes' source offers.</summary>
     public class DbcComboBox : ComboBox, IDataControl
     {
         private bool filling;

@@ -9,11 +9,9 @@ using VCLib.Expressions;
 namespace VCLib.Controls
 {
     /// <summary>
-    /// A list view over a child collection of the entity: one row per child record (those the where condition
-    /// selects, in the sort order), one column per display column (else the record's display value). The selected
-    /// child is shown in the detail controls; the add and delete buttons add a new child and remove the selected one.
-    /// Its menu adds a child and opens it, opens the selected one (also on a double click) and removes it, unless the form
-    /// switched that off (<see cref="AllowEdit"/>, <see cref="AllowDelete"/>).
+    /// A list view over a child collection: a row per child the where condition selects (sorted), a column per display
+    /// column (else the display value); the detail controls show the selected child. Its menu and buttons add, open (also
+    /// on a double click) and remove children, unless switched off (<see cref="AllowEdit"/>, <see cref="AllowDelete"/>).
     /// </summary>
     public class DbcListView : ListView, IDataControl
     {
@@ -153,10 +151,7 @@ namespace VCLib.Controls
             return record;
         }
 
-        /// <summary>
-        /// Opens the child record in a window of its own, in the form registered for its DataName (else a plain data form);
-        /// the edits go to the record, the rows show them when the window closes.
-        /// </summary>
+        /// <summary>Opens the child in a window, in the form registered for its DataName (else a plain data form); closing refreshes the rows.</summary>
         public Form OpenChild(DataRecord record)
         {
             FormRegistration registered = BaseForm.MainForm?.Forms.FirstOrDefault(f => string.Equals(f.EntityName, record.DataName, StringComparison.OrdinalIgnoreCase));

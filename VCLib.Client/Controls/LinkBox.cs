@@ -8,10 +8,7 @@ using VCLib.Entities;
 
 namespace CustomControls
 {
-    /// <summary>
-    /// A link box bound to a link field: shows the linked entity and lets the user pick another one from the
-    /// records that <see cref="RecordSource"/> offers for the field.
-    /// </summary>
+    /// <summary>A link box bound to a link field: shows the linked entity; another is picked from what <see cref="RecordSource"/> offers.</summary>
     public class LinkBox : UserControl, IDataControl
     {
         private readonly TextBox text = new TextBox { ReadOnly = true, Dock = DockStyle.Fill };
@@ -19,10 +16,7 @@ namespace CustomControls
         private DataRecord value;
         private LinkField field;
 
-        /// <summary>
-        /// Where link boxes get the records to pick from: the records for a link field (its TargetType tells the entity).
-        /// The client's server channel sets it; until then nothing is offered.
-        /// </summary>
+        /// <summary>The records a link field offers (set by the client's server channel; until then none).</summary>
         public static Func<LinkField, IEnumerable<DataRecord>> RecordSource { get; set; }
 
         public LinkBox()

@@ -6,10 +6,7 @@ using VCLib.Entities;
 
 namespace VCLib.Client
 {
-    /// <summary>
-    /// The base of every edit form: it holds one entity, binds the registered controls to the entity's fields
-    /// (filling each from its field and writing the user's edits back) and shows the fields' errors.
-    /// </summary>
+    /// <summary>The base of the edit forms: its registered controls show and edit the entity's fields and their errors.</summary>
     public class VCLibDataForm : UserControl, IDataControl, HostForms.ErrorProviderHost
     {
         internal const string RequiredError = "Обязательное поле";
@@ -135,7 +132,7 @@ namespace VCLib.Client
                 ShowField(c);
         }
 
-        /// <summary>Reads the texts left in the boxes, runs the entity's checks for this form, adds the errors of the edits the fields did not take and shows all on the controls.</summary>
+        /// <summary>Takes the boxes' texts, runs the entity's checks for this form, adds the refused edits' errors and shows all.</summary>
         public LinkResult CheckData()
         {
             ValidateChildren();

@@ -9,8 +9,8 @@ using VCLib.Expressions;
 namespace VCLib.Client
 {
     /// <summary>
-    /// A client module: its code, the client modules, forms and handlers it registers by name (its definitions),
-    /// and its part in the client's start (data providers, then UI components, then start-up) and close-down.
+    /// A client module: its code, its definitions (process modules, forms, handlers by name) and its part in the client's
+    /// start (data providers, UI components, start-up) and close-down.
     /// </summary>
     public abstract class ModuleBase
     {
@@ -123,10 +123,7 @@ namespace VCLib.Client
             return (T)Activator.CreateInstance(Definitions.Single(t => typeof(T).IsAssignableFrom(t)));
         }
 
-        /// <summary>
-        /// Registers the entity classes of a module's entity assembly (code + ".Entities", when there is one): its
-        /// static RegisterEntityTypes / RegisterTypes (ManagerEntity) methods are run, once.
-        /// </summary>
+        /// <summary>Runs once the RegisterEntityTypes / RegisterTypes(ManagerEntity) of the module's entity assembly (code + ".Entities"), if any.</summary>
         public static void RegisterEntities(string moduleCode)
         {
             if (!registeredEntities.Add(moduleCode))

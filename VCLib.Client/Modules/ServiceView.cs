@@ -12,10 +12,7 @@ using VCLib.Entities;
 
 namespace VCLib.Client
 {
-    /// <summary>
-    /// The client's channel to the server: each process (read, query, save, ...) is posted to the server's process
-    /// endpoint and its output read back. Client commands (<see cref="ClientCommandManager.Commands"/>) run in the client.
-    /// </summary>
+    /// <summary>The channel to the server's process endpoint; client commands (<see cref="ClientCommandManager.Commands"/>) run in the client.</summary>
     public class ServerChannel : IDataController, IProcessExecutor
     {
         public ServerChannel(string url)
@@ -103,10 +100,7 @@ namespace VCLib.Client
         public ClientSession Session { get; set; }
     }
 
-    /// <summary>
-    /// The services of the client: the channel to the server (appSettings "ServerUrl"), the session the server gives
-    /// for the user that appSettings "UserName" names, and the record source of the link boxes.
-    /// </summary>
+    /// <summary>The client's services: the channel to appSettings "ServerUrl", the session of appSettings "UserName", the link boxes' source.</summary>
     public class ServiceView : ModuleBase
     {
         public ServiceView(ModuleStarter starter) : base(starter) { }

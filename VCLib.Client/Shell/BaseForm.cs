@@ -10,8 +10,8 @@ using VCLib.Entities;
 namespace VCLib.Client
 {
     /// <summary>
-    /// The main window: its menu (the entries the client process modules add) and a tab per open list or record. It runs the client commands
-    /// COMMAND_OPEN_LIST (a list of records) and COMMAND_OPEN_FORM (a record in the form registered for its DataName).
+    /// The main window: the modules' menu and a tab per open list or record; it runs COMMAND_OPEN_LIST and COMMAND_OPEN_FORM
+    /// (a record in the form registered for its DataName).
     /// </summary>
     public class BaseForm : Form, IProcessExecutor
     {
@@ -45,9 +45,8 @@ namespace VCLib.Client
         public static FormManager FormManager { get; } = new FormManager();
 
         /// <summary>
-        /// Registers the forms, gives the client commands to the registered command handler (if any), starts the holder of
-        /// the reports' parameters, has the modules build the menu, shows it and the title; the client works in the client
-        /// module appSettings "ClientModule" names.
+        /// Registers the forms, gives the client commands to the registered handler (if any), starts the report parameters'
+        /// holder, works in appSettings "ClientModule", has the modules build the menu and shows it and the title.
         /// </summary>
         internal void Start()
         {
@@ -91,10 +90,7 @@ namespace VCLib.Client
             }
         }
 
-        /// <summary>
-        /// The client works in the client module ("MODULE.Name" of a registered client process module): the session's
-        /// module, which the rules of the records check (on the client and, sent with each process, on the server).
-        /// </summary>
+        /// <summary>The session's client module ("MODULE.Name" of a registered process module), which the records' rules check on both sides.</summary>
         public void WorkIn(string clientModule)
         {
             int dot = clientModule.LastIndexOf('.');
@@ -125,7 +121,7 @@ namespace VCLib.Client
         protected void RegisterForm<T>(string module, string formName, string entityCode) where T : VCLibDataForm
         {
             ClientDefinitionsManager.RegisterEntities(module);
-            forms.Add(new FormRegistration(module, formName, entityCode, typeof(T)));
+            forms.Add(new FormRegistration(module, entityCode, typeof(T)));
         }
 
         public object Execute(Process process)
@@ -197,19 +193,17 @@ namespace VCLib.Client
         }
     }
 
-    /// <summary>A form registered for an entity: the module, the form's name, the entity's DataName and the form's class.</summary>
+    /// <summary>A form registered for an entity: the module, the entity's DataName and the form's class.</summary>
     public class FormRegistration
     {
-        public FormRegistration(string module, string formName, string entityName, Type formType)
+        public FormRegistration(string module, string entityName, Type formType)
         {
             Module = module;
-            FormName = formName;
             EntityName = entityName;
             FormType = formType;
         }
 
         public string Module { get; }
-        public string FormName { get; }
         public string EntityName { get; }
         public Type FormType { get; }
     }

@@ -71,10 +71,9 @@ namespace VCLib.Client
         }
 
         /// <summary>
-        /// Runs the process for the records: the client modules that declare it (GetProcessDescriptors) prepare it
-        /// (HandleExport; it goes on when one of them marks it processed) and take its result (HandleExportResult, a
-        /// file's bytes) for the records together; a process no module declares runs on the server for each record.
-        /// Gives the server's errors.
+        /// Runs the process for the records, gives the server's errors: the modules declaring it prepare it (HandleExport; it
+        /// goes on if one marks it processed) and take its result (HandleExportResult, a file's bytes) for all the records
+        /// together; a process no module declares runs on the server per record.
         /// </summary>
         public List<string> Run(IList<ModuleDescriptor> records)
         {
@@ -102,10 +101,7 @@ namespace VCLib.Client
             return errors;
         }
 
-        /// <summary>
-        /// Puts on the toolbar the buttons the client modules give for the record (the list's chosen one, or the form's),
-        /// in place of those put there before; a click runs the button's process for the records and then calls done.
-        /// </summary>
+        /// <summary>Replaces the toolbar's module buttons for the record; a click runs the button's process for the records, then done.</summary>
         internal static void AddButtons(ToolStrip tools, ModuleDescriptor module, string entityName, OperationMode mode, Func<IList<ModuleDescriptor>> records, Action<List<string>> done)
         {
             foreach (ToolStripItem old in tools.Items.OfType<ToolStripItem>().Where(i => i.Tag is ProcessCommand).ToList())
@@ -164,10 +160,7 @@ namespace VCLib.Client
         }
     }
 
-    /// <summary>
-    /// A handler of the client commands (a definition of a module): the main window gives it its commands
-    /// (COMMAND_OPEN_LIST, COMMAND_OPEN_FORM); what it does not handle goes to the main window's own handling (base).
-    /// </summary>
+    /// <summary>A module's handler of COMMAND_OPEN_LIST and COMMAND_OPEN_FORM; what it leaves goes to the main window's (base).</summary>
     public abstract class CommandUIHandlerBase : IProcessExecutor
     {
         /// <summary>The list forms of their own of the entities (DataName -> form type).</summary>

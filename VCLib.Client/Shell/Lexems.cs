@@ -44,10 +44,7 @@ namespace VCLib.Common
         public XmlWriter Writer { get; }
     }
 
-    /// <summary>
-    /// A function of the expressions (e.g. WebAlias(app, entity)): its name, its parameters (lexems or constants, evaluated
-    /// before the function) and its value, computed by <see cref="Evaluate"/>.
-    /// </summary>
+    /// <summary>A function of the expressions (e.g. WebAlias(app, entity)): its parameters (lexems or constants) and <see cref="Evaluate"/>.</summary>
     [Serializable]
     public abstract class FunctionLexem : Lexem, ISerializable, ICloneable
     {

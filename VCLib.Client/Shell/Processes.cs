@@ -8,10 +8,7 @@ using VCLib.Expressions;
 
 namespace VCLib.Client
 {
-    /// <summary>
-    /// A client process module (registered as a definition of its module): it adds its entries to the main window's
-    /// menu, names the commands it handles for entities, and handles the output of those commands.
-    /// </summary>
+    /// <summary>A client process module (a definition of its module): its menu entries and the entity commands it handles.</summary>
     public abstract class ProcessBase
     {
         /// <summary>Adds the module's entries to the menu.</summary>

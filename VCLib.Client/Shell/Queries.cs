@@ -146,9 +146,8 @@ namespace VCLib.Client
     }
 
     /// <summary>
-    /// The records of an entity, read from the server (process Query): those the condition selects, in the order of
-    /// the order's first column, at most <see cref="MaxRecords"/>; with <see cref="RealizeAllInterfaces"/> each
-    /// record is read whole (process Load: its child collections too).
+    /// An entity's records from the server (Query): those the condition selects, by the order's first column, at most
+    /// <see cref="MaxRecords"/>; with <see cref="RealizeAllInterfaces"/> each is read whole (Load, with its children).
     /// </summary>
     public class CommandEntity : IFilteredEntity
     {

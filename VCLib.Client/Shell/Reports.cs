@@ -8,10 +8,7 @@ using VCLib.Entities;
 
 namespace org.Client
 {
-    /// <summary>
-    /// The holder of the reports' parameters (registered as VCLib/ParametersHolder; the main window starts it): the
-    /// records a parameter of a report is chosen from.
-    /// </summary>
+    /// <summary>The holder of the records a report parameter is chosen from (VCLib/ParametersHolder; the main window starts it).</summary>
     public abstract class ReportModuleBase
     {
         /// <summary>Registers the holder's parts (its extenders).</summary>
@@ -22,10 +19,7 @@ namespace org.Client
         /// <summary>The records the parameter's filter (a condition) selects for the value.</summary>
         public virtual List<ReportRecord> FetchRecords(string filter, string value) => new List<ReportRecord>();
 
-        /// <summary>
-        /// The organisations (ZENDEVIA.ORGANIZATION) that have the value as a code (ZENDEVIA.ACTOR_CODE, e.g. the OMS
-        /// code) and that the filter (a condition on the organisation; empty: all) selects.
-        /// </summary>
+        /// <summary>The organisations with the value as a code (ZENDEVIA.ACTOR_CODE) that the filter (empty: all) selects.</summary>
         protected List<ReportRecord> GetOrgByOmscode(string filter, string value)
         {
             IExpression condition = ExpressionParser.Parse(filter) as IExpression;

@@ -6,9 +6,8 @@ namespace VCLib.Entities
     public partial class ObjectDefinition
     {
         /// <summary>
-        /// The child table of a collection: a registered entity with a link to the record's class, whose table is named as the
-        /// collection (ActivityUnits: ACTIVITY_UNIT; of several such, the one in the record's schema), else the only entity
-        /// linking to exactly that class.
+        /// The child table of a collection: an entity linking to the record's class whose table the collection names
+        /// (ActivityUnits: ACTIVITY_UNIT; of several, the one in the record's schema), else the only one linking to that class.
         /// </summary>
         public static ObjectDefinition ChildTable(ObjectDefinition parent, string collection, out FieldDefinition back)
         {
@@ -24,10 +23,7 @@ namespace VCLib.Entities
             return back != null ? named[0].d : null;
         }
 
-        /// <summary>
-        /// The entities whose rows a child collection holds: its child table's and the registered entities of that table name
-        /// whose classes derive one from the other (ORG.ACTOR_CODE and ZENDEVIA.ACTOR_CODE).
-        /// </summary>
+        /// <summary>The child table and the entities of that table name whose classes derive from one another (ORG. and ZENDEVIA.ACTOR_CODE).</summary>
         public static List<ObjectDefinition> ChildTables(ObjectDefinition child)
         {
             return Registered.Where(d => d.Table == child.Table && (d.Type.IsAssignableFrom(child.Type) || child.Type.IsAssignableFrom(d.Type))).ToList();

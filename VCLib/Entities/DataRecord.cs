@@ -8,10 +8,7 @@ using Newtonsoft.Json;
 
 namespace VCLib.Entities
 {
-    /// <summary>
-    /// A record of an entity (a row of the table its DataName names): the fields of its class, addressed by name,
-    /// and the slots an entity class fills: factory, copy, defaults of a new record, visit and check.
-    /// </summary>
+    /// <summary>A record of an entity: its fields by name, and the slots its class fills (factory, copy, defaults, visit, check).</summary>
     [Serializable]
     [JsonConverter(typeof(EntityJsonConverter))]
     public abstract partial class DataRecord : ISerializable, INotifyPropertyChanged
@@ -82,7 +79,7 @@ namespace VCLib.Entities
         public bool IsChanged => IsNew || fields.Any(f => f.IsChanged);
         public bool HasErrors => fields.Any(f => f.Error != null);
 
-        /// <summary>The text that names the record: its Name field, or else its first text field that has a value (a code's Code, a name's NameFull), or else its key.</summary>
+        /// <summary>The record's Name, else its first text field with a value (a code's Code, a name's NameFull), else its key.</summary>
         public string DisplayValue
         {
             get

@@ -7,9 +7,8 @@ using Newtonsoft.Json.Linq;
 namespace VCLib.Entities
 {
     /// <summary>
-    /// The wire form of a record: {"$id", "DataName", "IsNew", "Fields": {key: value | record | [records]},
-    /// "Original": {key: value read last, for changed fields}, "Errors": {key: text}}. A record met again in the same
-    /// tree is written as {"$ref": id}. Read back, the DataName gives the registered class.
+    /// A record's wire form: {"$id", "DataName", "IsNew", "Fields": {key: value | record | [records]}, "Original": {changed
+    /// key: value read last}, "Errors": {key: text}}; a record met again is {"$ref": id}.
     /// </summary>
     public class EntityJsonConverter : JsonConverter
     {

@@ -6,10 +6,7 @@ using System.Linq;
 
 namespace VCLib.Entities
 {
-    /// <summary>
-    /// One field of a record: its name (the field key), its value, the value read last (to tell a change)
-    /// and the error shown for it. The typed kinds below differ by the type of their value.
-    /// </summary>
+    /// <summary>A field of a record: its key, its value, the value read last (to tell a change) and its error.</summary>
     [Serializable]
     public class FieldValue
     {
@@ -72,10 +69,7 @@ namespace VCLib.Entities
     /// <summary>A date and time.</summary>
     [Serializable] public class DateTimeValue : FieldValue { public override Type ValueType => typeof(DateTime); }
 
-    /// <summary>
-    /// A link to another record: its value is the linked entity (of <see cref="TargetType"/>); given a key,
-    /// it holds a record of the target type that carries only that key.
-    /// </summary>
+    /// <summary>A link to a record of <see cref="TargetType"/>; given a key, it holds a record carrying only that key.</summary>
     [Serializable]
     public class LinkField : FieldValue
     {

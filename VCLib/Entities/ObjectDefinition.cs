@@ -8,10 +8,9 @@ using System.Runtime.Serialization;
 namespace VCLib.Entities
 {
     /// <summary>
-    /// The definition of an entity: its DataName ("SCHEMA.TABLE"), its class and its fields (field key, kind and value
-    /// type, link target). The fields are read from the class: each accessor (property or method without parameters
-    /// returning a field kind or an entity) is run once on a blank instance, and every name it asks for is taken with
-    /// the accessor's type; static <see cref="FieldKey"/>s without an accessor give untyped fields.
+    /// An entity's definition: DataName ("SCHEMA.TABLE"), class and fields, read from the class: each accessor (a property or
+    /// parameterless method returning a field kind or an entity) is run once on a blank instance, each name it asks for
+    /// taken with its type; static <see cref="FieldKey"/>s without an accessor give untyped fields.
     /// </summary>
     public partial class ObjectDefinition
     {

@@ -21,10 +21,7 @@ namespace VCLib.Entities
     {
     }
 
-    /// <summary>
-    /// What a record asks of a visitor: fields and paths (through links and collections) that must be loaded,
-    /// and the results of the records of its child collections.
-    /// </summary>
+    /// <summary>What a record asks of a visitor: fields and paths to load, and its child collections' results.</summary>
     public class VisitResult
     {
         public VisitResult(DataRecord record)

@@ -74,10 +74,7 @@ namespace VCLib.Expressions
         public XmlElement Data { get; }
     }
 
-    /// <summary>
-    /// A lexem that is a function of the system, run as a server process: its arguments (a list), its flags, the
-    /// process name and the name shown to the user.
-    /// </summary>
+    /// <summary>A system function lexem, run as a server process: its arguments, flags, process name and shown name.</summary>
     [Serializable]
     public abstract class ObjectLexem : Lexem, ICloneable
     {

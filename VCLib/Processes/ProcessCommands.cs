@@ -12,7 +12,7 @@ namespace VCLib.Common
         [JsonIgnore]
         public Process Parent { get; set; }
 
-        /// <summary>Runs another command from this one, through the program's data controller (on the client: a client command or a server process).</summary>
+        /// <summary>Runs another command through the program's data controller.</summary>
         public object ExecCommand(Process command)
         {
             return ExecuteInProxy(DB.Controller.GetLexem(command), command);
