@@ -185,7 +185,6 @@ namespace VCLib.Common.ObjectEntity
         public DataRecord FromKey(object key) => Definition.CreateRecord(SessionContext.Current, key);
     }
 
-    /// <summary>Attribute paths.</summary>
     public class AttributeSet : List<ParameterSet>
     {
         public AttributeSet(ParameterSet[] paths) : base(paths) { }

@@ -69,7 +69,6 @@ namespace VCLib.Common
 
         public int Count() => items.Count;
 
-        /// <summary>The first record as T.</summary>
         public T GetAs<T>() where T : DataRecord => (T)items[0];
 
         public IEnumerator<DataRecord> GetEnumerator() => items.GetEnumerator();

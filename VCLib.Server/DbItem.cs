@@ -11,7 +11,6 @@ namespace Storage
             Name = name;
         }
 
-        /// <summary>The entity (its table).</summary>
         public ObjectDefinition Definition { get; }
         /// <summary>The field key (the column's name).</summary>
         public string Name { get; }

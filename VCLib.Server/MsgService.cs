@@ -27,7 +27,6 @@ namespace VCLib.Common
 {
     public static class ExceptionStringifier
     {
-        /// <summary>The exception's text with its inner exceptions and stack.</summary>
         public static string Stringify(Exception exception) => exception.ToString();
     }
 }

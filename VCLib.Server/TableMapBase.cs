@@ -5,7 +5,6 @@ namespace Processing
     /// <summary>A holder mapping the records of a table.</summary>
     public abstract class TableMapBase : HolderBase
     {
-        /// <summary>The DataName of the table.</summary>
         public string TableName { get; set; }
         public int Version { get; set; }
 

@@ -47,7 +47,6 @@ namespace VCLib.WebApi.Holders
                     Entity = entity;
                 }
 
-                /// <summary>The DataName of the entity.</summary>
                 public string Entity { get; }
             }
         }

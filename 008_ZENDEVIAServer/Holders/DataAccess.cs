@@ -75,7 +75,6 @@ namespace Holders
 
     public static partial class SelfHolder001
     {
-        /// <summary>A parameter of the connection's provider.</summary>
         public static IDbDataParameter CreateParameter(IDbConnection connection, string name, object value)
         {
             using (IDbCommand command = connection.CreateCommand())
@@ -163,7 +162,6 @@ namespace Holders
 
     public static partial class SelfHolder089
     {
-        /// <summary>The server's assembly.</summary>
         public static Assembly GetAssembly() => Assembly.GetExecutingAssembly();
     }
 

@@ -40,7 +40,6 @@ namespace Holders
 
     public static partial class SelfHolder007
     {
-        /// <summary>Whether the item passes its checks.</summary>
         public static bool Check(DataRecord item) => item.Check(new SettingEntity()).ErrorCount == 0;
     }
 }

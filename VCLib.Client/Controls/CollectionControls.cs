@@ -139,7 +139,6 @@ namespace VCLib.Client
         public string TableName { get; set; }
         public object EntityType { get; set; }
 
-        /// <summary>Not editable.</summary>
         public bool Locked
         {
             get { return ReadOnly; }

@@ -39,7 +39,6 @@ namespace DateBoxes
         public bool IsReadOnly { get => ReadOnly; set => ReadOnly = value; }
         public object NullValue { get => NullText; set => NullText = (string)value; }
 
-        /// <summary>Without a border.</summary>
         public bool BorderlessMode
         {
             get { return BorderStyle == BorderStyle.None; }

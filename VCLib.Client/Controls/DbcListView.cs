@@ -41,12 +41,10 @@ namespace VCLib.Controls
         public SortExpression Sorting { get; set; }
         /// <summary>The children shown are those the condition selects.</summary>
         public IExpression WhereCondition { get; set; }
-        /// <summary>The selected child record.</summary>
         public DataRecord SelectedObject => SelectedItems.Count == 0 ? null : (DataRecord)SelectedItems[0].Tag;
 
         public event EventHandler<ItemsEventArgs> ItemAdded;
         public event EventHandler<ItemsEventArgs> ItemRemoved;
-        /// <summary>Raised when the rows were filled.</summary>
         public event EventHandler DataLoaded;
 
         /// <summary>The user may remove child rows.</summary>
@@ -109,7 +107,6 @@ namespace VCLib.Controls
             RefreshItems();
         }
 
-        /// <summary>Fills the rows again from the collection.</summary>
         public void RefreshItems()
         {
             BeginUpdate();

@@ -36,7 +36,6 @@ namespace CustomControls
         public string TableName { get; set; }
         /// <summary>What the records offered are read with.</summary>
         public FormSettingsData ItemSettings { get; set; }
-        /// <summary>The text shown when there is no record.</summary>
         public string EmptyText { get; set; }
         /// <summary>When the box edits a grid cell: the column's binding and the row's record.</summary>
         public VCLib.Expressions.CollectionBinding Binding { get; set; }
@@ -52,7 +51,6 @@ namespace CustomControls
         public Font LinkFont { get; set; }
         public string EntityClassFullName { get; set; }
 
-        /// <summary>The linked entity shown.</summary>
         public DataRecord Value
         {
             get { return value; }

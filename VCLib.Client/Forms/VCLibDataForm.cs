@@ -26,7 +26,6 @@ namespace VCLib.Client
             errorProvider = new ErrorProvider(this);
         }
 
-        /// <summary>The entity the form edits.</summary>
         public DataRecord Entity
         {
             get { return entity; }
@@ -46,14 +45,12 @@ namespace VCLib.Client
         /// <summary>Tells the form's changes (the edits of its bound controls, and <see cref="OnDataChanged"/>).</summary>
         protected readonly ChangeNotifier changeNotifier = new ChangeNotifier();
 
-        /// <summary>Raised when the form's data changed.</summary>
         public virtual event EventHandler DataChanged
         {
             add { changeNotifier.Changed += value; }
             remove { changeNotifier.Changed -= value; }
         }
 
-        /// <summary>Raised when the form's record was saved.</summary>
         public event EventHandler DataSaved;
 
         /// <summary>The bound controls only show their fields.</summary>
@@ -70,7 +67,6 @@ namespace VCLib.Client
 
         public ImageList ToolbarImages { get; } = new ImageList();
         public ImageList ErrorImageList { get; } = new ImageList();
-        /// <summary>How the form's data is fetched when it opens.</summary>
         public GEst.UI.FetchMode FetchMode { get; set; }
         /// <summary>The caption of the form's tab in the main window.</summary>
         public string TabText { get; set; }
@@ -86,7 +82,6 @@ namespace VCLib.Client
             return new FormSettingsData(null) { EntityName = context.Record?.EntityName ?? entity?.DataName };
         }
 
-        /// <summary>Tells the form's data changed.</summary>
         protected void OnDataChanged(object sender = null, EventArgs e = null)
         {
             changeNotifier.Raise(sender ?? this, e ?? EventArgs.Empty);

@@ -68,7 +68,6 @@ namespace VCLib.Client
             return ClientCommandManager.Commands.TryGetValue(process.ProcessDefinitionName, out command) ? command : this;
         }
 
-        /// <summary>The channel of the running client.</summary>
         public static ServerChannel Current => (ServerChannel)DB.Controller;
     }
 

@@ -31,7 +31,6 @@ namespace VCLib.Client
             MainMenuStrip = menu;
         }
 
-        /// <summary>The main window of the running client.</summary>
         public static BaseForm MainForm { get; internal set; }
 
         public string ApplicationCode { get; set; }
@@ -228,7 +227,6 @@ namespace VCLib.Client
             AddButtons();
         }
 
-        /// <summary>The toolbar.</summary>
         public ToolStrip Tools => tools;
 
         /// <summary>The buttons of the client modules for a stored record; after one ran, the record is read again.</summary>
@@ -338,7 +336,6 @@ namespace VCLib.Client
         public ListView Items { get; }
         public ToolStrip Tools { get; }
         public DataRecord Selected => Items.SelectedItems.Count == 0 ? null : (DataRecord)Items.SelectedItems[0].Tag;
-        /// <summary>The records chosen in the list.</summary>
         public List<ModuleDescriptor> Chosen => Items.SelectedItems.Cast<ListViewItem>().Select(i => (ModuleDescriptor)(DataRecord)i.Tag).ToList();
         /// <summary>The last errors or message shown.</summary>
         public string Message => message.Text;

@@ -139,7 +139,6 @@ namespace VCLib.Client
         }
 
         public string EntityName { get; }
-        /// <summary>The caption of the entity's list: its DataName.</summary>
         public string ListCaption => EntityName;
 
         public static EntityMetadata Get(string entityName) => new EntityMetadata(entityName);

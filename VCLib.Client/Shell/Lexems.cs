@@ -68,8 +68,6 @@ namespace VCLib.Common
         /// <summary>The function's value for the context (a record) and the parameters of the expression.</summary>
         protected abstract object Evaluate(object context, Hashtable parameters);
 
-        public object Calculate(object context, Hashtable parameters) => Evaluate(context, parameters);
-
         /// <summary>Writes the parameters: a function as its element, a constant as &lt;lx:Value&gt;.</summary>
         public virtual void Accept(LexemVisitor visitor)
         {

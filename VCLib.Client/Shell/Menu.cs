@@ -82,7 +82,6 @@ namespace VCLib.Client
     /// <summary>What a list shows: an entity's records (with a filter), and what the user may do with them.</summary>
     public interface IEntityBinding
     {
-        /// <summary>The DataName of the entity listed.</summary>
         string EntityName { get; set; }
         /// <summary>The filter the user may apply to the list.</summary>
         string AddObjectFilter { get; set; }
@@ -105,7 +104,6 @@ namespace VCLib.Client
         string IEntityBinding.EntityName { get; set; }
         string IEntityBinding.AddObjectFilter { get; set; }
 
-        /// <summary>The command that opens the list.</summary>
         public Process CreateProcess() => new Process("COMMAND_OPEN_LIST", this);
     }
 

@@ -224,7 +224,6 @@ namespace VCLib.Client
         Or
     }
 
-    /// <summary>A constant of a condition.</summary>
     public class ConstantValue
     {
         public ConstantValue(object value)

@@ -13,7 +13,6 @@ namespace VCLib.Common
         public List<string> Errors { get; } = new List<string>();
         public bool HasErrors => Errors.Count > 0;
 
-        /// <summary>Sets the result of the process.</summary>
         public void SetResult(Process process, object value)
         {
             Value = value;

@@ -24,7 +24,6 @@ namespace VCLib.Entities
     /// <summary>The commands a record offers in a context menu.</summary>
     public class ContextActionList : List<ContextCommand>
     {
-        /// <summary>Adds the command with its image.</summary>
         public void Add(ContextCommand command, string imageAssembly, string imageResource)
         {
             command.ImageAssembly = imageAssembly;

@@ -143,7 +143,6 @@ namespace VCLib.Entities
             return Definition.CreateNew();
         }
 
-        /// <summary>Sets the defaults of a new record.</summary>
         protected internal virtual void InitializeDefaults()
         {
         }
@@ -185,7 +184,6 @@ namespace VCLib.Entities
         protected BusinessObjectBase(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
-    /// <summary>The fields of a record, by name.</summary>
     [Serializable]
     public class FieldCollection : IEnumerable<FieldValue>
     {

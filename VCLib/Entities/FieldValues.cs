@@ -52,21 +52,15 @@ namespace VCLib.Entities
 
     /// <summary>The primary key of a record.</summary>
     [Serializable] public class IdField : FieldValue { public override Type ValueType => typeof(Guid); }
-    /// <summary>A text field.</summary>
     [Serializable] public class PropertyValue : FieldValue { public override Type ValueType => typeof(string); }
     /// <summary>A code (an enumeration kept as an integer).</summary>
     [Serializable] public class CodeValue : FieldValue { public override Type ValueType => typeof(int); }
     /// <summary>A counter or an ordinal number.</summary>
     [Serializable] public class CountValue : FieldValue { public override Type ValueType => typeof(int); }
-    /// <summary>An integer.</summary>
     [Serializable] public class IntegerValue : FieldValue { public override Type ValueType => typeof(long); }
-    /// <summary>A number.</summary>
     [Serializable] public class NumericValue : FieldValue { public override Type ValueType => typeof(decimal); }
-    /// <summary>A decimal amount.</summary>
     [Serializable] public class DecimalField : FieldValue { public override Type ValueType => typeof(decimal); }
-    /// <summary>A flag.</summary>
     [Serializable] public class BooleanValue : FieldValue { public override Type ValueType => typeof(bool); }
-    /// <summary>A date and time.</summary>
     [Serializable] public class DateTimeValue : FieldValue { public override Type ValueType => typeof(DateTime); }
 
     /// <summary>A link to a record of <see cref="TargetType"/>; given a key, it holds a record carrying only that key.</summary>

@@ -29,7 +29,6 @@ namespace VCLib.Entities
         public Guid OrganizationId { get; set; }
         /// <summary>The client module the user works in (e.g. "ZENDEVIA.TFOMSClientModule").</summary>
         public string ClientModule { get; set; }
-        /// <summary>The user's record.</summary>
         public DataRecord User { get; set; }
         /// <summary>The program has no clock of its own to go by (the server's time is asked each time).</summary>
         public bool IsRemote { get; set; }

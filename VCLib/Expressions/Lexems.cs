@@ -9,7 +9,6 @@ using VCLib.Entities;
 
 namespace VCLib.Expressions
 {
-    /// <summary>The value types of lexems.</summary>
     public enum DataType
     {
         Object,
@@ -42,7 +41,6 @@ namespace VCLib.Expressions
         public override DataType GetDataType(Lexem owner) => DataType.GUID;
     }
 
-    /// <summary>A list of lexems.</summary>
     [Serializable]
     public class ListLexem : Lexem
     {
@@ -135,7 +133,6 @@ namespace VCLib.Expressions
         }
     }
 
-    /// <summary>The lexems known by name.</summary>
     public static class LexemRegistry
     {
         public static Dictionary<string, Type> Types { get; } = new Dictionary<string, Type>();
@@ -151,7 +148,6 @@ namespace VCLib.Expressions
     {
         public static readonly Expression V = new Expression();
 
-        /// <summary>The DataName of the record.</summary>
         public string GetApartment(DataRecord record) => record.DataName;
     }
 }

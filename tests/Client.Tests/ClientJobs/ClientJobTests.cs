@@ -150,7 +150,7 @@ namespace Client.Tests.ClientJobs
             Assert.Equal(typeof(UserGroups.UserGroupEntity), VCLib.Expressions.LexemRegistry.Types["GetUserGroups"]);
             Assert.Equal("Количество параметров должно быть 2.", Assert.Throws<ArgumentException>(() => new WebAlias.WebAliasEntity(new LexemList { "site" })).Message);
             WebAlias.WebAliasEntity alias = new WebAlias.WebAliasEntity(new LexemList { "site", "ZENDEVIA.UNIT" });
-            Assert.Equal("ZENDEVIA.UNIT", alias.Calculate(null, new System.Collections.Hashtable()));
+            Assert.Equal("ZENDEVIA.UNIT", FunctionLexem.EvaluateParameter(alias, null, new System.Collections.Hashtable()));
             // the session's user (admin) is no role's member
             VCLib.Expressions.ILexemNameable groups = new UserGroups.UserGroupEntity();
             groups.CalcName(null, new System.Collections.Hashtable());

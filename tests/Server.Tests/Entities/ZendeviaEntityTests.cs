@@ -18,8 +18,6 @@ namespace Server.Tests.Entities
 
         private static T New<T>(string dataName) where T : DataRecord => (T)ObjectDefinition.Get(dataName).CreateNew();
 
-        private static DataRecord Target(Type type) => ObjectDefinition.Get(type).CreateRecord(null, Guid.NewGuid());
-
         [Fact]
         public void NewRecordsGetTheDefaultsTheirClassesSet()
         {
@@ -73,7 +71,7 @@ namespace Server.Tests.Entities
 
             // duplicate dictionary records in a classification setting
             var set = New<ActivitySettings.ActivitySettingsSet>("ZENDEVIA.ACTIVITY_SETTINGS_SET");
-            var dictionary = Target(typeof(Dictionaries.DictBase));
+            var dictionary = ObjectDefinition.Get(typeof(Dictionaries.DictBase)).CreateRecord(null, Guid.NewGuid());
             foreach (int i in new[] { 1, 2 })
             {
                 var row = New<ActivityClassificationModels.ActivityClassificationEntity>("ZENDEVIA.ACTIVITY_CLASSIFICATION");
