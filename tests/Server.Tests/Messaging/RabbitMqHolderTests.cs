@@ -97,14 +97,6 @@ namespace Server.Tests.Messaging
             Assert.True(condition());
         }
 
-        private List<DataRecord> Query(string dataName, string field, object value)
-        {
-            Process p = new Process("Query");
-            p["DataName"] = dataName;
-            p["Condition"] = new Dictionary<string, object> { [field] = value };
-            return server.Run(p).Entities;
-        }
-
         private string Publish(string queue, string body)
         {
             IBasicProperties props = model.CreateBasicProperties();
@@ -124,8 +116,8 @@ namespace Server.Tests.Messaging
 
             foreach ((string queue, string id) in sent)
             {
-                Until(() => Query("ZENDEVIA.RABBIT_RECEIVE_OBJECT", "MessageID", id).Count == 1);
-                DataRecord stored = Query("ZENDEVIA.RABBIT_RECEIVE_OBJECT", "MessageID", id).Single();
+                Until(() => server.Query("ZENDEVIA.RABBIT_RECEIVE_OBJECT", "MessageID", id).Count == 1);
+                DataRecord stored = server.Query("ZENDEVIA.RABBIT_RECEIVE_OBJECT", "MessageID", id).Single();
                 Assert.Equal(queue == consumed ? "<Пакет №1/>" : "<Пакет №2/>", stored["Body"].Value);
                 Assert.Equal(queue, stored["RoutingKey"].Value);
                 Assert.Equal("TestMessage", stored["Type"].Value);
@@ -150,7 +142,7 @@ namespace Server.Tests.Messaging
             Until(() => log.Has("Message Nack. Queue=[" + failing + "]"));
             Configure(config, "");
             Assert.Equal(0u, model.QueueDeclarePassive(failing).MessageCount);
-            Assert.Empty(Query("ZENDEVIA.RABBIT_RECEIVE_OBJECT", "MessageID", id));
+            Assert.Empty(server.Query("ZENDEVIA.RABBIT_RECEIVE_OBJECT", "MessageID", id));
         }
 
         [Fact]
@@ -164,8 +156,8 @@ namespace Server.Tests.Messaging
             message["CorrelationId"].Value = "c-1";
             Assert.Empty(server.Run(new Process("Save", message)).Errors);
 
-            Until(() => Equals(Query("ZENDEVIA.RABBIT_SEND_OBJECT", "RabbitSendObjectID", message.Key).Single()["State"].Value, 1));
-            DataRecord sent = Query("ZENDEVIA.RABBIT_SEND_OBJECT", "RabbitSendObjectID", message.Key).Single();
+            Until(() => Equals(server.Query("ZENDEVIA.RABBIT_SEND_OBJECT", "RabbitSendObjectID", message.Key).Single()["State"].Value, 1));
+            DataRecord sent = server.Query("ZENDEVIA.RABBIT_SEND_OBJECT", "RabbitSendObjectID", message.Key).Single();
             Assert.NotNull(sent["SendDateTime"].Value);
             BasicGetResult got = model.BasicGet(queue, true);
             Assert.Equal("<Заявка/>", Encoding.UTF8.GetString(got.Body));
@@ -204,7 +196,7 @@ namespace Server.Tests.Messaging
             Assert.Empty(server.Run(new Process("Save", message)).Errors);
 
             Until(() => new[] { "[q.loop]: Connection error", "[q.rpc]: Connection error", "[q.consumer]: Ошибка старта слушателя", "RabbitSendObjectThread" }.All(log.Has));
-            Assert.Equal(0, Query("ZENDEVIA.RABBIT_SEND_OBJECT", "RabbitSendObjectID", message.Key).Single()["State"].Value);
+            Assert.Equal(0, server.Query("ZENDEVIA.RABBIT_SEND_OBJECT", "RabbitSendObjectID", message.Key).Single()["State"].Value);
         }
     }
 }

@@ -98,8 +98,6 @@ namespace Server.Tests.ServerTests
             return p;
         }
 
-        private List<DataRecord> Query(string dataName, string field, object value) => server.Query(dataName, field, value);
-
         [Fact]
         public void StartDeploysDatabaseAndSecondStartLeavesIt()
         {
@@ -108,14 +106,14 @@ namespace Server.Tests.ServerTests
             Assert.Equal("77", VCLib.SDProcessing.DataXmlProcessor.RegionCode);
             JObject session = (JObject)server.Run(Named("GetSession", ("UserName", "admin"))).Value;
             Assert.Equal("a0000000-0000-0000-0000-000000000001", (string)session["UserId"]);
-            Assert.Equal(32, Query("ZENDEVIA.LISTS_ENTITY", "ColorStyle", 0).Count);
+            Assert.Equal(32, server.Query("ZENDEVIA.LISTS_ENTITY", "ColorStyle", 0).Count);
             DataRecord unit = server.Run(Named("WebCreateObjectProcess", ("DataName", "ZENDEVIA.UNIT"))).Entities.Single();
 
             // off the test's synchronization context, as a program runs: a holder's BackgroundWorker started under it would keep the test from ending
             System.Threading.Tasks.Task.Run(() => { ServerHost.Stop(); ServerHost.Start(); }).Wait();
 
-            Assert.Single(Query("ZENDEVIA.UNIT", "UnitID", unit.Key));
-            Assert.Single(Query("VCLib.USERS_GROUPS", "Name", "Все пользователи"));
+            Assert.Single(server.Query("ZENDEVIA.UNIT", "UnitID", unit.Key));
+            Assert.Single(server.Query("VCLib.USERS_GROUPS", "Name", "Все пользователи"));
             Assert.Contains("nobody", server.Run(Named("GetSession", ("UserName", "nobody"))).Errors.Single());
         }
 
@@ -156,17 +154,17 @@ namespace Server.Tests.ServerTests
             DataRecord loaded = server.Run(Named("Load", ("DataName", "ZENDEVIA.ACTIVITY"), ("Key", activity.Key))).Entities.Single();
             Assert.Equal("Приём пациентов", loaded["Name"].Value);
             Assert.Equal("чел.", ((DataRecord)((AttachmentCollection)loaded["ActivityUnits"]).Single()["Unit"].Value)["Name"].Value);
-            Assert.Equal(activity.Key, Query("ZENDEVIA.ACTIVITY", "Name", "Приём пациентов").Single().Key);
+            Assert.Equal(activity.Key, server.Query("ZENDEVIA.ACTIVITY", "Name", "Приём пациентов").Single().Key);
 
             loaded["Name"].Value = "Приём";
             Assert.Empty(server.Run(new Process("Save", loaded)).Errors);
-            Assert.Equal("Приём", Query("ZENDEVIA.ACTIVITY", "ActivityID", activity.Key).Single()["Name"].Value);
+            Assert.Equal("Приём", server.Query("ZENDEVIA.ACTIVITY", "ActivityID", activity.Key).Single()["Name"].Value);
 
             probe.Seen.Clear();
             Assert.Empty(server.Run(new Process("Delete", loaded)).Errors);
             Assert.Equal(new[] { "Before:1", "Starting:1", "Started:1", "Remove:0", "Finished:0" }, probe.Seen);
             Assert.Empty(server.Run(Named("Load", ("DataName", "ZENDEVIA.ACTIVITY"), ("Key", activity.Key))).Entities);
-            Assert.Empty(Query("ZENDEVIA.ACTIVITY_UNIT", "Activity", activity.Key));
+            Assert.Empty(server.Query("ZENDEVIA.ACTIVITY_UNIT", "Activity", activity.Key));
             ServerHost.GetStarter().Container.Instances.Remove(probe);
         }
 
@@ -197,7 +195,7 @@ namespace Server.Tests.ServerTests
             ProcessOutput output = server.Run(new Process("Save", activity));
             Assert.Contains("Заполните наименование", output.Errors.Single());
             Assert.NotNull(output.Entities.Single()["Name"].Error);
-            Assert.Empty(Query("ZENDEVIA.ACTIVITY", "ActivityID", activity.Key));
+            Assert.Empty(server.Query("ZENDEVIA.ACTIVITY", "ActivityID", activity.Key));
         }
     }
 }

@@ -33,14 +33,6 @@ namespace Server.Tests.WebApi
             return (response.StatusCode, response.Content.ReadAsStringAsync().Result);
         }
 
-        private List<DataRecord> Query(string dataName, string field, object value)
-        {
-            Process p = new Process("Query");
-            p["DataName"] = dataName;
-            p["Condition"] = new Dictionary<string, object> { [field] = value };
-            return server.Run(p).Entities;
-        }
-
 
         [Fact]
         public void RegionComesFromTheSettings()
@@ -68,9 +60,9 @@ namespace Server.Tests.WebApi
                 Assert.Empty(server.Run(new Process("Save", r)).Errors);
 
             Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Post, "document/recalc/ZENDEVIA.DOCUMENT/" + document.Key + "/group/f7000000-0000-0000-0000-000000000011").Item1);
-            Assert.Equal(value.Key, ((DataRecord)Query("ZENDEVIA.DOCUMENT_ITEM_ACTIVITY", "Document", document.Key).Single()["ActivityValue"].Value).Key);
-            DataRecord group = Query("ZENDEVIA.DOCUMENT_PREVIEW_GROUP", "Document", document.Key).Single();
-            Assert.Equal("5", Query("ZENDEVIA.DOCUMENT_PREVIEW_ITEM", "DocumentPreviewGroup", group.Key).Single()["Value"].Value);
+            Assert.Equal(value.Key, ((DataRecord)server.Query("ZENDEVIA.DOCUMENT_ITEM_ACTIVITY", "Document", document.Key).Single()["ActivityValue"].Value).Key);
+            DataRecord group = server.Query("ZENDEVIA.DOCUMENT_PREVIEW_GROUP", "Document", document.Key).Single();
+            Assert.Equal("5", server.Query("ZENDEVIA.DOCUMENT_PREVIEW_ITEM", "DocumentPreviewGroup", group.Key).Single()["Value"].Value);
         }
 
         [Fact]
@@ -86,16 +78,16 @@ namespace Server.Tests.WebApi
 
             Assert.Equal((HttpStatusCode.BadRequest, "Не указан адес электронной почты"), Send(HttpMethod.Post, "register/recovery", "{\"referer\":\"zendevia.local\"}"));
             Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Post, "register/recovery", "{\"email\":\"ivanov@example.org\",\"referer\":\"zendevia.local\"}").Item1);
-            DataRecord request = Query("ZENDEVIA.USER_REQUEST", "Email", "ivanov@example.org").Single();
+            DataRecord request = server.Query("ZENDEVIA.USER_REQUEST", "Email", "ivanov@example.org").Single();
             Assert.Equal(new object[] { "Иванов", "Иван", "Иванович", "ГБУЗ «ГП № 1»", "zendevia.local", 2, 1, user.Key },
                 new[] { "LastName", "FirstName", "MiddleName", "OrgCode", "RegistrationDomen", "RequestStatus", "RequestType", "Users" }.Select(f => f == "Users" ? ((DataRecord)request[f].Value).Key : request[f].Value));
 
             Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Get, "register/check/" + request.Key).Item1);
             Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Post, "register/setpassword/" + request.Key, "{\"password\":\"new\"}").Item1);
-            DataRecord newLogin = Query("VCLib.LOGIN", "Email", "ivanov@example.org").Single();
+            DataRecord newLogin = server.Query("VCLib.LOGIN", "Email", "ivanov@example.org").Single();
             Assert.Equal(("new", people.Key, company.Key), (newLogin["Password"].Value, ((DataRecord)newLogin["Parent"].Value).Key, ((DataRecord)newLogin["Company"].Value).Key));
             Assert.NotEqual(login.Key, newLogin.Key);
-            Assert.Equal(3, Query("ZENDEVIA.USER_REQUEST", "UserRequestID", request.Key).Single()["RequestStatus"].Value);
+            Assert.Equal(3, server.Query("ZENDEVIA.USER_REQUEST", "UserRequestID", request.Key).Single()["RequestStatus"].Value);
             Assert.Equal(HttpStatusCode.NotFound, Send(HttpMethod.Get, "register/check/" + request.Key).Item1);
         }
 
@@ -105,7 +97,7 @@ namespace Server.Tests.WebApi
             DataRecord request = ServerFixture.New("ZENDEVIA.USER_REQUEST", ("Email", "petrov@example.org"), ("RequestStatus", 0), ("RequestType", 0));
             Assert.Empty(server.Run(new Process("Save", request)).Errors);
             Assert.Equal(HttpStatusCode.OK, Send(HttpMethod.Get, "register/confirm/" + request.Key).Item1);
-            Assert.Equal(1, Query("ZENDEVIA.USER_REQUEST", "UserRequestID", request.Key).Single()["RequestStatus"].Value);
+            Assert.Equal(1, server.Query("ZENDEVIA.USER_REQUEST", "UserRequestID", request.Key).Single()["RequestStatus"].Value);
             Assert.Equal(HttpStatusCode.NotFound, Send(HttpMethod.Get, "register/confirm/" + request.Key).Item1);
         }
 
