@@ -202,7 +202,7 @@ namespace VCLib.Server
         }
 
         /// <summary>Reads a linked record's fields: from its entity's table, else from a derived entity's, whose record takes its place.</summary>
-        private static void LoadLinked(LinkField link)
+        internal static DataRecord LoadLinked(FieldValue link)
         {
             DataRecord target = (DataRecord)link.Value;
             foreach (ObjectDefinition d in QueryExecutor.Derived(target.Definition))
@@ -210,10 +210,16 @@ namespace VCLib.Server
                 DataRecord found = d == target.Definition ? target : d.CreateRecord(target.Session, target.Key);
                 if (!LoadFields(found))
                     continue;
-                link.Value = found;
-                link.AcceptChanges();
-                return;
+                if (found != target)
+                {
+                    bool changed = link.IsChanged;
+                    link.Value = found;
+                    if (!changed)
+                        link.AcceptChanges();
+                }
+                return found;
             }
+            return target;
         }
 
         /// <summary>Fills each child collection with the rows of its child tables that link back to the record (their link: the record).</summary>

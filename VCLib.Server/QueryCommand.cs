@@ -127,28 +127,6 @@ namespace VCLib.Server
             return new[] { d }.Concat(ObjectDefinition.Registered.Where(x => x != d && x.KeyField != null && d.Type.IsAssignableFrom(x.Type)));
         }
 
-        /// <summary>Reads a linked record: from its entity's table, else from a derived entity's, whose record takes its place.</summary>
-        private static DataRecord Actual(FieldValue link, DataRecord target)
-        {
-            foreach (ObjectDefinition d in Derived(target.Definition))
-            {
-                DataRecord found = EntityStore.Query(d, new Dictionary<string, object> { [d.KeyField.Name] = target.Key }, null, 0).FirstOrDefault();
-                if (found == null)
-                    continue;
-                if (d == target.Definition)
-                {
-                    EntityStore.LoadFields(target);
-                    return target;
-                }
-                bool changed = link.IsChanged;
-                link.Value = found;
-                if (!changed)
-                    link.AcceptChanges();
-                return found;
-            }
-            return target;
-        }
-
         private static object Plain(object v) => v is DataRecord r ? r.Key : v;
 
         private static int Compare(object a, object b)

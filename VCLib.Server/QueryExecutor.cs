@@ -135,7 +135,7 @@ namespace VCLib.Server
             if (f is LinkField && f.Value is DataRecord target)
             {
                 if (!target.IsNew && target.Definition.KeyField != null && EntityStore.Registered(target.GetType()) != null && loaded.Add(target))
-                    target = Actual(f, target);
+                    target = EntityStore.LoadLinked(f);
                 return new[] { target };
             }
             return new[] { f.Value };
