@@ -75,7 +75,7 @@ namespace VCLib.Server
         public static ObjectDefinition ItemDefinition(AttachmentCollection collection, out FieldDefinition back)
         {
             DataRecord owner = collection.Owner;
-            ObjectDefinition d = EntityStore.ChildTable(owner.Definition, collection.Name, out back);
+            ObjectDefinition d = ObjectDefinition.ChildTable(owner.Definition, collection.Name, out back);
             if (d != null)
                 return d;
             string name = collection.Name.ToUpperInvariant();

@@ -127,7 +127,7 @@ namespace VCLib.Server
             foreach (AttachmentCollection c in r.Fields.OfType<AttachmentCollection>())
             {
                 FieldDefinition back;
-                ObjectDefinition child = ChildTable(r.Definition, c.Name, out back);
+                ObjectDefinition child = ObjectDefinition.ChildTable(r.Definition, c.Name, out back);
                 if (child != null)
                     foreach (ObjectDefinition table in ObjectDefinition.ChildTables(child))
                         foreach (DataRecord x in Query(table, new Dictionary<string, object> { [back.Name] = r.Key }, null, 0))
@@ -228,7 +228,7 @@ namespace VCLib.Server
             foreach (AttachmentCollection c in r.Fields.OfType<AttachmentCollection>())
             {
                 FieldDefinition back;
-                ObjectDefinition child = ChildTable(r.Definition, c.Name, out back);
+                ObjectDefinition child = ObjectDefinition.ChildTable(r.Definition, c.Name, out back);
                 if (child == null)
                     continue;
                 foreach (ObjectDefinition table in ObjectDefinition.ChildTables(child))
@@ -241,9 +241,6 @@ namespace VCLib.Server
                 c.ResetChanges();
             }
         }
-
-        /// <summary>The child table of a collection (see ObjectDefinition.ChildTable).</summary>
-        public static ObjectDefinition ChildTable(ObjectDefinition parent, string collection, out FieldDefinition back) => ObjectDefinition.ChildTable(parent, collection, out back);
 
         /// <summary>The registered definition of an entity class, or null.</summary>
         public static ObjectDefinition Registered(Type type)

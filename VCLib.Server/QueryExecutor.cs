@@ -145,7 +145,7 @@ namespace VCLib.Server
         private static void LoadChildren(DataRecord owner, AttachmentCollection c)
         {
             FieldDefinition back;
-            ObjectDefinition child = EntityStore.ChildTable(owner.Definition, c.Name, out back);
+            ObjectDefinition child = ObjectDefinition.ChildTable(owner.Definition, c.Name, out back);
             var links = child != null ? ObjectDefinition.ChildTables(child).Select(d => new { d, f = back }).ToArray()
                 : ObjectDefinition.Registered.Where(d => d.KeyField != null).SelectMany(d => d.Fields.Where(f => f.IsLink && f.TargetType.IsInstanceOfType(owner)).Select(f => new { d, f })).ToArray();
             foreach (var l in links)

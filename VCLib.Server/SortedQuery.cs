@@ -57,7 +57,7 @@ namespace VCLib.Common
             foreach (AttachmentCollection c in record.Fields.OfType<AttachmentCollection>())
             {
                 FieldDefinition back;
-                ObjectDefinition d = EntityStore.ChildTable(record.Definition, c.Name, out back);
+                ObjectDefinition d = ObjectDefinition.ChildTable(record.Definition, c.Name, out back);
                 if (d == null || back.Name != Parent.Name || !d.Type.IsInstanceOfType(child) || c.Removed.Any(x => Equals(x.Key, child.Key)))
                     continue;
                 bool changed = c.IsChanged;
