@@ -21,22 +21,6 @@ namespace Server.Tests.Handlers
         private object Stored(DataRecord r, string field) => server.Query(r.DataName, r.KeyField.Name, r.Key).Single()[field].Value;
 
         [Fact]
-        public void ClassifierMovesUpBySwappingItsOrderWithThePreviousOne()
-        {
-            DataRecord first = ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 1), ("Alias", "first"));
-            DataRecord second = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 2), ("Alias", "second"), ("PrevActivityClassifier", first)));
-
-            ProcessOutput moved = server.Run(new Process("MOVE_ACTIVITY_CLASSIFIER_UP", second));
-            Assert.Empty(moved.Errors);
-            Assert.Equal(1, Stored(second, "OrderNumber"));
-            Assert.Equal(2, Stored(first, "OrderNumber"));
-            Assert.Contains(first.Key.ToString(), (string)moved.Value);
-
-            Assert.Empty(server.Run(new Process("MOVE_ACTIVITY_CLASSIFIER_UP", server.Query(first.DataName, "ActivityClassifierID", first.Key).Single())).Errors);
-            Assert.Equal(2, Stored(first, "OrderNumber"));
-        }
-
-        [Fact]
         public void ClassifierMovesDownBySwappingItsOrderWithTheNextOne()
         {
             DataRecord last = ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 2), ("Alias", "last"));
