@@ -9,8 +9,8 @@ using VCLib.Server;
 namespace DocumentWorkflow
 {
     /// <summary>
-    /// The inputs half of the document process: an input (preview item) shows the document items of its rows (a link to
-    /// each) and the values the rule's value expression gives in them, joined; and the save of the document built.
+    /// The document process's inputs: a preview item links the document items of its rows and shows their values of the
+    /// rule's value expression, joined; and the save of the document built.
     /// </summary>
     internal partial class CreateDocumentProcess
     {

@@ -8,9 +8,8 @@ using VCLib.Server;
 namespace EmailMessaging
 {
     /// <summary>
-    /// The sending half of the e-mail holder: a message goes to the SMTP server of the settings (appSettings SmtpHost,
-    /// SmtpPort, SmtpFrom) with its attachments; a message sent once (LastSendTime set) is not sent again. Its attempts are
-    /// counted on it (AttemptsNumber), stored at once.
+    /// The e-mail holder's sending: a message and its attachments go to appSettings SmtpHost:SmtpPort from SmtpFrom, once
+    /// (LastSendTime); its attempts are counted (AttemptsNumber) and stored at once.
     /// </summary>
     public partial class EmailMessageHolder
     {

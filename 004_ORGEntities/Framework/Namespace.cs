@@ -1,10 +1,6 @@
 namespace ORG.Entities
 {
-    /// <summary>
-    /// The namespace other parts import for the ORG entities. The classes stand in the namespaces of their files
-    /// (Actors, Organizations, Persons, ...) and are registered by TypeRegistration.TypeRegistrar; a namespace
-    /// without a type cannot be imported, so this class makes it exist.
-    /// </summary>
+    /// <summary>Makes the namespace other parts import for the ORG entities exist (a namespace without a type cannot be imported).</summary>
     public static class NamespaceDoc
     {
     }

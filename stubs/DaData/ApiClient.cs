@@ -1,5 +1,5 @@
-// A stand-in for the DaData API client (DaData.ApiClient): the organisation lookup by INN or OGRN, answered from a
-// data file of organisations in DaData's "party" form (organizations.json) instead of the DaData web service.
+// A stand-in for the DaData API client: the organisation lookup by INN or OGRN, answered from organizations.json
+// (organisations in DaData's "party" form) instead of the DaData web service.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

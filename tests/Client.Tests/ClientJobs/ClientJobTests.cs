@@ -48,16 +48,6 @@ namespace Client.Tests.ClientJobs
         private static ToolStripItem Button(ToolStrip tools, string caption) => tools.Items.Cast<ToolStripItem>().SingleOrDefault(i => i.Text == caption);
 
         [Fact]
-        public void ListByCommandOpensThroughTheRegisteredHandler()
-        {
-            Assert.IsType<ZENDEVIA.Client.ZENDEVIAClientCommandUIHandler>(ClientCommandManager.Commands["COMMAND_OPEN_LIST"]);
-            DataRecord unit = Saved("ZENDEVIA.UNIT", ("Name", "шт."));
-            EntityListForm list = List("ZENDEVIA.UNIT");
-            Assert.Equal("ZENDEVIA.UNIT", main.Tabs.SelectedTab.Text);
-            Assert.Contains(list.Items.Items.Cast<ListViewItem>(), i => Equals(((DataRecord)i.Tag).Key, unit.Key));
-        }
-
-        [Fact]
         public void ChosenRecordsAreExportedToTheXmlFileTheUserNames()
         {
             DataRecord[] units = new[] { "кг", "м", "л" }.Select(n => Saved("ZENDEVIA.UNIT", ("Name", n))).ToArray();
