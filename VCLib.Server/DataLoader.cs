@@ -69,8 +69,8 @@ namespace VCLib.Server
         }
 
         /// <summary>
-        /// The child entity of a collection: its child table, else the entity linking to the owner's class whose table the
-        /// collection names (ChildActorRelations: ACTOR_RELATION), through the link the collection names (ChildActor).
+        /// The child entity of a collection: its child table, else the entity linking to the owner's class whose table and
+        /// link the collection names (ChildActorRelations: ACTOR_RELATION through ChildActor).
         /// </summary>
         public static ObjectDefinition ItemDefinition(AttachmentCollection collection, out FieldDefinition back)
         {

@@ -30,9 +30,8 @@ namespace Entries
 namespace VCLib.Common
 {
     /// <summary>
-    /// The phases a handler is told of, in the order they come: Before, Starting, (the handlers' execute),
-    /// NewObjectPropertiesInserted (a created object), Started (before the database write), Saved (after it; Remove after a
-    /// delete), Finished (after the commit).
+    /// The phases a handler is told of, in order: Before, Starting, (execute), NewObjectPropertiesInserted (a created object),
+    /// Started (before the database write), Saved (after it; Remove after a delete), Finished (after the commit).
     /// </summary>
     public enum ProcessStatus { Before, Starting, NewObjectPropertiesInserted, Started, Saved, Remove, Finished }
 }

@@ -14,8 +14,7 @@ using ChatMessageData = ChatMessages.ChatMessage;
 
 namespace AppRegistry
 {
-    // The IxbeVel module's registry calls, and the chat handler's static holder calls: each holder member stands for the
-    // instance call (or the operator) it forwards to.
+    // The IxbeVel module's registry calls and the chat handler's holder calls: each stands for the call it forwards to.
 
     public static class ModuleRegistry
     {

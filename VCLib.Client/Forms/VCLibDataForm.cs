@@ -9,9 +9,6 @@ namespace VCLib.Client
     /// <summary>The base of the edit forms: its registered controls show and edit the entity's fields and their errors.</summary>
     public class VCLibDataForm : UserControl, IDataControl, HostForms.ErrorProviderHost
     {
-        internal const string RequiredError = "Обязательное поле";
-        internal const string WrongValueError = "Неверное значение";
-
         protected internal ErrorProvider errorProvider;
         private readonly List<IDataControl> controls = new List<IDataControl>();
         /// <summary>The controls whose edit their field did not take, with the error shown on them.</summary>
@@ -177,7 +174,7 @@ namespace VCLib.Client
             {
                 object value = c.EditedValue;
                 if (DataRecord.IsEmptyValue(value) && !(c.AllowEmpty && field.AllowNull))
-                    error = RequiredError;
+                    error = LinkResult.RequiredMessage;
                 else
                 {
                     writing = c;
@@ -186,7 +183,7 @@ namespace VCLib.Client
             }
             catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException || e is ArgumentException)
             {
-                error = WrongValueError;
+                error = "Неверное значение";
             }
             finally
             {

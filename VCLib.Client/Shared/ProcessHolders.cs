@@ -11,8 +11,7 @@ using VCLib.Common;
 using VCLib.Entities;
 using VCLib.Expressions;
 
-// Holders of the client process modules (XmlExport, ActivityMove) and of the WebAlias lexem: each member stands for
-// the instance call (or the BCL call) it is named after.
+// Holders of the client process modules (XmlExport, ActivityMove) and the WebAlias lexem: each stands for the call it is named after.
 namespace App.Shared
 {
     public static partial class SingletonHolder0014 { public static void SetCanContinue(Process process, bool value) => process.IsProcessed = value; }

@@ -71,9 +71,8 @@ namespace VCLib.Client
         }
 
         /// <summary>
-        /// Runs the process for the records, gives the server's errors: the modules declaring it prepare it (HandleExport; it
-        /// goes on if one marks it processed) and take its result (HandleExportResult, a file's bytes) for all the records
-        /// together; a process no module declares runs on the server per record.
+        /// Runs the process for the records, gives the server's errors: the modules declaring it prepare it (HandleExport; on if
+        /// one marks it processed) and take its result (HandleExportResult, a file's bytes) for all; else it runs per record.
         /// </summary>
         public List<string> Run(IList<ModuleDescriptor> records)
         {
