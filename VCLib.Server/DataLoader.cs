@@ -6,10 +6,7 @@ using VCLib.Entities;
 
 namespace VCLib.Server
 {
-    /// <summary>
-    /// Reads stored records anew: the record of an object's key, with the field paths its <see cref="ProcessInfo"/> names
-    /// (and its child collections when <see cref="LoadRelated"/> is set).
-    /// </summary>
+    /// <summary>Reads a stored record anew, with the paths its <see cref="ProcessInfo"/> names (and children if <see cref="LoadRelated"/>).</summary>
     public static class DataLoader
     {
         private static readonly ConditionalWeakTable<DataRecord, ProcessInfo> infos = new ConditionalWeakTable<DataRecord, ProcessInfo>();
@@ -72,13 +69,13 @@ namespace VCLib.Server
         }
 
         /// <summary>
-        /// The child entity of a collection: its child table, else the entity linking to the owner's class whose table the
-        /// collection names (ChildActorRelations: ACTOR_RELATION), through the link the collection names (ChildActor).
+        /// The child entity of a collection: its child table, else the entity linking to the owner's class whose table and
+        /// link the collection names (ChildActorRelations: ACTOR_RELATION through ChildActor).
         /// </summary>
         public static ObjectDefinition ItemDefinition(AttachmentCollection collection, out FieldDefinition back)
         {
             DataRecord owner = collection.Owner;
-            ObjectDefinition d = EntityStore.ChildTable(owner.Definition, collection.Name, out back);
+            ObjectDefinition d = ObjectDefinition.ChildTable(owner.Definition, collection.Name, out back);
             if (d != null)
                 return d;
             string name = collection.Name.ToUpperInvariant();

@@ -74,8 +74,8 @@ namespace VCLib.Server
     }
 
     /// <summary>
-    /// Entities in PostgreSQL: a DataName "SCHEMA.TABLE" is the table "SCHEMA"."TABLE", a field key a column (links hold
-    /// the linked record's key; child collections are the rows of the child table that link back to the record).
+    /// Entities in PostgreSQL: DataName "SCHEMA.TABLE" is table "SCHEMA"."TABLE", a field key a column (a link holds the
+    /// key); a child collection is the rows of the child table linking back.
     /// </summary>
     public static class EntityStore
     {
@@ -127,7 +127,7 @@ namespace VCLib.Server
             foreach (AttachmentCollection c in r.Fields.OfType<AttachmentCollection>())
             {
                 FieldDefinition back;
-                ObjectDefinition child = ChildTable(r.Definition, c.Name, out back);
+                ObjectDefinition child = ObjectDefinition.ChildTable(r.Definition, c.Name, out back);
                 if (child != null)
                     foreach (ObjectDefinition table in ObjectDefinition.ChildTables(child))
                         foreach (DataRecord x in Query(table, new Dictionary<string, object> { [back.Name] = r.Key }, null, 0))
@@ -201,11 +201,8 @@ namespace VCLib.Server
             }
         }
 
-        /// <summary>
-        /// Reads a linked record's stored fields: from its entity's table, else from the table of a registered entity derived
-        /// from it, whose record then takes its place in the link.
-        /// </summary>
-        private static void LoadLinked(LinkField link)
+        /// <summary>Reads a linked record's fields: from its entity's table, else from a derived entity's, whose record takes its place.</summary>
+        internal static DataRecord LoadLinked(FieldValue link)
         {
             DataRecord target = (DataRecord)link.Value;
             foreach (ObjectDefinition d in QueryExecutor.Derived(target.Definition))
@@ -213,10 +210,16 @@ namespace VCLib.Server
                 DataRecord found = d == target.Definition ? target : d.CreateRecord(target.Session, target.Key);
                 if (!LoadFields(found))
                     continue;
-                link.Value = found;
-                link.AcceptChanges();
-                return;
+                if (found != target)
+                {
+                    bool changed = link.IsChanged;
+                    link.Value = found;
+                    if (!changed)
+                        link.AcceptChanges();
+                }
+                return found;
             }
+            return target;
         }
 
         /// <summary>Fills each child collection with the rows of its child tables that link back to the record (their link: the record).</summary>
@@ -225,7 +228,7 @@ namespace VCLib.Server
             foreach (AttachmentCollection c in r.Fields.OfType<AttachmentCollection>())
             {
                 FieldDefinition back;
-                ObjectDefinition child = ChildTable(r.Definition, c.Name, out back);
+                ObjectDefinition child = ObjectDefinition.ChildTable(r.Definition, c.Name, out back);
                 if (child == null)
                     continue;
                 foreach (ObjectDefinition table in ObjectDefinition.ChildTables(child))
@@ -238,9 +241,6 @@ namespace VCLib.Server
                 c.ResetChanges();
             }
         }
-
-        /// <summary>The child table of a collection (see ObjectDefinition.ChildTable).</summary>
-        public static ObjectDefinition ChildTable(ObjectDefinition parent, string collection, out FieldDefinition back) => ObjectDefinition.ChildTable(parent, collection, out back);
 
         /// <summary>The registered definition of an entity class, or null.</summary>
         public static ObjectDefinition Registered(Type type)

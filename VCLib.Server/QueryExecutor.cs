@@ -8,8 +8,8 @@ using VCLib.Entities;
 namespace VCLib.Server
 {
     /// <summary>
-    /// Runs queries on the stored records: the records of the entity are read and those meeting the condition kept; the
-    /// linked records and child collections a condition or a field path goes through are read as it reaches them.
+    /// Runs queries: the entity's stored records meeting the condition; links and child collections on a condition's or
+    /// path's way are read as it reaches them.
     /// </summary>
     public partial class QueryExecutor
     {
@@ -135,20 +135,17 @@ namespace VCLib.Server
             if (f is LinkField && f.Value is DataRecord target)
             {
                 if (!target.IsNew && target.Definition.KeyField != null && EntityStore.Registered(target.GetType()) != null && loaded.Add(target))
-                    target = Actual(f, target);
+                    target = EntityStore.LoadLinked(f);
                 return new[] { target };
             }
             return new[] { f.Value };
         }
 
-        /// <summary>
-        /// Fills a child collection: the rows of its child table, or, when no one table is the collection's, the records of
-        /// every entity linking to the record's class.
-        /// </summary>
+        /// <summary>Fills a child collection from its child table, else from every entity linking to the record's class.</summary>
         private static void LoadChildren(DataRecord owner, AttachmentCollection c)
         {
             FieldDefinition back;
-            ObjectDefinition child = EntityStore.ChildTable(owner.Definition, c.Name, out back);
+            ObjectDefinition child = ObjectDefinition.ChildTable(owner.Definition, c.Name, out back);
             var links = child != null ? ObjectDefinition.ChildTables(child).Select(d => new { d, f = back }).ToArray()
                 : ObjectDefinition.Registered.Where(d => d.KeyField != null).SelectMany(d => d.Fields.Where(f => f.IsLink && f.TargetType.IsInstanceOfType(owner)).Select(f => new { d, f })).ToArray();
             foreach (var l in links)

@@ -6,15 +6,9 @@ using VCLib.Entities;
 
 namespace VCLib.Client
 {
-    /// <summary>
-    /// The base of every edit form: it holds one entity, binds the registered controls to the entity's fields
-    /// (filling each from its field and writing the user's edits back) and shows the fields' errors.
-    /// </summary>
+    /// <summary>The base of the edit forms: its registered controls show and edit the entity's fields and their errors.</summary>
     public class VCLibDataForm : UserControl, IDataControl, HostForms.ErrorProviderHost
     {
-        internal const string RequiredError = "Обязательное поле";
-        internal const string WrongValueError = "Неверное значение";
-
         protected internal ErrorProvider errorProvider;
         private readonly List<IDataControl> controls = new List<IDataControl>();
         /// <summary>The controls whose edit their field did not take, with the error shown on them.</summary>
@@ -29,7 +23,6 @@ namespace VCLib.Client
             errorProvider = new ErrorProvider(this);
         }
 
-        /// <summary>The entity the form edits.</summary>
         public DataRecord Entity
         {
             get { return entity; }
@@ -49,14 +42,12 @@ namespace VCLib.Client
         /// <summary>Tells the form's changes (the edits of its bound controls, and <see cref="OnDataChanged"/>).</summary>
         protected readonly ChangeNotifier changeNotifier = new ChangeNotifier();
 
-        /// <summary>Raised when the form's data changed.</summary>
         public virtual event EventHandler DataChanged
         {
             add { changeNotifier.Changed += value; }
             remove { changeNotifier.Changed -= value; }
         }
 
-        /// <summary>Raised when the form's record was saved.</summary>
         public event EventHandler DataSaved;
 
         /// <summary>The bound controls only show their fields.</summary>
@@ -73,7 +64,6 @@ namespace VCLib.Client
 
         public ImageList ToolbarImages { get; } = new ImageList();
         public ImageList ErrorImageList { get; } = new ImageList();
-        /// <summary>How the form's data is fetched when it opens.</summary>
         public GEst.UI.FetchMode FetchMode { get; set; }
         /// <summary>The caption of the form's tab in the main window.</summary>
         public string TabText { get; set; }
@@ -89,7 +79,6 @@ namespace VCLib.Client
             return new FormSettingsData(null) { EntityName = context.Record?.EntityName ?? entity?.DataName };
         }
 
-        /// <summary>Tells the form's data changed.</summary>
         protected void OnDataChanged(object sender = null, EventArgs e = null)
         {
             changeNotifier.Raise(sender ?? this, e ?? EventArgs.Empty);
@@ -135,7 +124,7 @@ namespace VCLib.Client
                 ShowField(c);
         }
 
-        /// <summary>Reads the texts left in the boxes, runs the entity's checks for this form, adds the errors of the edits the fields did not take and shows all on the controls.</summary>
+        /// <summary>Takes the boxes' texts, runs the entity's checks for this form, adds the refused edits' errors and shows all.</summary>
         public LinkResult CheckData()
         {
             ValidateChildren();
@@ -185,7 +174,7 @@ namespace VCLib.Client
             {
                 object value = c.EditedValue;
                 if (DataRecord.IsEmptyValue(value) && !(c.AllowEmpty && field.AllowNull))
-                    error = RequiredError;
+                    error = LinkResult.RequiredMessage;
                 else
                 {
                     writing = c;
@@ -194,7 +183,7 @@ namespace VCLib.Client
             }
             catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException || e is ArgumentException)
             {
-                error = WrongValueError;
+                error = "Неверное значение";
             }
             finally
             {

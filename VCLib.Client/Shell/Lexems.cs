@@ -44,10 +44,7 @@ namespace VCLib.Common
         public XmlWriter Writer { get; }
     }
 
-    /// <summary>
-    /// A function of the expressions (e.g. WebAlias(app, entity)): its name, its parameters (lexems or constants, evaluated
-    /// before the function) and its value, computed by <see cref="Evaluate"/>.
-    /// </summary>
+    /// <summary>A function of the expressions (e.g. WebAlias(app, entity)): its parameters (lexems or constants) and <see cref="Evaluate"/>.</summary>
     [Serializable]
     public abstract class FunctionLexem : Lexem, ISerializable, ICloneable
     {
@@ -70,8 +67,6 @@ namespace VCLib.Common
 
         /// <summary>The function's value for the context (a record) and the parameters of the expression.</summary>
         protected abstract object Evaluate(object context, Hashtable parameters);
-
-        public object Calculate(object context, Hashtable parameters) => Evaluate(context, parameters);
 
         /// <summary>Writes the parameters: a function as its element, a constant as &lt;lx:Value&gt;.</summary>
         public virtual void Accept(LexemVisitor visitor)

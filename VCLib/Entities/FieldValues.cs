@@ -6,10 +6,7 @@ using System.Linq;
 
 namespace VCLib.Entities
 {
-    /// <summary>
-    /// One field of a record: its name (the field key), its value, the value read last (to tell a change)
-    /// and the error shown for it. The typed kinds below differ by the type of their value.
-    /// </summary>
+    /// <summary>A field of a record: its key, its value, the value read last (to tell a change) and its error.</summary>
     [Serializable]
     public class FieldValue
     {
@@ -55,27 +52,18 @@ namespace VCLib.Entities
 
     /// <summary>The primary key of a record.</summary>
     [Serializable] public class IdField : FieldValue { public override Type ValueType => typeof(Guid); }
-    /// <summary>A text field.</summary>
     [Serializable] public class PropertyValue : FieldValue { public override Type ValueType => typeof(string); }
     /// <summary>A code (an enumeration kept as an integer).</summary>
     [Serializable] public class CodeValue : FieldValue { public override Type ValueType => typeof(int); }
     /// <summary>A counter or an ordinal number.</summary>
     [Serializable] public class CountValue : FieldValue { public override Type ValueType => typeof(int); }
-    /// <summary>An integer.</summary>
     [Serializable] public class IntegerValue : FieldValue { public override Type ValueType => typeof(long); }
-    /// <summary>A number.</summary>
     [Serializable] public class NumericValue : FieldValue { public override Type ValueType => typeof(decimal); }
-    /// <summary>A decimal amount.</summary>
     [Serializable] public class DecimalField : FieldValue { public override Type ValueType => typeof(decimal); }
-    /// <summary>A flag.</summary>
     [Serializable] public class BooleanValue : FieldValue { public override Type ValueType => typeof(bool); }
-    /// <summary>A date and time.</summary>
     [Serializable] public class DateTimeValue : FieldValue { public override Type ValueType => typeof(DateTime); }
 
-    /// <summary>
-    /// A link to another record: its value is the linked entity (of <see cref="TargetType"/>); given a key,
-    /// it holds a record of the target type that carries only that key.
-    /// </summary>
+    /// <summary>A link to a record of <see cref="TargetType"/>; given a key, it holds a record carrying only that key.</summary>
     [Serializable]
     public class LinkField : FieldValue
     {

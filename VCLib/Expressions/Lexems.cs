@@ -9,7 +9,6 @@ using VCLib.Entities;
 
 namespace VCLib.Expressions
 {
-    /// <summary>The value types of lexems.</summary>
     public enum DataType
     {
         Object,
@@ -42,7 +41,6 @@ namespace VCLib.Expressions
         public override DataType GetDataType(Lexem owner) => DataType.GUID;
     }
 
-    /// <summary>A list of lexems.</summary>
     [Serializable]
     public class ListLexem : Lexem
     {
@@ -74,10 +72,7 @@ namespace VCLib.Expressions
         public XmlElement Data { get; }
     }
 
-    /// <summary>
-    /// A lexem that is a function of the system, run as a server process: its arguments (a list), its flags, the
-    /// process name and the name shown to the user.
-    /// </summary>
+    /// <summary>A system function lexem, run as a server process: its arguments, flags, process name and shown name.</summary>
     [Serializable]
     public abstract class ObjectLexem : Lexem, ICloneable
     {
@@ -138,7 +133,6 @@ namespace VCLib.Expressions
         }
     }
 
-    /// <summary>The lexems known by name.</summary>
     public static class LexemRegistry
     {
         public static Dictionary<string, Type> Types { get; } = new Dictionary<string, Type>();
@@ -154,7 +148,6 @@ namespace VCLib.Expressions
     {
         public static readonly Expression V = new Expression();
 
-        /// <summary>The DataName of the record.</summary>
         public string GetApartment(DataRecord record) => record.DataName;
     }
 }
