@@ -176,10 +176,19 @@ namespace VCLib.Client
             control.CreateControl();
         }
 
-        /// <summary>Closes the tab that shows the control; the focus leaves the tab first.</summary>
+        /// <summary>Closes the tab that shows the control; the focus leaves the tab and the next tab (else the previous) is shown first.</summary>
         internal static void CloseTab(Control control)
         {
-            control.Parent?.Parent?.Focus();
+            TabPage page = control.Parent as TabPage;
+            TabControl tabs = page?.Parent as TabControl;
+            if (tabs != null)
+            {
+                tabs.Focus();
+                int index = tabs.TabPages.IndexOf(page);
+                if (tabs.TabPages.Count > 1)
+                    tabs.SelectedIndex = index + 1 < tabs.TabPages.Count ? index + 1 : index - 1;
+                tabs.TabPages.Remove(page);
+            }
             control.Parent?.Dispose();
         }
 
@@ -188,7 +197,10 @@ namespace VCLib.Client
         {
             foreach (EntityListForm list in Tabs.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<EntityListForm>()))
                 if (string.Equals(((IEntityBinding)list.Request).EntityName, entityName, StringComparison.OrdinalIgnoreCase))
-                    list.RefreshList();
+                    if (list.Visible)
+                        list.RefreshList();
+                    else
+                        list.Stale = true;
         }
     }
 
@@ -328,6 +340,7 @@ namespace VCLib.Client
             Items = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = true, HideSelection = false };
             Items.DoubleClick += delegate { if (Selected != null) Open(Selected); };
             Items.SelectedIndexChanged += delegate { AddButtons(); };
+            VisibleChanged += ListShown;
             Controls.Add(Items);
             Controls.Add(Tools);
         }
@@ -351,9 +364,19 @@ namespace VCLib.Client
         }
         private string EntityName => ((IEntityBinding)Request).EntityName;
 
+        /// <summary>The records changed while the list was hidden: it reads them when it is shown.</summary>
+        internal bool Stale { get; set; }
+
+        private void ListShown(object sender, EventArgs e)
+        {
+            if (Visible && Stale)
+                RefreshList();
+        }
+
         /// <summary>Reads the records again (those the request's filters select) and shows one row each.</summary>
         public void RefreshList()
         {
+            Stale = false;
             List<FieldDefinition> columns = ObjectDefinition.Get(EntityName)?.Fields.Where(f => !f.IsCollection && f.FieldType != typeof(IdField)).ToList() ?? new List<FieldDefinition>();
             IExpression added = ExpressionParser.Parse(((IEntityBinding)Request).AddObjectFilter) as IExpression;
             CommandEntity command = new CommandEntity(EntityName) { Condition = Request.Filter };

@@ -165,6 +165,7 @@ namespace Client.Tests.Client
             Assert.IsType<StaffPositionTypeViews.StaffPositionTypeForm>(created.Form);
             Find<TextBox>(created.Form, "NameDbcTextBox").Text = "Врач";
             Assert.True(created.Save(), created.Message);
+            main.Tabs.SelectedTab = (TabPage)list.Parent;
             DataRecord stored = Rows(list).Single(r => (string)r["Name"].Value == "Врач");
 
             FormHost opened = (FormHost)list.Open(stored);
@@ -185,6 +186,7 @@ namespace Client.Tests.Client
             Assert.IsType<NewsForm>(created.Form);
             Find<TextBox>(created.Form, "Name").Text = "Новый график приёма";
             Assert.True(created.Save(), created.Message);
+            main.Tabs.SelectedTab = (TabPage)list.Parent;
             FormHost opened = (FormHost)list.Open(Rows(list).Single(r => (string)r["Name"].Value == "Новый график приёма"));
             Assert.IsType<NewsForm>(opened.Form);
             Assert.Equal("Новый график приёма", Find<TextBox>(opened.Form, "Name").Text);
@@ -227,20 +229,26 @@ namespace Client.Tests.Client
         }
 
         [Fact]
-        public void TabsClosedWhileTheirControlHasTheFocusLeaveTheClientOnTheOtherTabs()
+        public void TabsClosedWhileTheirControlHasTheFocusLeaveTheClientOnTheNextTabShown()
         {
             Menu("Справочники", "Виды деятельности").PerformClick();
             EntityListForm list = Shown<EntityListForm>();
             FormHost host = list.Create();
+            Menu("Справочники", "Типы должностей").PerformClick();
+            EntityListForm next = Shown<EntityListForm>();
+            main.Tabs.SelectedTab = (TabPage)host.Parent;
             Find<TextBox>(host.Form, "NameDbcTextBox").Focus();
             host.Tools.Items.Cast<ToolStripItem>().Single(i => i.Text == "Закрыть").PerformClick();
             Application.DoEvents();
-            Assert.Same(list, Shown<EntityListForm>());
+            Assert.Same(next, Shown<EntityListForm>());
+            Assert.True(next.Visible);
             int open = main.Tabs.TabCount;
-            list.Items.Focus();
-            list.Tools.Items.Cast<ToolStripItem>().Single(i => i.Text == "Закрыть").PerformClick();
+            next.Items.Focus();
+            next.Tools.Items.Cast<ToolStripItem>().Single(i => i.Text == "Закрыть").PerformClick();
             Application.DoEvents();
             Assert.Equal(open - 1, main.Tabs.TabCount);
+            Assert.Same(list, Shown<EntityListForm>());
+            Assert.True(list.Visible);
         }
 
         [Fact]
