@@ -222,7 +222,7 @@ namespace VCLib.Server
             return target;
         }
 
-        /// <summary>Fills each child collection with the rows of its child tables that link back to the record (their link: the record).</summary>
+        /// <summary>Fills each child collection with the rows of its child tables that link back to the record (their link: the record), each with its own child rows.</summary>
         private static void LoadChildren(DataRecord r)
         {
             foreach (AttachmentCollection c in r.Fields.OfType<AttachmentCollection>())
@@ -236,6 +236,7 @@ namespace VCLib.Server
                     {
                         x.Fields[back.Name].Value = r;
                         x.Fields[back.Name].AcceptChanges();
+                        LoadChildren(x);
                         c.Add(x);
                     }
                 c.ResetChanges();

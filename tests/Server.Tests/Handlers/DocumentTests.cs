@@ -72,6 +72,18 @@ namespace Server.Tests.Handlers
         }
 
         [Fact]
+        public void SeededSettingLoadsAndSavesWithItsSpecificationsRows()
+        {
+            Process load = ServerHostTests.Named("Load", ("DataName", "ZENDEVIA.DOCUMENT_SETTINGS"), ("Key", "f7000000-0000-0000-0000-000000000010"));
+            DataRecord setting = server.Run(load).Entities.Single();
+            DataRecord specification = ((AttachmentCollection)setting["DocumentSpecificationSettings"]).Single();
+            Assert.Equal("Объём", ((AttachmentCollection)specification["DocumentSpecificationSettingItems"]).Single()["Name"].Value);
+
+            server.Saved(setting);
+            Assert.Equal("Объём", server.Query("ZENDEVIA.DOCUMENT_SPECIFICATION_SETTING_ITEM", "DocumentSpecificationSetting", specification.Key).Single()["Name"].Value);
+        }
+
+        [Fact]
         public void CreatedActorCodeGetsTheTypeOfItsKey()
         {
             string code = "C" + Guid.NewGuid().ToString("N").Substring(0, 6);
