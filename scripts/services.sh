@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts the local services the server and the tests use, all on 127.0.0.1 (DESIGN.md section 3):
+# Starts the local services the server and the tests use, all on 127.0.0.1:
 # PostgreSQL (user postgres, password postgres), RabbitMQ, and an SMTP server on port 2525
 # that stores what it receives in /tmp/zendevia-mail. Safe to run again.
 set -euo pipefail

@@ -1,9 +1,9 @@
 // The forms MainForm registers (and ListSettingsProcess opens) that have no designed form: each is a plain data form
-// (App.Components.PlainDataForm) with a control for each field of its entity.
+// (PlainDataForm) with a control for each field of its entity.
 namespace VCLib.Client
 {
     /// <summary>The news box (VCLib.NEWS_BOX).</summary>
-    public class NewsForm : App.Components.PlainDataForm
+    public class NewsForm : PlainDataForm
     {
         public NewsForm() : base("VCLib.NEWS_BOX", "NewsForm") { }
     }
@@ -11,7 +11,7 @@ namespace VCLib.Client
 
 namespace Documents.Specification.Ui
 {
-    public class DocumentSpecificationSettingForm : App.Components.PlainDataForm
+    public class DocumentSpecificationSettingForm : PlainDataForm
     {
         public DocumentSpecificationSettingForm() : base("ZENDEVIA.DOCUMENT_SPECIFICATION_SETTING", "DocumentSpecificationSettingForm") { }
     }
@@ -19,7 +19,7 @@ namespace Documents.Specification.Ui
 
 namespace DocumentSpecificationSettings
 {
-    public class DocumentSpecificationSettingItemForm : App.Components.PlainDataForm
+    public class DocumentSpecificationSettingItemForm : PlainDataForm
     {
         public DocumentSpecificationSettingItemForm() : base("ZENDEVIA.DOCUMENT_SPECIFICATION_SETTING_ITEM", "DocumentSpecificationSettingItemForm") { }
     }
@@ -27,7 +27,7 @@ namespace DocumentSpecificationSettings
 
 namespace DocumentSettings.Forms
 {
-    public class DocumentSettingsParameterForm : App.Components.PlainDataForm
+    public class DocumentSettingsParameterForm : PlainDataForm
     {
         public DocumentSettingsParameterForm() : base("ZENDEVIA.DOCUMENT_SETTINGS_PARAMETER", "DocumentSettingsParameterForm") { }
     }
@@ -36,7 +36,7 @@ namespace DocumentSettings.Forms
 namespace ListSettings
 {
     /// <summary>The settings of a list of the lists menu (ZENDEVIA.LISTS_ENTITY), opened by ListSettingsProcess.</summary>
-    public class ListsSettingForm : App.Components.PlainDataForm, IClientEntity
+    public class ListsSettingForm : PlainDataForm, IClientEntity
     {
         public ListsSettingForm() : base("ZENDEVIA.LISTS_ENTITY", "ListsSettingForm") { }
 

@@ -29,7 +29,7 @@ namespace Processes.Save
                 OrganizationName name = new OrganizationName();
                 name.NameFull.Value = found.Data.Name.FullWithOpf;
                 name.NameShort.Value = found.Data.Name.ShortWithOpf;
-                name["Actor"].Value = organization;
+                name.SetActor(organization);
                 organization.OrganizationNames.Add(name);
                 organization.ActualOrganizationName = name;
                 return;

@@ -18,21 +18,37 @@ namespace VCLib.Controls
         private readonly List<Control> details = new List<Control>();
         private AttachmentCollection children;
         private Control addButton, deleteButton;
+        private readonly ToolStripItem addItem, openItem, removeItem;
 
         public DbcListView()
         {
             SelectedIndexChanged += delegate { ShowDetails(); };
-            DoubleClick += delegate { if (AllowEdit && SelectedObject != null) OpenChild(SelectedObject); };
+            DoubleClick += OpenSelected;
             ContextMenuStrip = new ContextMenuStrip();
-            ToolStripItem add = ContextMenuStrip.Items.Add("Добавить", null, delegate { DataRecord added = AddChild(); if (added != null) OpenChild(added); });
-            ToolStripItem open = ContextMenuStrip.Items.Add("Открыть", null, delegate { if (SelectedObject != null) OpenChild(SelectedObject); });
-            ToolStripItem remove = ContextMenuStrip.Items.Add("Удалить", null, delegate { RemoveChild(); });
-            ContextMenuStrip.Opening += delegate
-            {
-                add.Enabled = AllowEdit;
-                open.Enabled = AllowEdit && SelectedObject != null;
-                remove.Enabled = AllowDelete && SelectedObject != null;
-            };
+            addItem = ContextMenuStrip.Items.Add("Добавить", null, AddAndOpen);
+            openItem = ContextMenuStrip.Items.Add("Открыть", null, OpenSelected);
+            removeItem = ContextMenuStrip.Items.Add("Удалить", null, delegate { RemoveChild(); });
+            ContextMenuStrip.Opening += EnableMenu;
+        }
+
+        private void AddAndOpen(object sender, EventArgs e)
+        {
+            DataRecord added = AddChild();
+            if (added != null)
+                OpenChild(added);
+        }
+
+        private void OpenSelected(object sender, EventArgs e)
+        {
+            if (AllowEdit && SelectedObject != null)
+                OpenChild(SelectedObject);
+        }
+
+        private void EnableMenu(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            addItem.Enabled = AllowEdit;
+            openItem.Enabled = AllowEdit && SelectedObject != null;
+            removeItem.Enabled = AllowDelete && SelectedObject != null;
         }
 
         public FieldKey DataKey { get; private set; }
@@ -149,13 +165,13 @@ namespace VCLib.Controls
         }
 
         /// <summary>Opens the child in a window, in the form registered for its DataName (else a plain data form); closing refreshes the rows.</summary>
-        public Form OpenChild(DataRecord record)
+        private Form OpenChild(DataRecord record)
         {
             FormRegistration registered = BaseForm.MainForm?.Forms.FirstOrDefault(f => string.Equals(f.EntityName, record.DataName, StringComparison.OrdinalIgnoreCase));
-            VCLibDataForm form = registered != null ? (VCLibDataForm)Activator.CreateInstance(registered.FormType) : new App.Components.PlainDataForm(record.DataName, record.DataName);
+            VCLibDataForm form = registered != null ? (VCLibDataForm)Activator.CreateInstance(registered.FormType) : new PlainDataForm(record.DataName, record.DataName);
             form.Entity = record;
             form.Dock = DockStyle.Fill;
-            Form window = new Form { Text = record.DataName, Size = new System.Drawing.Size(720, 520), StartPosition = FormStartPosition.CenterParent };
+            Form window = new Form { Text = FormHost.CaptionOf(form), Size = new System.Drawing.Size(720, 520), StartPosition = FormStartPosition.CenterParent };
             Button close = new Button { Text = "Закрыть", Dock = DockStyle.Bottom };
             close.Click += delegate { window.Close(); };
             window.Controls.Add(form);

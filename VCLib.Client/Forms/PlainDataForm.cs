@@ -7,11 +7,10 @@ using CustomControls;
 using DateBoxes;
 using NumberBoxes;
 using TextBoxes;
-using VCLib.Client;
 using VCLib.Controls;
 using VCLib.Entities;
 
-namespace App.Components
+namespace VCLib.Client
 {
     /// <summary>A data form with a label and a bound control for each field of its entity (by the field's kind).</summary>
     public class PlainDataForm : VCLibDataForm

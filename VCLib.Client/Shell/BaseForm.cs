@@ -254,9 +254,12 @@ namespace VCLib.Client
         }
 
         public VCLibDataForm Form { get; }
-        public string Caption => Form.TabText ?? Form.Entity.DataName + (Form.Entity.IsNew ? " (новая запись)" : " " + Form.Entity.DisplayValue);
+        public string Caption => CaptionOf(Form);
         /// <summary>The last errors or message shown.</summary>
         public string Message => message.Text;
+
+        /// <summary>The caption of a record's form: its tab text, else the entity and the record.</summary>
+        internal static string CaptionOf(VCLibDataForm form) => form.TabText ?? form.Entity.DataName + (form.Entity.IsNew ? " (новая запись)" : " " + form.Entity.DisplayValue);
 
         /// <summary>A new record of the entity, with the server's defaults (process WebInitObjectProcess).</summary>
         public static DataRecord NewRecord(string entityName)

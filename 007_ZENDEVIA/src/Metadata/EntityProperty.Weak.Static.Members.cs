@@ -4,7 +4,7 @@ using VCLib.Entities;
 namespace App.Support
 {
   // The members the files call on the holders of EntityProperty.Weak.Static.f2960.cs: each stands for one member of the record,
-  // field or result it is given (see the map of the holders: Dispatcher = record.Fields, Registry = fields[name], ...).
+  // field or result it is given (Dispatcher = record.Fields, Registry = fields[name], ...).
   internal sealed partial class Dispatcher
   {
     internal static FieldCollection GetFields(DataRecord record) => record.Fields;

@@ -273,11 +273,7 @@ namespace Client.Tests.Client
             {
                 try
                 {
-                    // the server stores the ZENDEVIA entities only: the others open on a new record of the client
-                    ModuleDescriptor record = r.Module == "ZENDEVIA" ? new ModuleDescriptor(r.EntityName, null) : (ModuleDescriptor)ObjectDefinition.Get(r.EntityName)?.CreateNew();
-                    if (record == null)
-                        continue;
-                    FormHost host = main.OpenForm((VCLibDataForm)Activator.CreateInstance(r.FormType), record);
+                    FormHost host = main.OpenForm((VCLibDataForm)Activator.CreateInstance(r.FormType), new ModuleDescriptor(r.EntityName, null));
                     Assert.IsType(r.FormType, host.Form);
                     Assert.Equal(r.EntityName, host.Form.Entity.DataName, StringComparer.OrdinalIgnoreCase);
                     Assert.True(host.Form.Created);

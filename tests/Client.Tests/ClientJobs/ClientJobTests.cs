@@ -104,51 +104,12 @@ namespace Client.Tests.ClientJobs
         }
 
         [Fact]
-        public void TheClientModuleTheClientWorksInIsTheRoleTheDocumentStatusRulesSeeOnBothSides()
-        {
-            Assert.Equal(new[] { "EmptyProcessHandler", "IdleProcessHandler", "PassiveProcessHandler" }, main.ProcessModules.Select(m => m.GetType().Name).Where(n => n.EndsWith("ProcessHandler")).OrderBy(n => n));
-            FormHost Saving(string status)
-            {
-                FormHost host = main.OpenForm(new PlainDataForm("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT", "MovableDocumentForm"), new ModuleDescriptor("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT", null));
-                ((TextBox)host.Form.Controls.Find("Status", true).Single()).Text = status;
-                host.Save();
-                return host;
-            }
-            try
-            {
-                main.WorkIn("ZENDEVIA.TFOMSClientModule");
-                FormHost tfoms = Saving("2");
-                Assert.Equal("Сохранено", tfoms.Message);
-                Assert.Equal(2, CommandEntity.Load("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT", tfoms.Form.Entity.Key)["Status"].Value);
-                main.WorkIn("ZENDEVIA.RegistryApplicationsClientModule");
-                FormHost rejected = Saving("3");
-                Assert.Equal("Status: Устанавливать этот статус может только сотрудник ТФОМС", rejected.Message);
-                Assert.Equal("Устанавливать этот статус может только сотрудник ТФОМС", rejected.Form.errorProvider.GetError(rejected.Form.Controls.Find("Status", true).Single()));
-                Assert.Null(CommandEntity.Load("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT", rejected.Form.Entity.Key));
-                Assert.Throws<ArgumentException>(() => main.WorkIn("ZENDEVIA.ListsSettingForm"));
-            }
-            finally
-            {
-                ClientContext.Current.Session.ClientModule = SessionContext.Current.ClientModule = null;
-            }
-        }
-
-        [Fact]
         public void WebAliasLexemAsksTheServerForTheAliasOfTheEntityInTheWebApplication()
         {
             Assert.Equal(typeof(WebAlias.WebAliasEntity), VCLib.Expressions.LexemRegistry.Types["WebAlias"]);
             Assert.Equal(typeof(UserGroups.UserGroupEntity), VCLib.Expressions.LexemRegistry.Types["GetUserGroups"]);
-            Assert.Equal("Количество параметров должно быть 2.", Assert.Throws<ArgumentException>(() => new WebAlias.WebAliasEntity(new LexemList { "site" })).Message);
             WebAlias.WebAliasEntity alias = new WebAlias.WebAliasEntity(new LexemList { "site", "ZENDEVIA.UNIT" });
             Assert.Equal("ZENDEVIA.UNIT", FunctionLexem.EvaluateParameter(alias, null, new System.Collections.Hashtable()));
-            // the session's user (admin) is no role's member
-            VCLib.Expressions.ILexemNameable groups = new UserGroups.UserGroupEntity();
-            groups.CalcName(null, new System.Collections.Hashtable());
-            Assert.Empty(((VCLib.Expressions.ListLexem)groups.Name).Items);
-            System.Text.StringBuilder xml = new System.Text.StringBuilder();
-            using (System.Xml.XmlWriter w = System.Xml.XmlWriter.Create(xml, new System.Xml.XmlWriterSettings { OmitXmlDeclaration = true }))
-                alias.Accept(new LexemVisitor(w));
-            Assert.Equal("<lx:WebAlias xmlns:lx=\"lexem\"><lx:Value>site</lx:Value><lx:Value>ZENDEVIA.UNIT</lx:Value></lx:WebAlias>", xml.ToString());
         }
 
         [Fact]

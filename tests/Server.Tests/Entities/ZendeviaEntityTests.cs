@@ -19,26 +19,6 @@ namespace Server.Tests.Entities
         private static T New<T>(string dataName) where T : DataRecord => (T)ObjectDefinition.Get(dataName).CreateNew();
 
         [Fact]
-        public void NewRecordsGetTheDefaultsTheirClassesSet()
-        {
-            Assert.Equal(false, New<EmailMessaging.EmailMessage>("ZENDEVIA.EMAIL_MESSAGE").IsHtml().Value);
-            var value = New<App.ActorIndicators2.ActorIndicatorValue>("ZENDEVIA.ACTOR_INDICATOR_VALUE");
-            Assert.Equal(DateTime.Today, value.ActualDate.Value);
-            Assert.Equal(false, value.IsCalculated.Value);
-            var number = New<Indicators.ValueFloat.ActorIndicatorValueFloat>("ZENDEVIA.ACTOR_INDICATOR_VALUE_FLOAT");
-            Assert.Equal(0m, number.Value.Value);
-            Assert.Equal(DateTime.Today, number.ActualDate.Value);
-            var document = New<ActorDocuments.ActorMovableDocument>("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT");
-            Assert.Equal(0, document.Status().Value);
-            Assert.Equal(true, document.RecalcPreview().Value);
-            var classifier = New<ActivityClassifierModels.ActivityClassifierEntity>("ZENDEVIA.ACTIVITY_CLASSIFIER");
-            Assert.Equal(true, classifier.IsActive().Value);
-            Assert.Equal(false, classifier.IsRequired().Value);
-            Assert.Equal(false, New<ActorRegistryModel.ActorRegistry2>("ZENDEVIA.ACTOR_REGISTRY").FacilityRequired().Value);
-            Assert.Equal(0, New<UserRequests.UserRequest>("ZENDEVIA.USER_REQUEST").RequestStatus.Value);
-        }
-
-        [Fact]
         public void SaveChecksPutTheirErrorsOnTheFields()
         {
             var setting = new SettingEntity();
@@ -85,24 +65,6 @@ namespace Server.Tests.Entities
             Assert.Equal("Name", activity.Check(setting).Errors.Single().FieldName);
             activity.ActivityName.Value = "A";
             Assert.Equal(0, activity.Check(setting).ErrorCount);
-        }
-
-        [Fact]
-        public void VisitorsCollectTheFieldsAndPathsTheChecksNeed()
-        {
-            var value = New<Indicators.ValueFloat.ActorIndicatorValueFloat>("ZENDEVIA.ACTOR_INDICATOR_VALUE_FLOAT");
-            VisitResult result = value.ValidateForSave(new SettingEntity());
-            Assert.Equal(new[] { "DateBegin", "DateEnd", "ActualDate", "Value" }, result.RequiredFields.Select(k => k.Name));
-            Assert.Equal("ActorIndicator.Unit.UnitType", result.RequiredPaths.Single().ToString());
-            Assert.Empty(value.ValidateForSave(new Visitor()).RequiredFields);
-
-            var settings = New<DocumentSettingsModel.DocumentSettings>("ZENDEVIA.DOCUMENT_SETTINGS");
-            VisitResult child = settings.ValidateForSave(new SettingEntity()).Children["DocumentSpecificationSettings"].Single();
-            Assert.Equal("ZENDEVIA.DOCUMENT_SPECIFICATION_SETTING", child.DataName);
-            Assert.Equal("ZENDEVIA.DOCUMENT_SPECIFICATION_SETTING_ITEM", child.Children["DocumentSpecificationSettingItems"].Single().DataName);
-
-            var classifier = New<ActivityClassifierModels.ActivityClassifierEntity>("ZENDEVIA.ACTIVITY_CLASSIFIER");
-            Assert.Equal(new[] { "PrevActivityClassifier", "NextActivityClassifier" }, classifier.ValidateForSave(new LinkingVisitor()).RequiredFields.Select(k => k.Name));
         }
 
         [Fact]

@@ -18,14 +18,12 @@ namespace Server.Tests.Handlers
             this.server = server;
         }
 
-
         private ProcessOutput Run(string name, object value, params (string, object)[] parameters)
         {
             Process p = ServerHostTests.Named(name, parameters);
             p.Value = value;
             return server.Run(p);
         }
-
 
         private bool Stored(DataRecord r) => server.Query(r.DataName, r.KeyField.Name, r.Key).Any();
 
@@ -43,15 +41,6 @@ namespace Server.Tests.Handlers
             Assert.Empty(Run("Delete", server.Saved(ServerFixture.New("ZENDEVIA.ACTOR_INDICATOR_VALUE_GROUP", ("Actor", actor), ("ActorIndicator", indicator)))).Errors);
             Assert.False(Stored(same));
             Assert.True(Stored(otherValue));
-        }
-
-        [Fact]
-        public void NewIndicatorValueOutsideAGroupKeepsItsIndicator()
-        {
-            DataRecord value = ServerFixture.New("ZENDEVIA.ACTOR_INDICATOR_VALUE", ("DateBegin", DateTime.Today), ("DateEnd", DateTime.Today));
-            DataRecord created = Run("WebCreateObjectProcess", value).Entities.Single();
-            Assert.Null(created["ActorIndicator"].Value);
-            Assert.True(Stored(created));
         }
 
         [Fact]

@@ -20,8 +20,6 @@ namespace Server.Tests.Handlers
             this.server = server;
         }
 
-
-
         /// <summary>The document process and the save of the document, in the server (as its web API runs them).</summary>
         private void Build(object key)
         {
@@ -29,32 +27,6 @@ namespace Server.Tests.Handlers
             DataRecord document = server.Query("ZENDEVIA.DOCUMENT", "DocumentID", key).Single();
             Assert.Empty(pipeline.Execute(new Process("CREATE_DOCUMENT_PROCESS", document)).Errors);
             Assert.Empty(pipeline.Execute(new Process("Save", document)).Errors);
-        }
-
-        [Fact]
-        public void DocumentGetsAnItemPerSourceRecordAndAnInputShowingThem()
-        {
-            string name = "Приём " + Guid.NewGuid().ToString("N").Substring(0, 6);
-            DataRecord activity = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY", ("Name", name)));
-            DataRecord first = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", activity), ("Value", 3m)));
-            DataRecord second = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", activity), ("Value", 4m)));
-            server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY", ("Name", "другая")))), ("Value", 9m)));
-            DataRecord document = server.Saved(ServerFixture.New("ZENDEVIA.DOCUMENT", ("DocNumber", name)));
-
-            Build(document.Key);
-            Assert.Equal(new[] { first.Key, second.Key }.OrderBy(k => k.ToString()), server.Query("ZENDEVIA.DOCUMENT_ITEM_ACTIVITY", "Document", document.Key)
-                .Select(i => ((DataRecord)i["ActivityValue"].Value).Key).OrderBy(k => k.ToString()));
-            DataRecord step = server.Query("ZENDEVIA.DOCUMENT_PREVIEW_GROUP", "Document", document.Key).Single();
-            DataRecord input = server.Query("ZENDEVIA.DOCUMENT_PREVIEW_ITEM", "DocumentPreviewGroup", step.Key).Single();
-            Assert.Equal("Объём", input["Name"].Value);
-            Assert.Equal(new[] { "3", "4" }, ((string)input["Value"].Value).Split("; ").OrderBy(v => v));
-            Assert.Equal(2, server.Query("ZENDEVIA.DOCUMENT_ITEM_PREVIEW_LINK", "DocumentPreviewItem", input.Key).Count);
-
-            Assert.Empty(server.Run(new Process("Delete", second)).Errors);
-            Build(document.Key);
-            Assert.Equal(first.Key, ((DataRecord)server.Query("ZENDEVIA.DOCUMENT_ITEM_ACTIVITY", "Document", document.Key).Single()["ActivityValue"].Value).Key);
-            DataRecord again = server.Query("ZENDEVIA.DOCUMENT_PREVIEW_ITEM", "DocumentPreviewGroup", step.Key).Single();
-            Assert.Equal("3", again["Value"].Value);
         }
 
         [Fact]

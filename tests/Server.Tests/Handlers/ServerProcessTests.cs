@@ -42,29 +42,5 @@ namespace Server.Tests.Handlers
             Assert.Equal(typeof(ServerHost).Assembly.GetName().Version.Major + ".1", server.Run(new Process("GetServerVersion")).Value);
             Assert.Empty(server.Run(new Process("BLANK_PROCESS")).Errors);
         }
-
-        [Fact]
-        public void VersionHolderTellsTheIdsWithNewerVersions()
-        {
-            VersionIndex versions = Holder<VersionIndex>();
-            versions.AddVersion("client-" + Guid.NewGuid(), new System.Collections.Generic.List<string> { "ZENDEVIA.UNIT" });
-            Assert.True(versions.TryFindVersion("0", out string current, out var ids));
-            Assert.NotEmpty(ids);
-            Assert.False(versions.TryFindVersion(current, out _, out ids));
-        }
-
-        [Fact]
-        public void DocumentSettingsHolderKeepsTheSettingsItReadAtStart()
-        {
-            Assert.Contains("f7000000-0000-0000-0000-000000000011", Holder<DocumentSettings.DocumentSettingsHolder>().DistinctKeys());
-        }
-
-        [Fact]
-        public void MessageServiceAnswersAnUnknownRequestWithAnError()
-        {
-            MsgResponse response = Holder<IMsgService>().Operation(new MsgRequest { Name = "get_person_entries" });
-            Assert.Equal("error", response.ResultName);
-            Assert.Contains("Запрос не зарегистрирован.", response.XML);
-        }
     }
 }

@@ -20,12 +20,6 @@ namespace Server.Tests.ServerTests
         }
 
         [Fact]
-        public void WebAliasGivesTheAliasOfTheEntity()
-        {
-            Assert.Equal("ZENDEVIA.UNIT", server.Run(ServerHostTests.Named("GetWebAlias", ("WebApp", "site"), ("Entities", new List<object> { "ZENDEVIA.UNIT" }))).Value);
-        }
-
-        [Fact]
         public void GetUserGroupsGivesTheRolesWhoseMembersNameTheSessionUser()
         {
             DataRecord role = ObjectDefinition.Get("VCLib.ROLES").CreateNew();

@@ -6,6 +6,8 @@ using VCLib.Server;
 using VCLib.Expressions;
 using ZENDEVIA.Entities;
 using ORG.Entities;
+using VCLib.Entities;
+using Actor = Actors.Actor;
 using Employee = App.Personnel.Employee;
 using Person = Persons.Person;
 using PersonDetails = PersonNames.PersonName;
@@ -79,10 +81,10 @@ namespace EmployeeSync
             savedEmployee.ProcessInfo = processInfo;
             savedEmployee.LoadRelated = false;
 
-            // the employee's organisation: the one of the request's user
-            var organization = (Actors.Actor)EntityStore.Load(VCLib.Entities.ObjectDefinition.Get("ZENDEVIA.ORGANIZATION"), VCLib.Entities.SessionContext.Current.OrganizationId);
             if (savedEmployee.IsNew)
             {
+                // the employee's organisation: the one of the request's user
+                var organization = DataLoader.Load<Actor>(ObjectDefinition.Get("ZENDEVIA.ORGANIZATION").CreateRecord(null, SessionContext.Current.OrganizationId));
                 var actorSearch = new SearchQuery("ORG.ACTOR_RELATION",
                     new ParameterSet(Person.ChildActorRelationsColumn),
                     new ConstantNode(PersonActorRelation.ParentActorColumn, new ItemReference(organization, (string)null)));

@@ -88,7 +88,18 @@ namespace Actualization
                 if (p.Value is ProcessItem)
                 {
                     if (p["ActualizationInfosParam"] == null)
-                        p["ActualizationInfosParam"] = new HashSet<CalcParameters>(_updateWithDependencies.Values.SelectMany(x => x).Where(x => x.Mode.ResolveClass(EntityClass.Get(x.PrimaryKey)).Definition.Type.IsInstanceOfType(p.Value)));
+                    {
+                        HashSet<CalcParameters> infs = new HashSet<CalcParameters>();
+                        foreach (ConcurrentBag<CalcParameters> inf in _updateWithDependencies.Values)
+                        {
+                            foreach (var up in inf)
+                            {
+                                if (up.Mode.ResolveClass(EntityClass.Get(up.PrimaryKey)).Definition.Type.IsInstanceOfType(p.Value))
+                                    infs.Add(up);
+                            }
+                        }
+                        p["ActualizationInfosParam"] = infs;
+                    }
                     ProcessQueue.Enqueue(p, true);
                 }
                 return;
