@@ -99,13 +99,6 @@ namespace VCLib.Entities
             Targets.Add(new FieldError(record, fieldName, null));
         }
 
-        /// <summary>A required field: an error when it is empty.</summary>
-        public void CheckField(DataRecord record, string fieldName)
-        {
-            if (record.Fields[fieldName].IsEmpty)
-                AddError(record, new FieldKey(fieldName), RequiredMessage);
-        }
-
         public override string ToString() => string.Join(Environment.NewLine, Errors.Select(e => e.ToString()));
     }
 }

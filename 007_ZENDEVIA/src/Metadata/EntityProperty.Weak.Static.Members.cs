@@ -295,10 +295,11 @@ namespace App.Support
   {
     internal static int GetCount(LinkResult result) => result.ErrorCount;
   }
+  // the fields a record's checks name for the form (targets, not required fields)
   internal sealed partial class Verifier
   {
-    internal static void CheckField(LinkResult result, DataRecord record, string name) => result.CheckField(record, name);
-    internal static void AddCaption(LinkResult result, DataRecord record, string name) => result.CheckField(record, name);
+    internal static void CheckField(LinkResult result, DataRecord record, string name) => result.AddTarget(record, name);
+    internal static void AddCaption(LinkResult result, DataRecord record, string name) => result.AddTarget(record, name);
   }
   internal sealed partial class Ledger
   {

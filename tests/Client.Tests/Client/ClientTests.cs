@@ -191,6 +191,16 @@ namespace Client.Tests.Client
         }
 
         [Fact]
+        public void NewActualizationSettingIsSavedFromItsForm()
+        {
+            Menu("Справочники", "Настройки актуальной информации").PerformClick();
+            FormHost host = Shown<EntityListForm>().Create();
+            Find<TextBox>(host.Form, "NameDbcTextBox").Text = "Descr";
+            Assert.True(host.Save(), host.Message);
+            Assert.Equal("Descr", CommandEntity.Load("ZENDEVIA.ACTUAL_INFORMATION_SETTING", host.Form.Entity.Key)["Name"].Value);
+        }
+
+        [Fact]
         public void ChildRowsAreAddedOpenedAndRemovedInTheListOfTheirFormAndGoWithTheSave()
         {
             Menu("Справочники", "Физические лица").PerformClick();

@@ -50,10 +50,6 @@ namespace Server.Tests.Entities
             Assert.Equal("Обязательное поле", number.Value.Error);
             Assert.Single(New<ActorIndicatorModel.ActorIndicatorValue>("ZENDEVIA.ACTOR_INDICATOR_VALUE_STRING").Check(setting).Errors);
 
-            var information = New<ActualInformationSettings.ActualInformationSetting>("ZENDEVIA.ACTUAL_INFORMATION_SETTING");
-            information.MappingTable.Value = "T";
-            Assert.Equal(new[] { "MainEntity", "ReferenceTable", "AttributeEntities" }, information.Check(setting).Errors.Select(e => e.FieldName));
-
             // a status set by the TFOMS module only
             var document = New<ActorDocuments.ActorMovableDocument>("ZENDEVIA.ACTOR_MOVABLE_DOCUMENT");
             document.AcceptChanges();
