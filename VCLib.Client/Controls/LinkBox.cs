@@ -107,9 +107,12 @@ namespace CustomControls
             Menu.Show(this, new Point(0, Height));
         }
 
+        /// <summary>Links the record: the field takes it before the edit is told.</summary>
         private void Pick(DataRecord record)
         {
             Value = record;
+            if (field != null)
+                field.Value = record;
             ValueEdited?.Invoke(this, EventArgs.Empty);
         }
     }

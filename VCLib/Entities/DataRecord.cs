@@ -29,8 +29,9 @@ namespace VCLib.Entities
             if (KeyField != null)
                 KeyField.Value = Guid.NewGuid();
             InitializeDefaults();
+            // the defaults are no change; the child rows they add stay new
             foreach (FieldValue f in fields)
-                f.AcceptChanges();
+                if (f is AttachmentCollection c) c.ResetChanges(); else f.AcceptChanges();
         }
 
         /// <summary>A stored record of the given key.</summary>

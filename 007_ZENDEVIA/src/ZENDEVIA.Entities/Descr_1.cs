@@ -184,11 +184,31 @@ namespace ActualInformationSettings
 		}
 
 		/// <summary>
+		/// Триггер, задающий основной объект настройки (хозяин атрибута).<para>Связь с классом ZENDEVIA.ACTUALIZATION_TRIGGER_ENTITY.</para>
+		/// </summary>
+		public ActualizationTriggerEntity ActualizationTriggerEntityLink
+		{
+			get
+			{
+				return (ActualizationTriggerEntity)Finder.GetTarget(Registry.GetItem(Dispatcher.GetValues(this), "ActualizationTriggerEntity"));
+			}
+			set
+			{
+				Recorder.SetTarget(Registry.GetItem(Dispatcher.GetValues(this), "ActualizationTriggerEntity"), value);
+			}
+		}
+
+		/// <summary>
 		/// Инициализирует метаданные объекта.
 		/// </summary>
 		protected override void InitializeDefaults()
 		{
 			base.InitializeDefaults();
+			ActualizationTriggerEntity trigger = new ActualizationTriggerEntity();
+			trigger.IsAttributeHost.Value = true;
+			trigger.ActualInformationSettingLink = this;
+			ActualizationTriggerEntitys.Add(trigger);
+			ActualizationTriggerEntityLink = trigger;
 			Adapter.SetAllowNull(Batcher.GetTriggersField(this), true);
 			Adapter.SetAllowNull(Orderer.GetLinkField((ActualizationTriggerEntity)(object)Gateway.GetFirst(Deduper.GetTriggers(this))), true);
 		}

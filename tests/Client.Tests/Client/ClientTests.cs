@@ -193,13 +193,21 @@ namespace Client.Tests.Client
         }
 
         [Fact]
-        public void NewActualizationSettingIsSavedFromItsForm()
+        public void NewActualizationSettingIsSavedFromItsFormWithItsTrigger()
         {
             Menu("Справочники", "Настройки актуальной информации").PerformClick();
             FormHost host = Shown<EntityListForm>().Create();
             Find<TextBox>(host.Form, "NameDbcTextBox").Text = "Descr";
+            CustomControls.LinkBox entity = Find<CustomControls.LinkBox>(host.Form, "EntitiesVCLibLinkBox");
+            entity.ShowRecords();
+            entity.Menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "ZENDEVIA.ACTIVITY_VALUE").PerformClick();
+            Find<TextBox>(host.Form, "MainObjectPathDbcTextBox").Text = "Activity";
+            TextBox lexem = Find<TextBox>(host.Form, "LexemDbcFilterEditor");
+            Assert.False(lexem.ReadOnly);
+            lexem.Text = "Name";
             Assert.True(host.Save(), host.Message);
-            Assert.Equal("Descr", CommandEntity.Load("ZENDEVIA.ACTUAL_INFORMATION_SETTING", host.Form.Entity.Key)["Name"].Value);
+            DataRecord stored = CommandEntity.Load("ZENDEVIA.ACTUAL_INFORMATION_SETTING", host.Form.Entity.Key);
+            Assert.Equal(new object[] { "Name", "ZENDEVIA.ACTIVITY", "ZENDEVIA.ACTIVITY_VALUE" }, new[] { stored["Lexem"].Value, stored["MainEntity"].Value, stored["AttributeEntities"].Value });
         }
 
         [Fact]

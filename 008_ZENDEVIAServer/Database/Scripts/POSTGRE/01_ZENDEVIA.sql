@@ -282,7 +282,7 @@ CREATE TABLE "ZENDEVIA"."ACTUAL_INFORMATION_SETTING" (
   "MainEntity" text,
   "AttributeEntities" text,
   "ReferenceTable" text,
-  "ActualizationTriggerEntity" text
+  "ActualizationTriggerEntity" uuid
 );
 CREATE TABLE "ZENDEVIA"."DOCUMENT" (
   "DocumentID" uuid PRIMARY KEY,

@@ -71,6 +71,7 @@ namespace Actualization
         {
             List<ProcessDescriptor> list = base.GetRegistrations();
             list.Add(new ProcessDescriptor("Save", "ZENDEVIA.ACTUALIZATION_TRIGGER_ENTITY"));
+            list.Add(new ProcessDescriptor("Save", "ZENDEVIA.ACTUAL_INFORMATION_SETTING"));
             foreach (var key in _updateWithDependencies.Keys)
             {
                 list.Add(new ProcessDescriptor("Save", key));
@@ -203,7 +204,8 @@ namespace Actualization
 
         public override void Execute(ProcessStatus status, Process p, ProcessOutput pOut)
         {
-            object target = p.Value;
+            // a setting is saved with its host trigger
+            object target = p.Value is ActualizationSettings setting ? setting.ActualizationTriggerEntityLink : p.Value;
             var actObj = target as ActualizableObject;
             if (actObj != null)
             {
