@@ -88,7 +88,7 @@ namespace Client.Tests.ClientJobs
         public void ClassifierMovesUpFromItsListAndItsFormShowsTheMovesItsNeighboursAllow()
         {
             DataRecord first = Saved("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 1), ("Alias", "first"));
-            DataRecord second = Saved("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 2), ("Alias", "second"), ("PrevActivityClassifier", first));
+            DataRecord second = Saved("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 2), ("Alias", "second"));
             FormHost form = main.OpenForm(new ActivityClassifier.ActivityClassifierForm(), second);
             Assert.NotNull(Button(form.Tools, "Вверх"));
             Assert.Null(Button(form.Tools, "Вниз"));

@@ -21,14 +21,15 @@ namespace Server.Tests.Handlers
         private object Stored(DataRecord r, string field) => server.Query(r.DataName, r.KeyField.Name, r.Key).Single()[field].Value;
 
         [Fact]
-        public void ClassifierMovesDownBySwappingItsOrderWithTheNextOne()
+        public void ClassifiersMadeWithoutOrderOrLinksMoveOnePlaceEachTime()
         {
-            DataRecord last = ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 2), ("Alias", "last"));
-            DataRecord first = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("OrderNumber", 1), ("Alias", "first"), ("NextActivityClassifier", last)));
+            DataRecord a = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("Alias", "a")));
+            DataRecord b = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("Alias", "b")));
+            DataRecord c = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("Alias", "c")));
 
-            Assert.Empty(server.Run(new Process("MOVE_ACTIVITY_CLASSIFIER_DOWN", first)).Errors);
-            Assert.Equal(2, Stored(first, "OrderNumber"));
-            Assert.Equal(1, Stored(last, "OrderNumber"));
+            Assert.Empty(server.Run(new Process("MOVE_ACTIVITY_CLASSIFIER_UP", b)).Errors);
+            Assert.Empty(server.Run(new Process("MOVE_ACTIVITY_CLASSIFIER_DOWN", a)).Errors);
+            Assert.Equal(new[] { "b", "c", "a" }, new[] { a, b, c }.OrderBy(r => Stored(r, "OrderNumber")).Select(r => r["Alias"].Value));
         }
 
         [Fact]

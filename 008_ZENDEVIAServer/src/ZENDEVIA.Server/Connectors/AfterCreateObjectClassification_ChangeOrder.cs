@@ -28,7 +28,7 @@ namespace ActivityClassifierOrdering {
                 Holders.SlotHolder129.AddPath(result, new ParameterSet(new QueryNode[] {
                                     id,
                                     ActivityClassifier.ActivityClassifierIdColumn}));
-                ActivityClassifier account_classifier = ((ActivityClassifier)(Holders.SlotHolder055.GetTarget(process)));
+                ActivityClassifier account_classifier = ((ActivityClassifier)(Holders.SelfHolder004.GetKey((ActivityClassifier)Holders.SlotHolder055.GetTarget(process))));
                 Holders.SelfHolder176.Load(account_classifier, result);
                 Holders.SlotHolder136.Refresh(account_classifier, false);
                 ActivityClassifier account_classifier_1 = (Holders.StaticHolder111.GetValue(account_classifier, id) as ActivityClassifier);
