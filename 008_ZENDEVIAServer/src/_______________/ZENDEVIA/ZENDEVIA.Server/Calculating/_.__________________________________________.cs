@@ -45,6 +45,9 @@ namespace Actualization
             foreach (ActualizableObject act_holder in actHolderObjectsFlt.Execute())
             {
                 var info = new CalcParameters(act_holder);
+                // a setting's trigger whose entity is not chosen yet observes nothing
+                if (info.PrimaryKey == null)
+                    continue;
                 dct.AddOrUpdate(info.PrimaryKey, new ConcurrentBag<CalcParameters> { info }, (f, x) =>
                 {
                     x.Add(info);
