@@ -26,6 +26,8 @@ namespace Server.Tests.Handlers
             DataRecord a = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("Alias", "a")));
             DataRecord b = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("Alias", "b")));
             DataRecord c = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_CLASSIFIER", ("Alias", "c")));
+            // the saved classifier comes back with the place the database gave it
+            Assert.Equal(b.Key, ((DataRecord)c["PrevActivityClassifier"].Value).Key);
 
             Assert.Empty(server.Run(new Process("MOVE_ACTIVITY_CLASSIFIER_UP", b)).Errors);
             Assert.Empty(server.Run(new Process("MOVE_ACTIVITY_CLASSIFIER_DOWN", a)).Errors);

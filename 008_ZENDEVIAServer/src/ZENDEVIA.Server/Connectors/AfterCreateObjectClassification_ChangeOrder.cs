@@ -12,6 +12,25 @@ namespace ActivityClassifierOrdering {
             return actions;
         }
         
+        public override System.Collections.Generic.List<Entries.ProcessDescriptor> GetRegistrations() {
+            System.Collections.Generic.List<Entries.ProcessDescriptor> actions = base.GetRegistrations();
+            actions.Add(new Entries.ProcessDescriptor("Save", "ZENDEVIA.ACTIVITY_CLASSIFIER"));
+            return actions;
+        }
+        
+        /// <summary>A saved classifier takes the place and the neighbours the database gave it.</summary>
+        public override void Execute(VCLib.Common.ProcessStatus status, VCLib.Common.Process process, VCLib.Common.ProcessOutput output) {
+            if (status != VCLib.Common.ProcessStatus.Saved || !Holders.StaticHolder045.AreEqual(Holders.SlotHolder071.GetProcessName(process), "Save")) {
+                return;
+            }
+            ActivityClassifier saved = (ActivityClassifier)Holders.SlotHolder055.GetTarget(process);
+            VCLib.Entities.DataRecord stored = VCLib.Server.EntityStore.Load(saved.Definition, saved.Key);
+            foreach (VCLib.Entities.FieldKey key in new[] { ActivityClassifier.OrderNumberColumn, ActivityClassifier.PrevActivityClassifierColumn, ActivityClassifier.NextActivityClassifierColumn }) {
+                saved.Fields[key.Name].Value = stored.Fields[key.Name].Value;
+                saved.Fields[key.Name].AcceptChanges();
+            }
+        }
+        
         public override void ExecuteProcess(VCLib.Common.Process process, VCLib.Common.ProcessOutput output) {
             string p_ProcessName = Holders.SlotHolder071.GetProcessName(process);
             if ((Holders.StaticHolder045.AreEqual(p_ProcessName, "MOVE_ACTIVITY_CLASSIFIER_DOWN") || Holders.StaticHolder045.AreEqual(p_ProcessName, "MOVE_ACTIVITY_CLASSIFIER_UP"))) {
