@@ -87,8 +87,18 @@ namespace VCLib.Server
         public static DataRecord Load(ObjectDefinition d, object key)
         {
             DataRecord r = Query(d, new Dictionary<string, object> { [d.KeyField.Name] = key }, null, 0).FirstOrDefault();
-            if (r != null)
-                LoadChildren(r);
+            if (r == null)
+                return null;
+            LoadChildren(r);
+            // a link to one of the record's own child rows is that row (read with its links)
+            foreach (AttachmentCollection c in r.Fields.OfType<AttachmentCollection>())
+                foreach (DataRecord child in c)
+                    foreach (LinkField link in r.Fields.OfType<LinkField>())
+                        if (link.Value is DataRecord target && target != child && Equals(target.Key, child.Key))
+                        {
+                            link.Value = child;
+                            link.AcceptChanges();
+                        }
             return r;
         }
 

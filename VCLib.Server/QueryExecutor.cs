@@ -44,13 +44,16 @@ namespace VCLib.Server
             return (maxRows > 0 ? found.Take(maxRows) : found).ToList();
         }
 
+        /// <summary>A record known by its key only: none of its stored fields has a value.</summary>
+        private static bool KeyOnly(DataRecord r) => r.Fields.All(f => f == r.KeyField || f is AttachmentCollection || f.Value == null);
+
         /// <summary>Reads the field paths of a record (first its stored fields, when it is a stored record known by its key only).</summary>
         public static void Load(DataRecord r, IEnumerable<QueryNode> paths)
         {
             QueryExecutor x = new QueryExecutor();
             using (DbSession.Open())
             {
-                if (!r.IsNew && r.Fields.All(f => f == r.KeyField || f is AttachmentCollection || f.Value == null) && EntityStore.Registered(r.GetType()) != null)
+                if (!r.IsNew && KeyOnly(r) && EntityStore.Registered(r.GetType()) != null)
                     EntityStore.LoadFields(r);
                 foreach (QueryNode path in paths)
                     x.Values(r, path).ToList();
@@ -134,7 +137,7 @@ namespace VCLib.Server
             }
             if (f is LinkField && f.Value is DataRecord target)
             {
-                if (!target.IsNew && target.Definition.KeyField != null && EntityStore.Registered(target.GetType()) != null && loaded.Add(target))
+                if (!target.IsNew && KeyOnly(target) && target.Definition.KeyField != null && EntityStore.Registered(target.GetType()) != null && loaded.Add(target))
                     target = EntityStore.LoadLinked(f);
                 return new[] { target };
             }

@@ -28,13 +28,23 @@ namespace Server.Tests.Handlers
             setting["IsActive"].Value = true;
             DataRecord observed = ObjectDefinition.Get("VCLib.ENTITIES").CreateNew();
             observed["Name"].Value = "ZENDEVIA.ACTIVITY_VALUE";
-            DataRecord trigger = ObjectDefinition.Get("ZENDEVIA.ACTUALIZATION_TRIGGER_ENTITY").CreateNew();
+            // the setting's own trigger, as its form edits it
+            DataRecord trigger = (DataRecord)setting["ActualizationTriggerEntity"].Value;
             trigger["PathToObject"].Value = "Activity";
             trigger["IsAttributeHost"].Value = enabled;
-            trigger["ActualInformationSetting"].Value = setting;
             trigger["Entities"].Value = observed;
-            Assert.Empty(server.Run(new Process("Save", trigger)).Errors);
+            Assert.Empty(server.Run(new Process("Save", setting)).Errors);
             return server.Query("ZENDEVIA.ACTUAL_INFORMATION_SETTING", "ActualInformationSettingID", setting.Key).Single();
+        }
+
+        [Fact]
+        public void StoredSettingSavedWithAnEditKeepsTheEditAndItsTrigger()
+        {
+            DataRecord setting = server.Run(ServerHostTests.Named("Load", ("DataName", "ZENDEVIA.ACTUAL_INFORMATION_SETTING"), ("Key", SavedTrigger(true).Key))).Entities.Single();
+            setting["Lexem"].Value = "Name";
+            DataRecord saved = server.Saved(setting);
+            Assert.Equal("Name", server.Query("ZENDEVIA.ACTUAL_INFORMATION_SETTING", "ActualInformationSettingID", setting.Key).Single()["Lexem"].Value);
+            Assert.Same(((AttachmentCollection)saved["ActualizationTriggerEntitys"]).Single(), saved["ActualizationTriggerEntity"].Value);
         }
 
         [Fact]
