@@ -165,7 +165,7 @@ namespace VCLib.Controls
         }
 
         /// <summary>Opens the child in a window, in the form registered for its DataName (else a plain data form); closing refreshes the rows.</summary>
-        private Form OpenChild(DataRecord record)
+        private void OpenChild(DataRecord record)
         {
             FormRegistration registered = BaseForm.MainForm?.Forms.FirstOrDefault(f => string.Equals(f.EntityName, record.DataName, StringComparison.OrdinalIgnoreCase));
             VCLibDataForm form = registered != null ? (VCLibDataForm)Activator.CreateInstance(registered.FormType) : new PlainDataForm(record.DataName, record.DataName);
@@ -178,7 +178,6 @@ namespace VCLib.Controls
             window.Controls.Add(close);
             window.FormClosed += delegate { RefreshItems(); };
             window.Show(FindForm());
-            return window;
         }
 
         private void RemoveChild()

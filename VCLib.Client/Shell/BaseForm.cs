@@ -192,15 +192,16 @@ namespace VCLib.Client
             control.Parent?.Dispose();
         }
 
-        /// <summary>Reads the open lists of the entity again.</summary>
+        /// <summary>Reads the open lists of the entity again: a hidden one when its tab is shown.</summary>
         internal void RefreshLists(string entityName)
         {
             foreach (EntityListForm list in Tabs.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<EntityListForm>()))
                 if (string.Equals(((IEntityBinding)list.Request).EntityName, entityName, StringComparison.OrdinalIgnoreCase))
+                {
+                    list.Stale = true;
                     if (list.Visible)
                         list.RefreshList();
-                    else
-                        list.Stale = true;
+                }
         }
     }
 
