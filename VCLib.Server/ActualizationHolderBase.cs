@@ -218,11 +218,12 @@ namespace VCLib.Common.ObjectEntity
         /// <summary>The record at the end of the path.</summary>
         public static DataRecord GetReferencedItem(this DataRecord r, ParameterSet path) => QueryExecutor.Value(r, path) as DataRecord;
 
-        /// <summary>Sets the field at the end of the path (of the record the path leads to).</summary>
+        /// <summary>Sets the field at the end of the path (of the record the path leads to; none when a link on the path is empty).</summary>
         public static void SetValue(this DataRecord r, ParameterSet path, object value)
         {
             DataRecord owner = path.Names.Count > 1 ? r.GetReferencedItem(new ParameterSet(path.Steps.Take(path.Steps.Count - 1).ToArray())) : r;
-            owner.Fields[path.Names.Last()].Value = value;
+            if (owner != null)
+                owner.Fields[path.Names.Last()].Value = value;
         }
 
         /// <summary>The process saving the record.</summary>
@@ -237,7 +238,7 @@ namespace VCLib.Common.ObjectEntity
             foreach (string name in path.Names)
             {
                 FieldDefinition f = d.Fields.Single(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
-                d = f.IsCollection ? VCLib.Server.CollectionExtensions.ItemDefinition(d.CreateNew().Fields[f.Name] as AttachmentCollection, out _) : ObjectDefinition.Get(f.TargetType);
+                d = f.IsCollection ? ObjectDefinition.ChildTable(d, f.Name, out _) : ObjectDefinition.Get(f.TargetType);
             }
             return EntityClass.Get(d.DataName);
         }

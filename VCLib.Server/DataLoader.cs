@@ -61,29 +61,11 @@ namespace VCLib.Server
         public static DataRecord AddNew(this AttachmentCollection collection)
         {
             FieldDefinition back;
-            ObjectDefinition child = ItemDefinition(collection, out back);
+            ObjectDefinition child = ObjectDefinition.ChildTable(collection.Owner.Definition, collection.Name, out back);
             DataRecord r = child.CreateNew();
             r.Fields[back.Name].Value = collection.Owner;
             collection.Add(r);
             return r;
-        }
-
-        /// <summary>
-        /// The child entity of a collection: its child table, else the entity linking to the owner's class whose table and
-        /// link the collection names (ChildActorRelations: ACTOR_RELATION through ChildActor).
-        /// </summary>
-        public static ObjectDefinition ItemDefinition(AttachmentCollection collection, out FieldDefinition back)
-        {
-            DataRecord owner = collection.Owner;
-            ObjectDefinition d = ObjectDefinition.ChildTable(owner.Definition, collection.Name, out back);
-            if (d != null)
-                return d;
-            string name = collection.Name.ToUpperInvariant();
-            d = ObjectDefinition.Registered.Single(x => x.KeyField != null && name.Contains(x.Table.Replace("_", ""))
-                && x.Fields.Any(f => f.IsLink && f.TargetType.IsInstanceOfType(owner)));
-            List<FieldDefinition> links = d.Fields.Where(f => f.IsLink && f.TargetType.IsInstanceOfType(owner)).ToList();
-            back = links.FirstOrDefault(f => name.Contains(f.Name.ToUpperInvariant())) ?? links.Single();
-            return d;
         }
     }
 }

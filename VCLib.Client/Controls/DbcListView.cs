@@ -154,10 +154,12 @@ namespace VCLib.Controls
         private DataRecord AddChild()
         {
             DataRecord parent = children?.Owner;
-            ObjectDefinition child = parent == null ? null : ObjectDefinition.ChildTable(parent.Definition, DataKey.Name, out _);
+            FieldDefinition back = null;
+            ObjectDefinition child = parent == null ? null : ObjectDefinition.ChildTable(parent.Definition, DataKey.Name, out back);
             if (child == null)
                 return null;
             DataRecord record = child.CreateNew();
+            record.Fields[back.Name].Value = parent;
             children.Add(record);
             ItemAdded?.Invoke(this, new ItemsEventArgs(record));
             RefreshItems();

@@ -7,7 +7,8 @@ namespace VCLib.Entities
     {
         /// <summary>
         /// The child table of a collection: an entity linking to the record's class whose table the collection names
-        /// (ActivityUnits: ACTIVITY_UNIT; of several, the one in the record's schema), else the only one linking to that class.
+        /// (ActivityUnits: ACTIVITY_UNIT; of several, the one in the record's schema), else the one whose table and link the name holds
+        /// (ChildActorRelations: ACTOR_RELATION through ChildActor), else the only one linking to that class, else the only one whose table the name holds.
         /// </summary>
         public static ObjectDefinition ChildTable(ObjectDefinition parent, string collection, out FieldDefinition back)
         {
@@ -17,16 +18,24 @@ namespace VCLib.Entities
             var named = links.Where(x => name == x.d.Table.Replace("_", "") + "S" || name == x.d.Table.Replace("_", "") + "ES").ToList();
             if (named.Count > 1)
                 named = named.Where(x => x.d.Schema == parent.Schema).ToList();
+            var tabled = links.Where(x => name.Contains(x.d.Table.Replace("_", ""))).ToList();
+            if (named.Count == 0)
+                named = tabled.Where(x => name.Contains(x.f.Name.ToUpperInvariant())).ToList();
             if (named.Count == 0)
                 named = links.Where(x => x.f.TargetType == parent.Type).ToList();
+            if (named.Count != 1)
+                named = tabled;
             back = named.Count == 1 ? named[0].f : null;
             return back != null ? named[0].d : null;
         }
 
-        /// <summary>The child table and the entities of that table name whose classes derive from one another (ORG. and ZENDEVIA.ACTOR_CODE).</summary>
+        /// <summary>
+        /// The child table, the entities of that table name whose classes it derives from (ORG. and ZENDEVIA.ACTOR_CODE) and the entities
+        /// derived from it, each in its own table (DocumentItems: DOCUMENT_ITEM_ACTIVITY, DOCUMENT_ITEM_CODE, ...).
+        /// </summary>
         public static List<ObjectDefinition> ChildTables(ObjectDefinition child)
         {
-            return Registered.Where(d => d.Table == child.Table && (d.Type.IsAssignableFrom(child.Type) || child.Type.IsAssignableFrom(d.Type))).ToList();
+            return Registered.Where(d => d.Table == child.Table && d.Type.IsAssignableFrom(child.Type) || d.KeyField != null && child.Type.IsAssignableFrom(d.Type)).ToList();
         }
     }
 }

@@ -295,7 +295,7 @@ namespace App.Support
   {
     internal static int GetCount(LinkResult result) => result.ErrorCount;
   }
-  // the fields a record's checks name for the form (targets, not required fields)
+  // a field that a record's check names is added to the result's targets
   internal sealed partial class Verifier
   {
     internal static void CheckField(LinkResult result, DataRecord record, string name) => result.AddTarget(record, name);

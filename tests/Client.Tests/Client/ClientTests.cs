@@ -201,7 +201,11 @@ namespace Client.Tests.Client
             CustomControls.LinkBox entity = Find<CustomControls.LinkBox>(host.Form, "EntitiesVCLibLinkBox");
             entity.ShowRecords();
             entity.Menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "ZENDEVIA.ACTIVITY_VALUE").PerformClick();
-            Find<TextBox>(host.Form, "MainObjectPathDbcTextBox").Text = "Activity";
+            TextBox path = Find<TextBox>(host.Form, "MainObjectPathDbcTextBox");
+            Assert.False(path.Enabled);
+            Assert.True(Find<Button>(host.Form, "SetDAttrButton").Enabled);
+            // the path as the «...» dialog writes it
+            path.Text = "Activity";
             TextBox lexem = Find<TextBox>(host.Form, "LexemDbcFilterEditor");
             Assert.False(lexem.ReadOnly);
             lexem.Text = "Name";

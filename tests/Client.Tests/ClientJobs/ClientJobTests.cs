@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using App.Components;
 using Client.Tests.Client;
 using VCLib.Client;
 using VCLib.Common;

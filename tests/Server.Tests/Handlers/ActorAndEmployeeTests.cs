@@ -64,6 +64,9 @@ namespace Server.Tests.Handlers
             DataRecord relation = server.Query("ORG.ACTOR_RELATION", "ChildActor", personWithName.Key).Single();
             Assert.Equal("02", ((DataRecord)relation["ActorRelationType"].Value)["Code"].Value);
             Assert.Equal(new Guid("b0000000-0000-0000-0000-000000000001"), ((DataRecord)relation["ParentActor"].Value).Key);
+            DataRecord organization = (DataRecord)relation["ParentActor"].Value;
+            Assert.Equal(relation.Key, ((AttachmentCollection)Run("Load", null, ("DataName", "ORG.PERSON"), ("Key", personWithName.Key)).Entities.Single()["ChildActorRelations"]).Single().Key);
+            Assert.Contains(relation.Key, ((AttachmentCollection)Run("Load", null, ("DataName", organization.DataName), ("Key", organization.Key)).Entities.Single()["ParentActorRelations"]).Select(r => r.Key));
 
             DataRecord second = Run("WebInitObjectProcess", null, ("DataName", "ZENDEVIA.EMPLOYEE")).Entities.Single();
             DataRecord secondPerson = Run("WebInitObjectProcess", null, ("DataName", "ORG.PERSON")).Entities.Single();

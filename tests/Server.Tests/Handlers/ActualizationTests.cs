@@ -83,6 +83,8 @@ namespace Server.Tests.Handlers
             DataRecord activity = ActualizedDescr().Activity;
             Assert.Empty(server.Run(new Process("ActualizeObjectProcess", activity)).Errors);
             Assert.Equal(activity["Name"].Value, ActualDescr(activity));
+            // an observed value without its activity has no field to clear
+            Assert.Empty(server.Run(new Process("Delete", server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_VALUE", ("Value", 1m))))).Errors);
         }
 
         [Fact]

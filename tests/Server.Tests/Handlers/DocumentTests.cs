@@ -3,9 +3,7 @@ using System.Linq;
 using Server.Tests.ServerTests;
 using VCLib.Common;
 using VCLib.Entities;
-using VCLib.Server;
 using Xunit;
-using ZENDEVIA.ServerApp;
 
 namespace Server.Tests.Handlers
 {
@@ -20,27 +18,28 @@ namespace Server.Tests.Handlers
             this.server = server;
         }
 
-        /// <summary>The document process and the save of the document, in the server (as its web API runs them).</summary>
-        private void Build(object key)
-        {
-            IProcessingObject pipeline = ServerHost.GetStarter().Container.Resolve<IProcessingObject>();
-            DataRecord document = server.Query("ZENDEVIA.DOCUMENT", "DocumentID", key).Single();
-            Assert.Empty(pipeline.Execute(new Process("CREATE_DOCUMENT_PROCESS", document)).Errors);
-            Assert.Empty(pipeline.Execute(new Process("Save", document)).Errors);
-        }
-
         [Fact]
         public void DocumentProcessThroughTheEndpointGivesBackAndKeepsTheDocument()
         {
             string name = "Вызов " + Guid.NewGuid().ToString("N").Substring(0, 6);
-            DataRecord value = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY", ("Name", name)))), ("Value", 5m)));
+            DataRecord activity = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY", ("Name", name)));
+            DataRecord value = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", activity), ("Value", 5m)));
+            DataRecord gone = server.Saved(ServerFixture.New("ZENDEVIA.ACTIVITY_VALUE", ("Activity", activity), ("Value", 7m)));
             DataRecord document = server.Saved(ServerFixture.New("ZENDEVIA.DOCUMENT", ("DocNumber", name)));
 
+            Assert.Empty(server.Run(new Process("CREATE_DOCUMENT_PROCESS", document)).Errors);
+            Process load = ServerHostTests.Named("Load", ("DataName", "ZENDEVIA.DOCUMENT"), ("Key", document.Key));
+            Assert.Equal(2, ((AttachmentCollection)server.Run(load).Entities.Single()["DocumentItems"]).Count);
+
+            Assert.Empty(server.Run(new Process("Delete", gone)).Errors);
             ProcessOutput output = server.Run(new Process("CREATE_DOCUMENT_PROCESS", document));
             Assert.Empty(output.Errors);
             DataRecord item = ((AttachmentCollection)output.Entities.Single()["DocumentItems"]).Single();
             Assert.Equal(value.Key, ((DataRecord)item["ActivityValue"].Value).Key);
             Assert.Equal(item.Key, server.Query("ZENDEVIA.DOCUMENT_ITEM_ACTIVITY", "Document", document.Key).Single().Key);
+
+            Assert.Empty(server.Run(new Process("Delete", document)).Errors);
+            Assert.Empty(server.Query("ZENDEVIA.DOCUMENT_ITEM_ACTIVITY", "Document", document.Key));
         }
 
         [Fact]
