@@ -54,18 +54,4 @@ namespace VCLib.Server
                     EntityStore.Save(row);
         }
     }
-
-    public static class CollectionExtensions
-    {
-        /// <summary>A new record of the collection's child entity, linked back to the collection's owner, added to it.</summary>
-        public static DataRecord AddNew(this AttachmentCollection collection)
-        {
-            FieldDefinition back;
-            ObjectDefinition child = ObjectDefinition.ChildTable(collection.Owner.Definition, collection.Name, out back);
-            DataRecord r = child.CreateNew();
-            r.Fields[back.Name].Value = collection.Owner;
-            collection.Add(r);
-            return r;
-        }
-    }
 }

@@ -135,14 +135,8 @@ namespace VCLib.Server
         public static void Delete(DataRecord r)
         {
             foreach (AttachmentCollection c in r.Fields.OfType<AttachmentCollection>())
-            {
-                FieldDefinition back;
-                ObjectDefinition child = ObjectDefinition.ChildTable(r.Definition, c.Name, out back);
-                if (child != null)
-                    foreach (ObjectDefinition table in ObjectDefinition.ChildTables(child))
-                        foreach (DataRecord x in Query(table, new Dictionary<string, object> { [back.Name] = r.Key }, null, 0))
-                            Delete(x);
-            }
+                foreach (DataRecord x in ChildRows(r, c.Name, out _))
+                    Delete(x);
             Execute("DELETE FROM " + TableOf(r.Definition) + " WHERE " + Quote(r.Definition.KeyField.Name) + " = @p0", r.Key);
         }
 
@@ -238,19 +232,26 @@ namespace VCLib.Server
             foreach (AttachmentCollection c in r.Fields.OfType<AttachmentCollection>())
             {
                 FieldDefinition back;
-                ObjectDefinition child = ObjectDefinition.ChildTable(r.Definition, c.Name, out back);
-                if (child == null)
-                    continue;
-                foreach (ObjectDefinition table in ObjectDefinition.ChildTables(child))
-                    foreach (DataRecord x in Query(table, new Dictionary<string, object> { [back.Name] = r.Key }, null, 0))
-                    {
-                        x.Fields[back.Name].Value = r;
-                        x.Fields[back.Name].AcceptChanges();
-                        LoadChildren(x);
-                        c.Add(x);
-                    }
+                foreach (DataRecord x in ChildRows(r, c.Name, out back))
+                {
+                    x.Fields[back.Name].Value = r;
+                    x.Fields[back.Name].AcceptChanges();
+                    LoadChildren(x);
+                    c.Add(x);
+                }
                 c.ResetChanges();
             }
+        }
+
+        /// <summary>The stored rows of a record's child collection: those of its child tables that link back to it (none without a child table).</summary>
+        public static List<DataRecord> ChildRows(DataRecord r, string collection, out FieldDefinition back)
+        {
+            List<DataRecord> rows = new List<DataRecord>();
+            ObjectDefinition child = ObjectDefinition.ChildTable(r.Definition, collection, out back);
+            if (child != null)
+                foreach (ObjectDefinition table in ObjectDefinition.ChildTables(child))
+                    rows.AddRange(Query(table, new Dictionary<string, object> { [back.Name] = r.Key }, null, 0));
+            return rows;
         }
 
         /// <summary>The registered definition of an entity class, or null.</summary>

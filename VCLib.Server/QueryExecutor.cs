@@ -148,12 +148,12 @@ namespace VCLib.Server
         private static void LoadChildren(DataRecord owner, AttachmentCollection c)
         {
             FieldDefinition back;
-            ObjectDefinition child = ObjectDefinition.ChildTable(owner.Definition, c.Name, out back);
-            var links = child != null ? ObjectDefinition.ChildTables(child).Select(d => new { d, f = back }).ToArray()
-                : ObjectDefinition.Registered.Where(d => d.KeyField != null).SelectMany(d => d.Fields.Where(f => f.IsLink && f.TargetType.IsInstanceOfType(owner)).Select(f => new { d, f })).ToArray();
-            foreach (var l in links)
-                foreach (DataRecord x in EntityStore.Query(l.d, new Dictionary<string, object> { [l.f.Name] = owner.Key }, null, 0))
-                    c.Add(x);
+            List<DataRecord> rows = EntityStore.ChildRows(owner, c.Name, out back);
+            if (back == null)
+                foreach (var l in ObjectDefinition.Registered.Where(d => d.KeyField != null).SelectMany(d => d.Fields.Where(f => f.IsLink && f.TargetType.IsInstanceOfType(owner)).Select(f => new { d, f })))
+                    rows.AddRange(EntityStore.Query(l.d, new Dictionary<string, object> { [l.f.Name] = owner.Key }, null, 0));
+            foreach (DataRecord x in rows)
+                c.Add(x);
             c.ResetChanges();
         }
 

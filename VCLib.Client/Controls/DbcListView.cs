@@ -153,14 +153,9 @@ namespace VCLib.Controls
 
         private DataRecord AddChild()
         {
-            DataRecord parent = children?.Owner;
-            FieldDefinition back = null;
-            ObjectDefinition child = parent == null ? null : ObjectDefinition.ChildTable(parent.Definition, DataKey.Name, out back);
-            if (child == null)
+            DataRecord record = children?.AddNew();
+            if (record == null)
                 return null;
-            DataRecord record = child.CreateNew();
-            record.Fields[back.Name].Value = parent;
-            children.Add(record);
             ItemAdded?.Invoke(this, new ItemsEventArgs(record));
             RefreshItems();
             return record;

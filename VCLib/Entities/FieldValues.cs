@@ -120,6 +120,19 @@ namespace VCLib.Entities
             return items.Count - 1;
         }
 
+        /// <summary>A new record of the collection's child table, linked back to the owner, added to it (none when there is no child table).</summary>
+        public DataRecord AddNew()
+        {
+            FieldDefinition back;
+            ObjectDefinition child = ObjectDefinition.ChildTable(Owner.Definition, Name, out back);
+            if (child == null)
+                return null;
+            DataRecord record = child.CreateNew();
+            record.Fields[back.Name].Value = Owner;
+            Add(record);
+            return record;
+        }
+
         public void Remove(DataRecord record)
         {
             if (items.Remove(record) && !record.IsNew)
