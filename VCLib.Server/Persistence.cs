@@ -209,7 +209,7 @@ namespace VCLib.Server
         internal static DataRecord LoadLinked(FieldValue link)
         {
             DataRecord target = (DataRecord)link.Value;
-            foreach (ObjectDefinition d in QueryExecutor.Derived(target.Definition))
+            foreach (ObjectDefinition d in ObjectDefinition.Derived(target.Definition))
             {
                 DataRecord found = d == target.Definition ? target : d.CreateRecord(target.Session, target.Key);
                 if (!LoadFields(found))

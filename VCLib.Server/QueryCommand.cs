@@ -121,12 +121,6 @@ namespace VCLib.Server
             return current;
         }
 
-        /// <summary>The entity's definition and those of the registered entities derived from it.</summary>
-        internal static IEnumerable<ObjectDefinition> Derived(ObjectDefinition d)
-        {
-            return new[] { d }.Concat(ObjectDefinition.Registered.Where(x => x != d && x.KeyField != null && d.Type.IsAssignableFrom(x.Type)));
-        }
-
         private static object Plain(object v) => v is DataRecord r ? r.Key : v;
 
         private static int Compare(object a, object b)

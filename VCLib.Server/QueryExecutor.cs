@@ -40,7 +40,7 @@ namespace VCLib.Server
         private List<DataRecord> Records(string entity, QueryNode condition, int maxRows)
         {
             ObjectDefinition d = ObjectDefinition.Get(entity ?? "") ?? throw new ArgumentException("Неизвестная сущность: " + entity);
-            IEnumerable<DataRecord> found = Derived(d).SelectMany(x => EntityStore.Query(x, new Dictionary<string, object>(), null, 0)).Where(r => condition == null || IsTrue(condition, r));
+            IEnumerable<DataRecord> found = ObjectDefinition.Derived(d).SelectMany(x => EntityStore.Query(x, new Dictionary<string, object>(), null, 0)).Where(r => condition == null || IsTrue(condition, r));
             return (maxRows > 0 ? found.Take(maxRows) : found).ToList();
         }
 

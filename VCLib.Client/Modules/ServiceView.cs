@@ -113,7 +113,7 @@ namespace VCLib.Client
                 ObjectDefinition.Register(ObjectDefinition.Get(t).DataName, t);
             ServerChannel channel = new ServerChannel(ConfigurationManager.AppSettings["ServerUrl"]);
             DB.Controller = channel;
-            LinkBox.RecordSource = field => new CommandEntity(ObjectDefinition.Get(field.TargetType).DataName).GetEntities();
+            LinkBox.RecordSource = field => ObjectDefinition.Derived(ObjectDefinition.Get(field.TargetType)).SelectMany(d => new CommandEntity(d.DataName).GetEntities());
             Process process = new Process("GetSession");
             process.AddParameter("UserName", ConfigurationManager.AppSettings["UserName"]);
             JObject s = (JObject)channel.Execute(process);

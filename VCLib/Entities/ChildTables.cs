@@ -8,7 +8,7 @@ namespace VCLib.Entities
         /// <summary>
         /// The child table of a collection: an entity linking to the record's class whose table the collection names
         /// (ActivityUnits: ACTIVITY_UNIT; of several, the one in the record's schema), else the one whose table and link the name holds
-        /// (ChildActorRelations: ACTOR_RELATION through ChildActor), else the only one linking to that class, else the only one whose table the name holds.
+        /// (ChildActorRelations: ACTOR_RELATION through ChildActor), else the only one linking to that class.
         /// </summary>
         public static ObjectDefinition ChildTable(ObjectDefinition parent, string collection, out FieldDefinition back)
         {
@@ -23,8 +23,6 @@ namespace VCLib.Entities
                 named = tabled.Where(x => name.Contains(x.f.Name.ToUpperInvariant())).ToList();
             if (named.Count == 0)
                 named = links.Where(x => x.f.TargetType == parent.Type).ToList();
-            if (named.Count != 1)
-                named = tabled;
             back = named.Count == 1 ? named[0].f : null;
             return back != null ? named[0].d : null;
         }

@@ -46,6 +46,12 @@ namespace VCLib.Entities
         /// <summary>The definitions registered by DataName.</summary>
         public static IEnumerable<ObjectDefinition> Registered => byName.Values;
 
+        /// <summary>The entity's definition and those of the registered entities derived from it: the records a link to it may hold.</summary>
+        public static IEnumerable<ObjectDefinition> Derived(ObjectDefinition d)
+        {
+            return new[] { d }.Concat(Registered.Where(x => x != d && x.KeyField != null && d.Type.IsAssignableFrom(x.Type)));
+        }
+
         public static void Register(string dataName, Type type)
         {
             ObjectDefinition d = Get(type);

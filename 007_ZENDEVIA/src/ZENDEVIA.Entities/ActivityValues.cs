@@ -22,10 +22,16 @@ namespace ActivityUnits
 		public IdField ActivityUnitId => (IdField)Registry.GetField(Dispatcher.GetFields(this), "ActivityUnitID");
 		public Activities.ActivityEntity Activity { get => (Activities.ActivityEntity)Finder.GetValue(Registry.GetField(Dispatcher.GetFields(this), "Activity")); set => Recorder.SetValue(Registry.GetField(Dispatcher.GetFields(this), "Activity"), value); }
 		public Units.UnitRecord Unit { get => (Units.UnitRecord)Finder.GetValue(Registry.GetField(Dispatcher.GetFields(this), "Unit")); set => Recorder.SetValue(Registry.GetField(Dispatcher.GetFields(this), "Unit"), value); }
+		public PropertyValue Expression => (PropertyValue)Registry.GetField(Dispatcher.GetFields(this), "Expression");
+		public DateTimeValue DateBegin => (DateTimeValue)Registry.GetField(Dispatcher.GetFields(this), "DateBegin");
+		public DateTimeValue DateEnd => (DateTimeValue)Registry.GetField(Dispatcher.GetFields(this), "DateEnd");
 
 		public static readonly FieldKey ActivityUnitIdKey = new FieldKey("ActivityUnitID");
 		public static readonly FieldKey ActivityKey = new FieldKey("Activity");
 		public static readonly FieldKey UnitKey = new FieldKey("Unit");
+		public static readonly FieldKey ExpressionKey = new FieldKey("Expression");
+		public static readonly FieldKey DateBeginKey = new FieldKey("DateBegin");
+		public static readonly FieldKey DateEndKey = new FieldKey("DateEnd");
 	}
 }
 

@@ -235,6 +235,23 @@ namespace Client.Tests.Client
             names.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Удалить").PerformClick();
             Assert.True(host.Save(), host.Message);
             Assert.DoesNotContain(stored(), n => (string)n["LastName"].Value == "Иванова");
+
+            // a relation added to the seed organisation links back to it; its ChildActor is picked among the actors' derived entities
+            object person = host.Form.Entity.Key, organisation = ClientContext.Current.Session.Organization.Id;
+            Menu("Справочники", "Организации").PerformClick();
+            EntityListForm list = Shown<EntityListForm>();
+            host = (FormHost)list.Open(Rows(list).Single(r => Equals(r.Key, organisation)));
+            VCLib.Controls.DbcListView relations = Find<VCLib.Controls.DbcListView>(host.Form, "ParentActorRelationsDbcListView2");
+            relations.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Добавить").PerformClick();
+            window = Application.OpenForms.Cast<Form>().Last();
+            Assert.Equal(organisation, Find<CustomControls.LinkBox>(window, "ParentActor").Value.Key);
+            CustomControls.LinkBox child = Find<CustomControls.LinkBox>(window, "ChildActor");
+            child.ShowRecords();
+            child.Menu.Items.Cast<ToolStripItem>().Single(i => i.Text == person.ToString()).PerformClick();
+            window.Close();
+            Assert.True(host.Save(), host.Message);
+            DataRecord relation = ((IEnumerable<DataRecord>)CommandEntity.Load("ZENDEVIA.ORGANIZATION", organisation)["ParentActorRelations"].Value).Single();
+            Assert.Equal(new[] { person, organisation }, new[] { ((DataRecord)relation["ChildActor"].Value).Key, ((DataRecord)relation["ParentActor"].Value).Key });
         }
 
         [Fact]

@@ -48,7 +48,10 @@ CREATE TABLE "ZENDEVIA"."ACTIVITY_SETTINGS_SET" (
 CREATE TABLE "ZENDEVIA"."ACTIVITY_UNIT" (
   "ActivityUnitID" uuid PRIMARY KEY,
   "Activity" uuid,
-  "Unit" uuid
+  "Unit" uuid,
+  "Expression" text,
+  "DateBegin" timestamp,
+  "DateEnd" timestamp
 );
 CREATE TABLE "ZENDEVIA"."ACTIVITY_VALUE" (
   "ActivityValueID" uuid PRIMARY KEY,

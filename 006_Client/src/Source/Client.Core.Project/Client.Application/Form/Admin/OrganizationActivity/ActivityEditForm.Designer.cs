@@ -25,13 +25,12 @@ namespace App.ActivityUnit
       RegisterControl( ActivityVCLibLinkBox );
       UnitVCLibLinkBox.Bind(ActivityUnits.ActivityUnit.UnitKey);
       RegisterControl( UnitVCLibLinkBox );
-      // ZENDEVIA.ACTIVITY_UNIT (007 ActivityUnits.ActivityUnit) has no Expression, DateBegin, DateEnd fields:
-      // ExpressionDbcTextBox.LayoutSite = Sites.ControlSite.Expression;
-      // RegisterControl( ExpressionDbcTextBox );
-      // DateBeginVCLibDateBox.LayoutSite = Sites.ControlSite.DateBegin;
-      // RegisterControl( DateBeginVCLibDateBox );
-      // DateEndVCLibDateBox.LayoutSite = Sites.ControlSite.DateEnd;
-      // RegisterControl( DateEndVCLibDateBox );
+      ExpressionDbcTextBox.Bind(ActivityUnits.ActivityUnit.ExpressionKey);
+      RegisterControl( ExpressionDbcTextBox );
+      DateBeginVCLibDateBox.Bind(ActivityUnits.ActivityUnit.DateBeginKey);
+      RegisterControl( DateBeginVCLibDateBox );
+      DateEndVCLibDateBox.Bind(ActivityUnits.ActivityUnit.DateEndKey);
+      RegisterControl( DateEndVCLibDateBox );
     }
 
     protected override void Dispose( bool disposing )
