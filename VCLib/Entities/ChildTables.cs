@@ -33,7 +33,7 @@ namespace VCLib.Entities
         /// </summary>
         public static List<ObjectDefinition> ChildTables(ObjectDefinition child)
         {
-            return Registered.Where(d => d.Table == child.Table && d.Type.IsAssignableFrom(child.Type) || d.KeyField != null && child.Type.IsAssignableFrom(d.Type)).ToList();
+            return Registered.Where(d => d.Table == child.Table && d.Type.IsAssignableFrom(child.Type)).Union(Derived(child)).ToList();
         }
     }
 }
