@@ -59,6 +59,8 @@ namespace Schema.XmlHelpers
         }
         public static bool ArraysEqual(string[] first, string[] second)
         {
+            if (first.Length != second.Length)
+                return false;
             for (int i = 0; i < first.Length; i++)
                 if (first[i] != second[i])
                     return false;
