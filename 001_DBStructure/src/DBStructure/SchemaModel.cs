@@ -84,6 +84,12 @@ namespace SchemaModel {
                     table.ForeignKeys.Add(foreignKey);
                 }
             }
+            foreach (XmlNode child in node.SelectNodes("DropForeignKeys/ForeignKey")) {
+                ForeignKeyDefinition foreignKey = ForeignKeyDefinition.FromXml(child);
+                if (foreignKey != null) {
+                    table.DropForeignKeys.Add(foreignKey);
+                }
+            }
             XmlNode primaryKeyNode = node.SelectSingleNode("PrimaryKey");
             if (primaryKeyNode != null) {
                 table.PrimaryKey = PrimaryKeyDefinition.FromXml(primaryKeyNode);

@@ -111,9 +111,10 @@ namespace Server.Tests.DBStructure
             Assert.Equal("<Table Name=\"ACTOR\" Schema=\"ORG\"><AlterColumns>" +
                 "<Column Name=\"NAME\" Type=\"varchar\" Length=\"255\" IsNullable=\"0\" /></AlterColumns></Table>",
                 Table(XmlMapper.BuildRowDocument("Org.Actor", "Name", Level.High), "ACTOR"));
+            XmlDocument drop = XmlMapper.BuildRowDocument("Org.Actor", "Parent", Level.Highest);
             Assert.Equal("<Table Name=\"ACTOR\" Schema=\"ORG\"><DropColumns><Column Name=\"PARENT_ID\" /></DropColumns>" +
                 "<DropForeignKeys><ForeignKey Name=\"FK_UNIT_ACTOR_PARENT_ID\" /></DropForeignKeys></Table>",
-                Table(XmlMapper.BuildRowDocument("Org.Actor", "Parent", Level.Highest), "ACTOR"));
+                Table(drop, "ACTOR"));
             XmlDocument convert = XmlMapper.BuildRowDocument("Org.Actor", "Status", Level.Medium);
             Assert.Equal("<Table Name=\"ACTOR\" Schema=\"ORG\"><ConvertsToRefTable><ConvertToRefTable Name=\"STATUS\">" +
                 "<Column Name=\"STATUS_ID\" Type=\"int\" IsNullable=\"1\" /></ConvertToRefTable></ConvertsToRefTable>" +
@@ -123,6 +124,7 @@ namespace Server.Tests.DBStructure
                 "<Column Name=\"PARENT_ID\" SeqNumber=\"0\" /></UniqueConstraint></UniqueConstraints></Table>",
                 Table(XmlMapper.BuildRowDocument("Org.Unit", "Actors", Level.Low), "ACTOR"));
             Assert.Equal(convert.DocumentElement.OuterXml, Databases.DatabaseRegistry.LoadFromReader(new XmlNodeReader(convert)).ToXml().DocumentElement.OuterXml);
+            Assert.Equal("FK_UNIT_ACTOR_PARENT_ID", Databases.DatabaseRegistry.LoadFromReader(new XmlNodeReader(drop)).ToXml().SelectSingleNode("//DropForeignKeys/ForeignKey/@Name")?.Value);
         }
     }
 }
