@@ -259,7 +259,7 @@ namespace DbScripts
 
             try
             {
-                currentReader.Read();
+                currentReader.MoveToContent();
                 isEntityMode = currentReader.NodeType == System.Xml.XmlNodeType.Element && string.Equals(currentReader.Name, "Records");
             }
             finally
