@@ -52,8 +52,11 @@ namespace Postgres.Provider
 				port = 5432;
 			}
 
-			return new NpgsqlConnection(string.Format("Server={0};Port={1};Database={2};User Id={3};Password={4};" +
-				"CommandTimeout=1200;Timeout=15;", server, port, database, userId, password));
+			return new NpgsqlConnection(new NpgsqlConnectionStringBuilder
+			{
+				Host = server, Port = port, Database = database, Username = userId, Password = password,
+				CommandTimeout = 1200, Timeout = 15
+			}.ConnectionString);
 		}
 
 		protected override ConnectionInfo ParseConnectionString(string connectionString)
