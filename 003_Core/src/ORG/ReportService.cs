@@ -53,11 +53,11 @@ namespace Reporting
             string extension = Path.GetExtension(result.FileName);
             if (String.IsNullOrEmpty(extension))
             {
-                fileName = String.Format("{0} - {1}", result.FileName, DateTime.Now);
+                fileName = String.Format("{0} - {1:yyyy-MM-dd HH-mm-ss}", result.FileName, DateTime.Now);
             }
             else
             {
-                fileName = String.Format("{0} - {1}{2}", Path.GetFileNameWithoutExtension(result.FileName), DateTime.Now, extension);
+                fileName = String.Format("{0} - {1:yyyy-MM-dd HH-mm-ss}{2}", Path.GetFileNameWithoutExtension(result.FileName), DateTime.Now, extension);
             }
             FileManager.SaveFile(fileName, result.Content, null, showDialog, openFile, folder);
         }
