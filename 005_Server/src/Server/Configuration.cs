@@ -204,8 +204,8 @@ namespace MELSAREL.Server
             var pairs = s.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
             foreach (var pair in pairs)
             {
-                var arr = pair.Split(new string[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
-                collection[arr[0].Trim().ToLower()] = arr[1].Trim();
+                var arr = pair.Split(new string[] { "=" }, 2, StringSplitOptions.None);
+                collection[arr[0].Trim().ToLower()] = arr.Length > 1 ? arr[1].Trim() : string.Empty;
             }
             return collection;
         }
