@@ -107,7 +107,7 @@ namespace EntityActualizationForms
 
         private void MainObjectPathDbcTextBox_TextChanged(object sender, EventArgs e)
         {
-            EntitiesVCLibLinkBox.Enabled = MainObjectPathDbcTextBox.Text == null;
+            EntitiesVCLibLinkBox.Enabled = string.IsNullOrEmpty(MainObjectPathDbcTextBox.Text);
         }
         #endregion
 

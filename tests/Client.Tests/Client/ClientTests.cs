@@ -204,7 +204,11 @@ namespace Client.Tests.Client
             TextBox path = Find<TextBox>(host.Form, "MainObjectPathDbcTextBox");
             Assert.False(path.Enabled);
             Assert.True(Find<Button>(host.Form, "SetDAttrButton").Enabled);
-            // the path as the «...» dialog writes it
+            // the path as the «...» dialog writes it; cleared, it frees the entity again
+            path.Text = "Activity";
+            Assert.False(entity.Enabled);
+            path.Text = "";
+            Assert.True(entity.Enabled);
             path.Text = "Activity";
             TextBox lexem = Find<TextBox>(host.Form, "LexemDbcFilterEditor");
             Assert.False(lexem.ReadOnly);
