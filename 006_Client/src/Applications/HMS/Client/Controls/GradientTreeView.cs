@@ -180,6 +180,7 @@ namespace TreeViewControls
             TooltipNode node = GetNodeAt(e.X, e.Y) as TooltipNode;
             if (node == null || hoverNode == node) {
             } else if (string.Equals(node.ToolTipText, string.Empty)) {
+                hoverNode = node;
                 if (toolTip != null) {
                     toolTip.Dispose();
                     toolTip = null;
