@@ -39,11 +39,11 @@ namespace Reports
             var docPath = FileSystemPath.GetFilePath(reportResult.FileName);
             if (string.IsNullOrWhiteSpace(docPath))
             {
-                str = string.Format("{0} - {1}", reportResult.FileName, DateTime.Now);
+                str = string.Format("{0} - {1:yyyy-MM-dd HH-mm-ss}", reportResult.FileName, DateTime.Now);
             }
             else
             {
-                str = string.Format("{0} - {1}{2}", FileSystemPath.GetFileName(reportResult.FileName), DateTime.Now, docPath);
+                str = string.Format("{0} - {1:yyyy-MM-dd HH-mm-ss}{2}", FileSystemPath.GetFileName(reportResult.FileName), DateTime.Now, docPath);
             }
             CurrentReportsManager.Preview(str, reportResult.Content, null, saveToDb, showDialog, comment);
         }
@@ -68,7 +68,10 @@ namespace Reports
             ReportResults reports = CreateDocument(o, templateName, needFetch, smartFetch);
             foreach (ReportResult report in reports)
             {
-                PrintReport(report, showDialog);
+                if (saveToDb)
+                    ShowReport(report, showDialog, saveToDb, null);
+                else
+                    PrintReport(report, showDialog);
             }
         }
 
