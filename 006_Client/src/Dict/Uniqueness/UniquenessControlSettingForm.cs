@@ -81,7 +81,7 @@ namespace LexemeSettings.Forms
 			this._refreshing = true;
 			try
 			{
-				if (this.ApplicationTRUniquenessControlSetting.Entities != null && !this.ApplicationTRUniquenessControlSetting.AttributePath.IsEmpty && !this.ApplicationTRUniquenessControlSetting.DictionaryObjectId.IsEmpty)
+				if (this.ApplicationTRUniquenessControlSetting.Entities != null && !this.ApplicationTRUniquenessControlSetting.AttributePath.IsEmpty && !this.ApplicationTRUniquenessControlSetting.DictionaryObjectId.IsEmpty && !this.DictionaryObjectIDDbcLinkBox.ReadOnly)
 				{
 					ColumnBinding column = ColumnBinding.Parse((string)this.ApplicationTRUniquenessControlSetting.AttributePath.Value);
 					ObjectDefinition table = column.Resolve(ObjectDefinition.Get((string)this.ApplicationTRUniquenessControlSetting.Entities.Name.Value));
