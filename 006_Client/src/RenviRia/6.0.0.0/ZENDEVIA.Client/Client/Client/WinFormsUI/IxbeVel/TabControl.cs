@@ -47,8 +47,13 @@ namespace App.Tabs
                     Graphics g = SingletonHolder1124.fe91f938376764c5c83cb82110f31a069(bm);
 
                     SingletonHolder118.f99606b7ee13344d6909a0800c15bbb5d(g, lgb, new Rectangle(0, 0, SingletonHolder1454.f22a4b199e1f74684a457e633bef00765(o), SingletonHolder1454.fc120ba2e358941309c5d09ce9e61f4bc(o)));
+                    g.Dispose();
+                    lgb.Dispose();
 
+                    Image previous = o.BackgroundImage;
                     SingletonHolder0904.f3bbeb7e67eb44419a5056023952445ad(o, bm);
+                    if (previous != null && previous != bm)
+                        previous.Dispose();
                     SingletonHolder0754.f19f28194408b4ee691075f5eb8316b72(o, ImageLayout.Stretch);
                 }
             }
