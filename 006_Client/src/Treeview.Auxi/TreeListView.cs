@@ -213,6 +213,7 @@ namespace TreeListControls
             this.imgTreeView.Images.SetKeyName(3, "Middle.ico");
             this.imgTreeView.Images.SetKeyName(4, "Last.ico");
             this.LargeImageList = this.imgTreeView;
+            this.SmallImageList = this.imgTreeView;
             this.ResumeLayout(false);
         }
         #endregion
