@@ -30,18 +30,18 @@ namespace ReferenceDataCaching {
             return orgForm;
         }
 
-        public static ActorRelation GetActorRelation(string code) => actorRelationCache.Value[code]?.CloneEntity<ActorRelation>();
+        public static ActorRelation GetActorRelation(string code) => actorRelationCache.Value.TryGetValue(code, out var relation) ? relation?.CloneEntity<ActorRelation>() : null;
 
-        public static ActorAddress GetActorAddress(string code) => actorAddressCache.Value[code]?.CloneEntity<ActorAddress>();
+        public static ActorAddress GetActorAddress(string code) => actorAddressCache.Value.TryGetValue(code, out var address) ? address?.CloneEntity<ActorAddress>() : null;
 
-        public static ActorCode GetActorCode(string code) => actorCodeCache.Value[code]?.CloneEntity<ActorCode>();
+        public static ActorCode GetActorCode(string code) => actorCodeCache.Value.TryGetValue(code, out var actorCode) ? actorCode?.CloneEntity<ActorCode>() : null;
 
-        public static ActorContact GetActorContact(string code) => actorContactCache.Value[code]?.CloneEntity<ActorContact>();
+        public static ActorContact GetActorContact(string code) => actorContactCache.Value.TryGetValue(code, out var contact) ? contact?.CloneEntity<ActorContact>() : null;
 
         public static OrganizationForm FindOrganizationForm(string code) =>
             orgFormCache.Value.ContainsKey(code) ? orgFormCache.Value[code].CloneEntity<OrganizationForm>() : null;
 
-        public static StaffPosition GetStaffPosition(string code) => staffPositionCache.Value[code]?.CloneEntity<StaffPosition>();
+        public static StaffPosition GetStaffPosition(string code) => staffPositionCache.Value.TryGetValue(code, out var position) ? position?.CloneEntity<StaffPosition>() : null;
 
         private static Lazy<Dictionary<string, ActorAddress>> actorAddressCache =
             new Lazy<Dictionary<string, ActorAddress>>(() => CreateCacheFromTable<ActorAddress>("ORG.ACTOR_ADDRESS_TYPE", i => Get.Attr(i.Code()), true),
