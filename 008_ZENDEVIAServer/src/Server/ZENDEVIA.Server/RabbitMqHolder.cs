@@ -390,8 +390,8 @@ namespace ZENDEVIA.Server
 							{
 								Process l_Process = new Process(ProcessName, l_BasicGetResult);
 								ProcessOutput l_ProcessOutput = SystemContainer.Instance.Resolve<IProcessingObject>().Execute(l_Process);
-								bool l_ProcessResult = SystemContainer.Instance.Resolve<IProcessingObject>().PostProcess(l_ProcessOutput, l_Process) is bool
-									&& (bool)SystemContainer.Instance.Resolve<IProcessingObject>().PostProcess(l_ProcessOutput, l_Process);
+								object l_PostResult = SystemContainer.Instance.Resolve<IProcessingObject>().PostProcess(l_ProcessOutput, l_Process);
+								bool l_ProcessResult = l_PostResult is bool && (bool)l_PostResult;
 
 								try
 								{
@@ -623,8 +623,8 @@ namespace ZENDEVIA.Server
 					{
 						Process l_Process = new Process(ProcessName, l_BasicGetResult);
 						ProcessOutput l_ProcessOutput = SystemContainer.Instance.Resolve<IProcessingObject>().Execute(l_Process);
-						bool l_ProcessResult = SystemContainer.Instance.Resolve<IProcessingObject>().PostProcess(l_ProcessOutput, l_Process) is bool
-							&& (bool)SystemContainer.Instance.Resolve<IProcessingObject>().PostProcess(l_ProcessOutput, l_Process);
+						object l_PostResult = SystemContainer.Instance.Resolve<IProcessingObject>().PostProcess(l_ProcessOutput, l_Process);
+						bool l_ProcessResult = l_PostResult is bool && (bool)l_PostResult;
 
 						try
 						{
