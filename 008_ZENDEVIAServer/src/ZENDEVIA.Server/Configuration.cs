@@ -305,7 +305,7 @@ public class Configuration : IConfigurationSectionHandler
 
         foreach (String s in from.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries))
         {
-            String[] pair = s.Split(new string[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
+            String[] pair = s.Split(new string[] { "=" }, 2, StringSplitOptions.None);
             result[pair[0].Trim().ToLower()] = pair[1].Trim();
         }
 
