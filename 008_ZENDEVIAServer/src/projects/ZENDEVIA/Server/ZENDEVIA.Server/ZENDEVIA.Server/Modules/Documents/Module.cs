@@ -267,7 +267,9 @@ namespace DocumentWorkflow
                         }
                     }
 
-                    var candidates = documentSettingsId.HasValue
+                    var candidates = documentSettingsId.HasValue && lastEntry == null
+                        ? Enumerable.Empty<ChildProcess>()
+                        : documentSettingsId.HasValue
                         ? ((IEnumerable)SlotHolder070.Evaluate(
                             new SortedQuery(
                                 (QueryNode)ChildProcess.DocumentProperty,
@@ -340,7 +342,7 @@ namespace DocumentWorkflow
                                     foreach (object[] row in rows)
                                     {
                                         object value = SelfHolder149.ConvertValue(this, row[1]);
-                                        var groupKey = SlotHolder070.Evaluate(new FormatNode((QueryNode)StaticHolder028.GetGroupKey(rule), (string)null, (IFormatProvider)null), value, null) as string;
+                                        var groupKey = (SlotHolder070.Evaluate(new FormatNode((QueryNode)StaticHolder028.GetGroupKey(rule), (string)null, (IFormatProvider)null), value, null) as string) ?? string.Empty;
 
                                         List<object[]> groupRows;
                                         if (!groups.TryGetValue(groupKey, out groupRows))
