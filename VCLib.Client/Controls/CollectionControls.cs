@@ -97,6 +97,7 @@ namespace VCLib.Client
         /// <summary>The items are shown by the path's value (else their display value).</summary>
         public void SetDisplayBinding(CollectionBinding binding)
         {
+            FormattingEnabled = true;
             Format += (sender, e) => e.Value = Convert.ToString(binding.GetValue((DataRecord)e.ListItem));
         }
 
