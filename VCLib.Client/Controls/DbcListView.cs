@@ -94,7 +94,7 @@ namespace VCLib.Controls
         public Control DeleteButton
         {
             get { return deleteButton; }
-            set { deleteButton = value; value.Click += delegate { RemoveChild(); }; }
+            set { deleteButton = value; value.Click += delegate { if (AllowDelete) RemoveChild(); }; }
         }
 
         public void Bind(CollectionBinding binding)
