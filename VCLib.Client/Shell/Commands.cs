@@ -197,6 +197,8 @@ namespace VCLib.Client
                 dialog.Controls.Add(form);
                 list?.RefreshList();
                 dialog.ShowDialog(owner as IWin32Window);
+                if (list == null)
+                    dialog.Controls.Remove(form);
                 return list != null ? (object)list.Selected : form;
             }
         }
