@@ -50,7 +50,7 @@ namespace VCLib.Common
     {
         protected FunctionLexem() : this(new LexemList()) { }
         /// <summary>Reads the parameters written (binary) by <see cref="GetObjectData"/>.</summary>
-        protected FunctionLexem(BinaryReader reader) : this((LexemList)new BinaryFormatter().Deserialize(reader.BaseStream)) { }
+        protected FunctionLexem(BinaryReader reader) : this((LexemList)new BinaryFormatter { Binder = new LexemBinder() }.Deserialize(reader.BaseStream)) { }
         protected FunctionLexem(LexemList parameters)
         {
             Parameters = parameters;
@@ -96,5 +96,19 @@ namespace VCLib.Common
 
         /// <summary>The entity of the system (VCLib.ENTITIES) numbered id, in the order of the names.</summary>
         public static DataRecord FindEntity(int id) => new CommandEntity("VCLib.ENTITIES").GetEntities().OrderBy(r => (string)r["Name"].Value, StringComparer.Ordinal).ElementAt(id);
+
+        /// <summary>Binds only the types of stored parameters: lexems, the list, and simple constant values.</summary>
+        private sealed class LexemBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type t = Type.GetType(typeName + ", " + assemblyName);
+                if (t != null && (t == typeof(LexemList) || typeof(Lexem).IsAssignableFrom(t) || t.IsPrimitive || t.IsEnum
+                    || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime) || t == typeof(TimeSpan)
+                    || t == typeof(Guid) || t == typeof(DBNull)))
+                    return t;
+                throw new SerializationException("Type not allowed in a lexem: " + typeName);
+            }
+        }
     }
 }
