@@ -143,7 +143,7 @@ namespace VCLib.Server.API
         /// <summary>Queues the processes of the pack; an error of one of them goes to the error handler.</summary>
         public static void AddProcessesPackToProcessing(ProcessPack pack, object session, object owner, ErrorHandlingMethod onError, object state)
         {
-            foreach (Process p in pack.Processes)
+            foreach (Process p in pack.First ? Enumerable.Reverse(pack.Processes) : pack.Processes)
                 ProcessQueue.Enqueue(p, pack.First, onError);
         }
     }
