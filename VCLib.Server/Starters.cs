@@ -15,6 +15,7 @@ using ModuleFramework;
 using ModuleHosting;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using Newtonsoft.Json.Serialization;
 using VCLib.Common;
 using VCLib.Entities;
 using VCLib.Server;
@@ -62,7 +63,7 @@ namespace VCLib.Server
                 case JObject o when o["DataName"] != null:
                     return o.ToObject<DataRecord>();
                 case JObject o when o["$type"] != null:
-                    return o.ToObject<object>(JsonSerializer.Create(new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }));
+                    return o.ToObject<object>(JsonSerializer.Create(new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto, SerializationBinder = new EntityBinder() }));
                 case JObject o:
                     return o.Properties().ToDictionary(x => x.Name, x => ToValue(x.Value));
                 case JArray a:
@@ -72,6 +73,24 @@ namespace VCLib.Server
                 default:
                     return (t as JValue)?.Value;
             }
+        }
+
+        /// <summary>Binds only the program's own types: the framework's and those of the assemblies built on it.</summary>
+        private sealed class EntityBinder : ISerializationBinder
+        {
+            private static readonly DefaultSerializationBinder inner = new DefaultSerializationBinder();
+
+            public Type BindToType(string assemblyName, string typeName)
+            {
+                Type t = inner.BindToType(assemblyName, typeName);
+                string framework = typeof(DataRecord).Assembly.GetName().Name;
+                if (t.Assembly != typeof(DataRecord).Assembly && !t.Assembly.GetReferencedAssemblies().Any(n => n.Name == framework))
+                    throw new JsonSerializationException("Type not allowed: " + typeName);
+                return t;
+            }
+
+            public void BindToName(Type serializedType, out string assemblyName, out string typeName)
+                => inner.BindToName(serializedType, out assemblyName, out typeName);
         }
     }
 }
