@@ -108,7 +108,16 @@ namespace VCLib.Entities
         public DataRecord this[int index]
         {
             get { return items[index]; }
-            set { items[index] = value; Changed(); }
+            set
+            {
+                DataRecord old = items[index];
+                items[index] = value;
+                if (old != value && !old.IsNew && !items.Contains(old))
+                    Removed.Add(old);
+                value.Parent = Owner;
+                Removed.Remove(value);
+                Changed();
+            }
         }
 
         public int Add(DataRecord record)
@@ -172,7 +181,7 @@ namespace VCLib.Entities
         int IList.Add(object value) => Add((DataRecord)value);
         bool IList.Contains(object value) => items.Contains(value as DataRecord);
         int IList.IndexOf(object value) => items.IndexOf(value as DataRecord);
-        void IList.Insert(int index, object value) { items.Insert(index, (DataRecord)value); Changed(); }
+        void IList.Insert(int index, object value) { DataRecord record = (DataRecord)value; items.Insert(index, record); record.Parent = Owner; Removed.Remove(record); Changed(); }
         void IList.Remove(object value) => Remove((DataRecord)value);
         void IList.RemoveAt(int index) => Remove(items[index]);
         bool IList.IsReadOnly => false;
