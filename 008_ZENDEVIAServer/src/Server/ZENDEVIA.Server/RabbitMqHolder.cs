@@ -167,7 +167,7 @@ namespace ZENDEVIA.Server
 			string[] l_Parameters = l_QueueProcessName.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
 			foreach (string l_Parameter in l_Parameters)
 			{
-				string[] l_KeyValue = l_Parameter.Split(new string[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
+				string[] l_KeyValue = l_Parameter.Split(new string[] { "=" }, 2, StringSplitOptions.None);
 				result[l_KeyValue[0].Trim().ToLower()] = l_KeyValue.Length > 1 ? l_KeyValue[1].Trim() : String.Empty;
 			}
 			return result;
