@@ -100,7 +100,7 @@ namespace App.Printing
         {
             if (disposing && components != null)
             {
-                SingletonHolder1544.f0926538d39f04d5a81733dfb30e67a4c(components);
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -108,7 +108,7 @@ namespace App.Printing
         private void InitializeComponent()
         {
             this.wb = new WebBrowser();
-            SingletonHolder1023.f6a115238826e48b5923e6315856f5dc2(this);
+            this.SuspendLayout();
             SingletonHolder1333.fdcc8b33181cc4c05b8afe488d9055cfb(this.wb, DockStyle.Fill);
             SingletonHolder116.f4f13b6534e5d4b23b084b1409b092ae0(this.wb, new Point(0, 0));
             SingletonHolder0533.f39b845785b964f6fa30ebe52b5e22346(this.wb, new Size(20, 20));
@@ -120,7 +120,7 @@ namespace App.Printing
             SingletonHolder0262.fc6a4947069734c8a97b93fd99c57bf53(SingletonHolder160.f01e6c6649ab3440abd2082b2acd560a0(this), this.wb);
             SingletonHolder0864.f154cbea55d3a49729c81eed320f28923(this, "PrintBrowserControl");
             SingletonHolder0533.fc0c97b35cd73484c9e3a0c372aeafeae(this, new Size(331, 181));
-            SingletonHolder0952.f9696b3f78fb74c32bc4a8145dd7b5f57(this, false);
+            this.ResumeLayout(false);
         }
     }
 }
