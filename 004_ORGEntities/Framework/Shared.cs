@@ -4,25 +4,22 @@ using VCLib.Entities.SysEntityManager;
 
 namespace Shared
 {
-    // The ORG files' static holder calls (readable and hash names): each stands for the instance call it forwards to.
+    // The ORG files' static holder calls: each stands for the instance call it forwards to.
 
     public static class InstanceHolderOne
     {
-        public static FieldCollection fb0b6cabcbad84c61806f4d5d1f56435e(DataRecord entity) => entity.Fields;
         public static FieldCollection GetFields(DataRecord entity) => entity.Fields;
         public static FieldCollection GetValues(DataRecord entity) => entity.Fields;
     }
 
     public static class SingletonHolder
     {
-        public static FieldValue ffd80e0fe88c84fca932cda9925421d86(FieldCollection fields, string name) => fields[name];
         public static FieldValue GetField(FieldCollection fields, string name) => fields[name];
         public static FieldValue GetItem(FieldCollection fields, string name) => fields[name];
     }
 
     public static class InstanceHolderSix
     {
-        public static object fe712faf570cd4338a017fa6763b46d28(FieldValue field) => field.Value;
         public static object GetReference(FieldValue field) => field.Value;
         public static object GetValue(FieldValue field) => field.Value;
         public static object GetEntity(FieldValue field) => field.Value;
@@ -30,7 +27,6 @@ namespace Shared
 
     public static class InstanceHolderTwo
     {
-        public static void f716fa1611f444e619b11293146fd64cb(FieldValue field, object value) => field.Value = value;
         public static void SetReference(FieldValue field, object value) => field.Value = value;
         public static void SetValue(FieldValue field, object value) => field.Value = value;
         public static void SetEntity(FieldValue field, object value) => field.Value = value;
@@ -38,7 +34,6 @@ namespace Shared
 
     public static class InstanceHolderThree
     {
-        public static string fc858d771939d407ea6df8080bfd1cdcd(DataRecord entity) => entity.DataName;
         public static string GetDataName(DataRecord entity) => entity.DataName;
     }
 

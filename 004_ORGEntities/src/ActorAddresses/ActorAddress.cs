@@ -26,67 +26,67 @@ namespace ActorAddresses {
             return new ActorAddress(database, partition, primaryKey);
         }
         protected override EntityBase CreateCopy() {
-            return new ActorAddress(InstanceHolderThree.fc858d771939d407ea6df8080bfd1cdcd(this));
+            return new ActorAddress(this.DataName);
         }
         public ActorRelationIdType ActorAddressIDEval {
             get {
-                return (ActorRelationIdType)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "ActorAddressID");
+                return (ActorRelationIdType)this.Fields["ActorAddressID"];
             }
         }
         public NameValue AddressTextEval {
             get {
-                return (NameValue)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "AddressText");
+                return (NameValue)this.Fields["AddressText"];
             }
         }
         public NameValue LandCadastreIdEval {
             get {
-                return (NameValue)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "LandCadastreId");
+                return (NameValue)this.Fields["LandCadastreId"];
             }
         }
         public NameValue GeoPositionEval {
             get {
-                return (NameValue)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "GeoPosition");
+                return (NameValue)this.Fields["GeoPosition"];
             }
         }
         public DateValue DateBeginEval {
             get {
-                return (DateValue)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "DateBegin");
+                return (DateValue)this.Fields["DateBegin"];
             }
         }
         public DateValue DateEndEval {
             get {
-                return (DateValue)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "DateEnd");
+                return (DateValue)this.Fields["DateEnd"];
             }
         }
         public ActorRelationIdType FiasIdEval {
             get {
-                return (ActorRelationIdType)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "FiasId");
+                return (ActorRelationIdType)this.Fields["FiasId"];
             }
         }
         public NameValue CodeEval {
             get {
-                return (NameValue)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "Code");
+                return (NameValue)this.Fields["Code"];
             }
         }
         public NameValue PostIndexEval {
             get {
-                return (NameValue)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "PostIndex");
+                return (NameValue)this.Fields["PostIndex"];
             }
         }
         public Actors.Actor Actor {
             get {
-                return (Actors.Actor)InstanceHolderSix.fe712faf570cd4338a017fa6763b46d28(SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "Actor"));
+                return (Actors.Actor)this.Fields["Actor"].Value;
             }
             set {
-                InstanceHolderTwo.f716fa1611f444e619b11293146fd64cb(SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "Actor"), value);
+                this.Fields["Actor"].Value = value;
             }
         }
         public f4759f3eeed9c4f10bfd319e0ff212074.ActorAddressType ActorAddressType {
             get {
-                return (f4759f3eeed9c4f10bfd319e0ff212074.ActorAddressType)InstanceHolderSix.fe712faf570cd4338a017fa6763b46d28(SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "ActorAddressType"));
+                return (f4759f3eeed9c4f10bfd319e0ff212074.ActorAddressType)this.Fields["ActorAddressType"].Value;
             }
             set {
-                InstanceHolderTwo.f716fa1611f444e619b11293146fd64cb(SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "ActorAddressType"), value);
+                this.Fields["ActorAddressType"].Value = value;
             }
         }
         public readonly static ColumnDescriptor ActorAddressIDColumn = new ColumnDescriptor("ActorAddressID");

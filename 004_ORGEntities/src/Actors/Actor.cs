@@ -26,46 +26,46 @@ namespace Actors {
             return new Actor(database, partition, primaryKey);
         }
         protected override EntityBase CreateCopy() {
-            return new Actor(InstanceHolderThree.fc858d771939d407ea6df8080bfd1cdcd(this));
+            return new Actor(this.DataName);
         }
         public ActorRelationIdType ActorIDEval {
             get {
-                return (ActorRelationIdType)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "ActorID");
+                return (ActorRelationIdType)this.Fields["ActorID"];
             }
         }
         public DateValue DateBeginEval {
             get {
-                return (DateValue)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "DateBegin");
+                return (DateValue)this.Fields["DateBegin"];
             }
         }
         public DateValue DateEndEval {
             get {
-                return (DateValue)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "DateEnd");
+                return (DateValue)this.Fields["DateEnd"];
             }
         }
         public EntityCollection ActorCodes {
             get {
-                return (EntityCollection)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "ActorCodes");
+                return (EntityCollection)this.Fields["ActorCodes"];
             }
         }
         public EntityCollection ActorAddresses {
             get {
-                return (EntityCollection)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "ActorAddresses");
+                return (EntityCollection)this.Fields["ActorAddresses"];
             }
         }
         public EntityCollection ActorContacts {
             get {
-                return (EntityCollection)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "ActorContacts");
+                return (EntityCollection)this.Fields["ActorContacts"];
             }
         }
         public EntityCollection ChildActorRelations {
             get {
-                return (EntityCollection)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "ChildActorRelations");
+                return (EntityCollection)this.Fields["ChildActorRelations"];
             }
         }
         public EntityCollection ParentActorRelations {
             get {
-                return (EntityCollection)SingletonHolder.ffd80e0fe88c84fca932cda9925421d86(InstanceHolderOne.fb0b6cabcbad84c61806f4d5d1f56435e(this), "ParentActorRelations");
+                return (EntityCollection)this.Fields["ParentActorRelations"];
             }
         }
         public readonly static ColumnDescriptor ActorIDColumn = new ColumnDescriptor("ActorID");
