@@ -1,12 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using Shared;
-using f10c9374d9609407cb2b835015c429927;
-using f4a6726fac67f45d7aeebe00e73cc7d71;
-using f657e4e2fa99b4b0e8b7b9d872920885f;
-using f8360565156dc45148abf028e3a4cec33;
-using f987eaa9b4803419b8586d83c4521d1fa;
-using fa8a236b5b20341f3bd0a71d4e9bd3307;
 namespace ActorAddresses {
     [Serializable]
     public class ActorAddress : EntityBases.EntityBase {
@@ -81,9 +75,9 @@ namespace ActorAddresses {
                 this.Fields["Actor"].Value = value;
             }
         }
-        public f4759f3eeed9c4f10bfd319e0ff212074.ActorAddressType ActorAddressType {
+        public ActorAddressType ActorAddressType {
             get {
-                return (f4759f3eeed9c4f10bfd319e0ff212074.ActorAddressType)this.Fields["ActorAddressType"].Value;
+                return (ActorAddressType)this.Fields["ActorAddressType"].Value;
             }
             set {
                 this.Fields["ActorAddressType"].Value = value;

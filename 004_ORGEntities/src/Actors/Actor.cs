@@ -1,12 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using Shared;
-using f4a6726fac67f45d7aeebe00e73cc7d71;
-using f657e4e2fa99b4b0e8b7b9d872920885f;
-using f8360565156dc45148abf028e3a4cec33;
-using f987eaa9b4803419b8586d83c4521d1fa;
-using fa500b36cbd594db6abde093fc7eb95c1;
-using fa8a236b5b20341f3bd0a71d4e9bd3307;
 namespace Actors {
     [Serializable]
     public class Actor : EntityBases.EntityBase {

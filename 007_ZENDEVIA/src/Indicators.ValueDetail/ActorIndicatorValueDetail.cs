@@ -21,7 +21,7 @@ namespace Indicators.ValueDetail
 			{
 			}
 	
-			protected ActorIndicatorValueDetail(f69a757fa6def47b0960a94fe85b5a9b6.ObjectDefinition od, f3417f2ded9894962a12aac13c185ed56.SessionContext apartment, object pkValue) : 
+			protected ActorIndicatorValueDetail(ObjectDefinition od, SessionContext apartment, object pkValue) : 
 					base(od, apartment, pkValue)
 			{
 			}
@@ -31,20 +31,20 @@ namespace Indicators.ValueDetail
 			{
 			}
 	
-			protected override f75594aff66b441f88ca3cc4349bbcfd4.DataRecord CreateInstance(f69a757fa6def47b0960a94fe85b5a9b6.ObjectDefinition definition, f3417f2ded9894962a12aac13c185ed56.SessionContext session, object key) {
+			protected override DataRecord CreateInstance(ObjectDefinition definition, SessionContext session, object key) {
 				return new ActorIndicatorValueDetail(definition, session, key);
 			}
 
-			protected override f75594aff66b441f88ca3cc4349bbcfd4.DataRecord CreateCopy()
+			protected override DataRecord CreateCopy()
 			{
 				return new ActorIndicatorValueDetail(App.Support.Wrapper.GetDataName(this));
 			}
 		
 
-			public  f90a29ff2cb38477cacd597b482d7216a.IdField ValueDetailId
+			public  IdField ValueDetailId
 			{
 				get {
-													return (f90a29ff2cb38477cacd597b482d7216a.IdField)App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "ActorIndicatorValueDetailID");}
+													return (IdField)App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "ActorIndicatorValueDetailID");}
 			}
 			
 
@@ -80,19 +80,19 @@ namespace Indicators.ValueDetail
 				}
 			}
 
-			public static readonly f4d9081a133b3425887f0c0101493c0ac.FieldKey ValueDetailIdName = 
-				new f4d9081a133b3425887f0c0101493c0ac.FieldKey("ActorIndicatorValueDetailID");
+			public static readonly FieldKey ValueDetailIdName = 
+				new FieldKey("ActorIndicatorValueDetailID");
 			
 
-			public static readonly f4d9081a133b3425887f0c0101493c0ac.FieldKey ActorIndicatorValueName = 
-				new f4d9081a133b3425887f0c0101493c0ac.FieldKey("ActorIndicatorValue");
+			public static readonly FieldKey ActorIndicatorValueName = 
+				new FieldKey("ActorIndicatorValue");
 			
 
-			public static readonly f4d9081a133b3425887f0c0101493c0ac.FieldKey ActorIndicatorDetailName = 
-				new f4d9081a133b3425887f0c0101493c0ac.FieldKey("ActorIndicatorDetail");
+			public static readonly FieldKey ActorIndicatorDetailName = 
+				new FieldKey("ActorIndicatorDetail");
 			
 
-			public static readonly f4d9081a133b3425887f0c0101493c0ac.FieldKey ActivityName = 
-				new f4d9081a133b3425887f0c0101493c0ac.FieldKey("Activity");
+			public static readonly FieldKey ActivityName = 
+				new FieldKey("Activity");
 	}
 }

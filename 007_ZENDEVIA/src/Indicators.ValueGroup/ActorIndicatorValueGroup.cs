@@ -21,7 +21,7 @@ namespace Indicators.ValueGroup
 			{
 			}
 	
-			protected ActorIndicatorValueGroup(f69a757fa6def47b0960a94fe85b5a9b6.ObjectDefinition od, f3417f2ded9894962a12aac13c185ed56.SessionContext apartment, object pkValue) : 
+			protected ActorIndicatorValueGroup(ObjectDefinition od, SessionContext apartment, object pkValue) : 
 					base(od, apartment, pkValue)
 			{
 			}
@@ -31,55 +31,55 @@ namespace Indicators.ValueGroup
 			{
 			}
 	
-			protected override f75594aff66b441f88ca3cc4349bbcfd4.DataRecord CreateInstance(f69a757fa6def47b0960a94fe85b5a9b6.ObjectDefinition definition, f3417f2ded9894962a12aac13c185ed56.SessionContext session, object key) {
+			protected override DataRecord CreateInstance(ObjectDefinition definition, SessionContext session, object key) {
 				return new ActorIndicatorValueGroup(definition, session, key);
 			}
 
-			protected override f75594aff66b441f88ca3cc4349bbcfd4.DataRecord CreateCopy()
+			protected override DataRecord CreateCopy()
 			{
 				return new ActorIndicatorValueGroup(App.Support.Wrapper.GetDataName(this));
 			}
 		
 
-			public  f90a29ff2cb38477cacd597b482d7216a.IdField ValueGroupId
+			public  IdField ValueGroupId
 			{
 				get {
-													return (f90a29ff2cb38477cacd597b482d7216a.IdField)App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "ActorIndicatorValueGroupID");}
+													return (IdField)App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "ActorIndicatorValueGroupID");}
 			}
 			
 
-			public  fc069a744b09040e3ab6a317ba1bc2ab6.DecimalField ValueFloat
+			public  DecimalField ValueFloat
 			{
 				get {
-													return (fc069a744b09040e3ab6a317ba1bc2ab6.DecimalField)App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "ValueFloat");}
+													return (DecimalField)App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "ValueFloat");}
 			}
 			
 
-			public  f16e816c7b7bc40f2bba29265f7abd627.PropertyValue ValueString
+			public  PropertyValue ValueString
 			{
 				get {
-													return (f16e816c7b7bc40f2bba29265f7abd627.PropertyValue)App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "ValueString");}
+													return (PropertyValue)App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "ValueString");}
 			}
 			
 
-			public  f6bca1fb29b6643df90ad054d90815564.DateTimeValue ValueDate
+			public  DateTimeValue ValueDate
 			{
 				get {
-													return (f6bca1fb29b6643df90ad054d90815564.DateTimeValue)App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "ValueDate");}
+													return (DateTimeValue)App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "ValueDate");}
 			}
 			
 
-			public  f6bca1fb29b6643df90ad054d90815564.DateTimeValue DateBegin
+			public  DateTimeValue DateBegin
 			{
 				get {
-													return (f6bca1fb29b6643df90ad054d90815564.DateTimeValue)App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "DateBegin");}
+													return (DateTimeValue)App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "DateBegin");}
 			}
 			
 
-			public  f6bca1fb29b6643df90ad054d90815564.DateTimeValue DateEnd
+			public  DateTimeValue DateEnd
 			{
 				get {
-													return (f6bca1fb29b6643df90ad054d90815564.DateTimeValue)App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "DateEnd");}
+													return (DateTimeValue)App.Support.Registry.GetField(App.Support.Dispatcher.GetFields(this), "DateEnd");}
 			}
 			
 
@@ -115,39 +115,39 @@ namespace Indicators.ValueGroup
 				}
 			}
 
-			public static readonly f4d9081a133b3425887f0c0101493c0ac.FieldKey ValueGroupIdName = 
-				new f4d9081a133b3425887f0c0101493c0ac.FieldKey("ActorIndicatorValueGroupID");
+			public static readonly FieldKey ValueGroupIdName = 
+				new FieldKey("ActorIndicatorValueGroupID");
 			
 
-			public static readonly f4d9081a133b3425887f0c0101493c0ac.FieldKey ValueFloatName = 
-				new f4d9081a133b3425887f0c0101493c0ac.FieldKey("ValueFloat");
+			public static readonly FieldKey ValueFloatName = 
+				new FieldKey("ValueFloat");
 			
 
-			public static readonly f4d9081a133b3425887f0c0101493c0ac.FieldKey ValueStringName = 
-				new f4d9081a133b3425887f0c0101493c0ac.FieldKey("ValueString");
+			public static readonly FieldKey ValueStringName = 
+				new FieldKey("ValueString");
 			
 
-			public static readonly f4d9081a133b3425887f0c0101493c0ac.FieldKey ValueDateName = 
-				new f4d9081a133b3425887f0c0101493c0ac.FieldKey("ValueDate");
+			public static readonly FieldKey ValueDateName = 
+				new FieldKey("ValueDate");
 			
 
-			public static readonly f4d9081a133b3425887f0c0101493c0ac.FieldKey DateBeginName = 
-				new f4d9081a133b3425887f0c0101493c0ac.FieldKey("DateBegin");
+			public static readonly FieldKey DateBeginName = 
+				new FieldKey("DateBegin");
 			
 
-			public static readonly f4d9081a133b3425887f0c0101493c0ac.FieldKey DateEndName = 
-				new f4d9081a133b3425887f0c0101493c0ac.FieldKey("DateEnd");
+			public static readonly FieldKey DateEndName = 
+				new FieldKey("DateEnd");
 			
 
-			public static readonly f4d9081a133b3425887f0c0101493c0ac.FieldKey IndicatorName = 
-				new f4d9081a133b3425887f0c0101493c0ac.FieldKey("ActorIndicator");
+			public static readonly FieldKey IndicatorName = 
+				new FieldKey("ActorIndicator");
 			
 
-			public static readonly f4d9081a133b3425887f0c0101493c0ac.FieldKey IndicatorValueName = 
-				new f4d9081a133b3425887f0c0101493c0ac.FieldKey("ActorIndicatorValue");
+			public static readonly FieldKey IndicatorValueName = 
+				new FieldKey("ActorIndicatorValue");
 			
 
-			public static readonly f4d9081a133b3425887f0c0101493c0ac.FieldKey ActorName = 
-				new f4d9081a133b3425887f0c0101493c0ac.FieldKey("Actor");
+			public static readonly FieldKey ActorName = 
+				new FieldKey("Actor");
 	}
 }
