@@ -27,7 +27,7 @@ namespace SqlBatchWriting
         public delegate void CommandCallback(string command);
         public override void Close()
         {
-            WriterLifecycle.Close(this, true);
+            this.Dispose();
         }
         protected override void Dispose(bool disposing)
         {
@@ -66,15 +66,15 @@ namespace SqlBatchWriting
             {
                 throw new ArgumentException("Argument_InvalidOffLen");
             }
-            InstanceHolder25.WriteChars(this, new CharArrayView(){
+            this.WriteChars(new CharArrayView(){
                 chars = buffer
             }, index, count);
         }
         public override void Write(string value)
         {
-            InstanceHolder25.WriteChars(this, new StringCharView(){
+            this.WriteChars(new StringCharView(){
                 text = value
-            }, 0, StringLengthReader.GetLength(value));
+            }, 0, value.Length);
         }
         internal void WriteChars(ICharSource source, int index, int count)
         {
@@ -82,17 +82,17 @@ namespace SqlBatchWriting
             {
                 for(int end = (index + count), position = index; (position < end); position++)
                 {
-                    char current = StringCharReader.GetChar(source, position);
+                    char current = source[position];
                     if(noWhiteSpace && ((current == ' ') 
                                 || (current == '\t')))
                     {
-                        if((InstanceHolder18.GetLength(CurrentLine) == 0))
+                        if((CurrentLine.Length == 0))
                         {
                             continue;
                         }
                         if((trailingWhitespaceStart == 0))
                         {
-                            trailingWhitespaceStart = InstanceHolder18.GetLength(CurrentLine);
+                            trailingWhitespaceStart = CurrentLine.Length;
                         }
                     }
                     else if ((current != '\r') && (current != '\n'))
@@ -105,108 +105,108 @@ namespace SqlBatchWriting
                         int next = (position + 1);
                         if(((current == '\r') 
                                     && ((next < end) 
-                                    && (StringCharReader.GetChar(source, next) == '\n'))))
+                                    && (source[next] == '\n'))))
                         {
                             position++;
                         }
-                        if((InstanceHolder18.GetLength(CurrentLine) != 0))
+                        if((CurrentLine.Length != 0))
                         {										
                             string line;
                             if((trailingWhitespaceStart > 0))
                             {
-                                line = StringBuilderSlicer.Slice(CurrentLine, 0, trailingWhitespaceStart);
+                                line = CurrentLine.ToString(0, trailingWhitespaceStart);
                             }
                             else
                             {
-                                line = InstanceHolder23.GetText(CurrentLine);
+                                line = CurrentLine.ToString();
                             }
-                            InstanceHolder29.Clear(CurrentLine);
-                            if((((InstanceHolder43.Matches(dialect, "MSSQL2000") 
-                                        && InstanceHolder34.Matches(line, "go", StringComparison.InvariantCultureIgnoreCase)) 
-                                        || (InstanceHolder43.Matches(dialect, "POSTGRE") 
-                                        && InstanceHolder34.Matches(line, "--pgsql:go", StringComparison.InvariantCultureIgnoreCase)))))
+                            CurrentLine.Clear();
+                            if((((string.Equals(dialect, "MSSQL2000") 
+                                        && string.Equals(line, "go", StringComparison.InvariantCultureIgnoreCase)) 
+                                        || (string.Equals(dialect, "POSTGRE") 
+                                        && string.Equals(line, "--pgsql:go", StringComparison.InvariantCultureIgnoreCase)))))
                             {
                                 if((noWhiteSpace == false))
                                 {
-                                    StringBuilderAppender.Append(batch, line);
+                                    batch.AppendLine(line);
                                 }
-                                string command = InstanceHolder23.GetText(batch);
-                                InstanceHolder29.Clear(batch);
-                                CommandInvoker.Invoke(execCommand, command);
+                                string command = batch.ToString();
+                                batch.Clear();
+                                execCommand(command);
                                 HasExecuted = true;
                             }
                             else
                             {
-                                StringBuilderAppender.Append(batch, line);
+                                batch.AppendLine(line);
                             }
                         }						
                     }
                     else
                     {
-                        InstanceHolder10.Append(CurrentLine, current);
+                        CurrentLine.Append(current);
                     }
                 }
             }
         }
         public override void Flush()
         {
-            if((InstanceHolder18.GetLength(CurrentLine) > 0))
+            if((CurrentLine.Length > 0))
             {
                 string line;
                 if((trailingWhitespaceStart > 0))
                 {
-                    line = StringBuilderSlicer.Slice(CurrentLine, 0, trailingWhitespaceStart);
+                    line = CurrentLine.ToString(0, trailingWhitespaceStart);
                 }
                 else
                 {
-                    line = InstanceHolder23.GetText(CurrentLine);
+                    line = CurrentLine.ToString();
                 }
-                InstanceHolder29.Clear(CurrentLine);
-                StringBuilderAppender.Append(batch, line);
+                CurrentLine.Clear();
+                batch.AppendLine(line);
             }
-            if((InstanceHolder18.GetLength(batch) > 0))
+            if((batch.Length > 0))
             {						
-                string command = InstanceHolder23.GetText(batch);
-                InstanceHolder29.Clear(batch);
-                CommandInvoker.Invoke(execCommand, command);
+                string command = batch.ToString();
+                batch.Clear();
+                execCommand(command);
                 HasExecuted = true;
             }
             InstanceHolder04.FlushBase(this);
         }
         public override Task WriteAsync(char value)
         {
-            CharWriteAsync.Write(this, value); 
-            return InstanceHolder31.GetCompletedTask();
+            this.Write(value); 
+            return BatchScriptWriter.GetCompletedTask();
         } 
         public override Task WriteAsync(string value)
         {
-            StringWriteAsync.Write(this, value); 
-            return InstanceHolder31.GetCompletedTask();
+            this.Write(value); 
+            return BatchScriptWriter.GetCompletedTask();
         }
         public override Task WriteAsync(char[] buffer, int index, int count)
         {
-            InstanceHolder16.Write(this, buffer, index, count); 
-            return InstanceHolder31.GetCompletedTask();
+            this.Write(buffer, index, count); 
+            return BatchScriptWriter.GetCompletedTask();
         }
         public override Task WriteLineAsync(char value)
         {
-            CharWriteAsync.WriteLine(this, value);
-            return InstanceHolder31.GetCompletedTask();
+            this.WriteLine(value);
+            return BatchScriptWriter.GetCompletedTask();
         }		
         public override Task WriteLineAsync(string value)
         {
-            StringWriteAsync.WriteLine(this, value);
-            return InstanceHolder31.GetCompletedTask();
+            this.WriteLine(value);
+            return BatchScriptWriter.GetCompletedTask();
         }		
         public override Task WriteLineAsync(char[] buffer, int index, int count)
         {
-            InstanceHolder16.WriteLine(this, buffer, index, count);
-            return InstanceHolder31.GetCompletedTask();
+            this.WriteLine(buffer, index, count);
+            return BatchScriptWriter.GetCompletedTask();
         }			
         public override Task FlushAsync()
         {
-            InstanceHolder04.Flush(this);
-            return InstanceHolder31.GetCompletedTask();
+            this.Flush();
+            return BatchScriptWriter.GetCompletedTask();
         }
         public static Task GetCompletedTask()
         {
@@ -242,7 +242,7 @@ namespace SqlBatchWriting
             public string text;
             public char this[int index]
             {
-                get {return InstanceHolder45.GetChar(this.text, index);}
+                get {return this.text[index];}
             }
         }
     }

@@ -54,7 +54,6 @@ namespace InstanceHolders
 	internal static class InstanceHolder04
 	{
 		internal static void FlushBase(TextWriter writer) { } // base.Flush(): TextWriter's is empty
-		internal static void Flush(TextWriter writer) => writer.Flush();
 	}
 
 	internal static class InstanceHolder10
@@ -78,19 +77,9 @@ namespace InstanceHolders
 		internal static string GetText(StringBuilder builder) => builder.ToString();
 	}
 
-	internal static class InstanceHolder25
-	{
-		internal static void WriteChars(BatchScriptWriter writer, BatchScriptWriter.ICharSource source, int index, int count) => writer.WriteChars(source, index, count);
-	}
-
 	internal static class InstanceHolder29
 	{
 		internal static void Clear(StringBuilder builder) => builder.Clear();
-	}
-
-	internal static class InstanceHolder31
-	{
-		internal static Task GetCompletedTask() => BatchScriptWriter.GetCompletedTask();
 	}
 
 	internal static class InstanceHolder34
