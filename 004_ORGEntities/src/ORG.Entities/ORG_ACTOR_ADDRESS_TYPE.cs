@@ -33,14 +33,14 @@ namespace ActorAddressTypes
 
         protected override EntityBase CreateCopy()
         {
-            return new ActorAddressType(Shared.InstanceHolderThree.GetDataName(this));
+            return new ActorAddressType(this.DataName);
         }
 
         public NameValue Condition
         {
             get
             {
-                return (NameValue) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Condition");
+                return (NameValue) this.Fields["Condition"];
             }
         }
 

@@ -33,14 +33,14 @@ namespace ActorCodeTypes
 
         protected override EntityBase CreateCopy()
         {
-            return new ActorCodeType(Shared.InstanceHolderThree.GetDataName(this));
+            return new ActorCodeType(this.DataName);
         }
 
         public NameValue RegEx
         {
             get
             {
-                return (NameValue) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "RegEx");
+                return (NameValue) this.Fields["RegEx"];
             }
         }
 
@@ -50,7 +50,7 @@ namespace ActorCodeTypes
         {
             get
             {
-                return (NameValue) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Mask");
+                return (NameValue) this.Fields["Mask"];
             }
         }
 

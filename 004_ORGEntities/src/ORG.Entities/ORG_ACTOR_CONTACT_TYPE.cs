@@ -33,14 +33,14 @@ namespace ActorContactTypes
 
         protected override EntityBase CreateCopy()
         {
-            return new ActorContactType(Shared.InstanceHolderThree.GetDataName(this));
+            return new ActorContactType(this.DataName);
         }
 
         public NameValue RegEx
         {
             get
             {
-                return (NameValue) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "RegEx");
+                return (NameValue) this.Fields["RegEx"];
             }
         }
 
@@ -50,7 +50,7 @@ namespace ActorContactTypes
         {
             get
             {
-                return (NameValue) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Mask");
+                return (NameValue) this.Fields["Mask"];
             }
         }
 

@@ -33,7 +33,7 @@ namespace ActorDocumentTypes
 
         protected override EntityBase CreateCopy()
         {
-            return new ActorDocumentType(Shared.InstanceHolderThree.GetDataName(this));
+            return new ActorDocumentType(this.DataName);
         }
     }
 }

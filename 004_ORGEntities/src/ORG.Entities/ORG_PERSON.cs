@@ -35,19 +35,19 @@ namespace Persons
 
         protected override EntityBase CreateCopy()
         {
-            return new Person(Shared.InstanceHolderThree.GetDataName(this));
+            return new Person(this.DataName);
         }
 
         public PersonName ActualPersonName
         {
             get
             {
-                return (PersonName) Shared.InstanceHolderSix.GetValue(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActualPersonName"));
+                return (PersonName) this.Fields["ActualPersonName"].Value;
             }
 
             set
             {
-                Shared.InstanceHolderTwo.SetValue(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActualPersonName"), value);
+                this.Fields["ActualPersonName"].Value = value;
             }
 
         }
@@ -58,7 +58,7 @@ namespace Persons
         {
             get
             {
-                return (EntityCollection) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "PersonNames");
+                return (EntityCollection) this.Fields["PersonNames"];
             }
         }
 
@@ -100,14 +100,14 @@ namespace PersonNames
 
         protected override EntityBase CreateCopy()
         {
-            return new PersonName(Shared.InstanceHolderThree.GetDataName(this));
+            return new PersonName(this.DataName);
         }
 
         public NameValue FirstName
         {
             get
             {
-                return (NameValue) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "FirstName");
+                return (NameValue) this.Fields["FirstName"];
             }
         }
 
@@ -117,7 +117,7 @@ namespace PersonNames
         {
             get
             {
-                return (NameValue) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "LastName");
+                return (NameValue) this.Fields["LastName"];
             }
         }
 
@@ -127,7 +127,7 @@ namespace PersonNames
         {
             get
             {
-                return (NameValue) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Middlename");
+                return (NameValue) this.Fields["Middlename"];
             }
         }
 

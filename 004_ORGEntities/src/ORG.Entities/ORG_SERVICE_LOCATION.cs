@@ -33,14 +33,14 @@ namespace ServiceLocations
 
         protected override EntityBase CreateCopy()
         {
-            return new ServiceLocation(Shared.InstanceHolderThree.GetDataName(this));
+            return new ServiceLocation(this.DataName);
         }
 
         public ActorRelationIdType ServiceLocationID
         {
             get
             {
-                return (ActorRelationIdType) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ServiceLocationID");
+                return (ActorRelationIdType) this.Fields["ServiceLocationID"];
             }
         }
 
@@ -50,7 +50,7 @@ namespace ServiceLocations
         {
             get
             {
-                return (ActorRelationIdType) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ServiceTerritory");
+                return (ActorRelationIdType) this.Fields["ServiceTerritory"];
             }
         }
 
@@ -60,12 +60,12 @@ namespace ServiceLocations
         {
             get
             {
-                return (Organizations.Organization) Shared.InstanceHolderSix.GetValue(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Organization"));
+                return (Organizations.Organization) this.Fields["Organization"].Value;
             }
 
             set
             {
-                Shared.InstanceHolderTwo.SetValue(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Organization"), value);
+                this.Fields["Organization"].Value = value;
             }
 
         }
@@ -76,12 +76,12 @@ namespace ServiceLocations
         {
             get
             {
-                return (ActorAddresses.ActorAddress) Shared.InstanceHolderSix.GetValue(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorAddress"));
+                return (ActorAddresses.ActorAddress) this.Fields["ActorAddress"].Value;
             }
 
             set
             {
-                Shared.InstanceHolderTwo.SetValue(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorAddress"), value);
+                this.Fields["ActorAddress"].Value = value;
             }
 
         }

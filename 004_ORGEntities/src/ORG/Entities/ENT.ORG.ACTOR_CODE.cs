@@ -29,47 +29,47 @@ namespace ActorCodes
 
         protected override EntityBase CreateCopy()
         {
-            return new ActorCode(Shared.InstanceHolderThree.GetDataName(this));
+            return new ActorCode(this.DataName);
         }
 
         public ActorRelationIdType ActorCodeId()
         {
-            return (ActorRelationIdType)(object)Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorCodeID");
+            return (ActorRelationIdType)this.Fields["ActorCodeID"];
         }
 
         public DateValue DateBegin()
         {
-            return (DateValue)(object)Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateBegin");
+            return (DateValue)this.Fields["DateBegin"];
         }
 
         public DateValue DateEnd()
         {
-            return (DateValue)(object)Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateEnd");
+            return (DateValue)this.Fields["DateEnd"];
         }
 
         public NameValue Code()
         {
-            return (NameValue)(object)Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Code");
+            return (NameValue)this.Fields["Code"];
         }
 
         public Actors.Actor Actor()
         {
-            return (Actors.Actor) Shared.InstanceHolderSix.GetReference(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Actor"));
+            return (Actors.Actor) this.Fields["Actor"].Value;
         }
 
         public void SetActor(Actors.Actor value)
         {
-            Shared.InstanceHolderTwo.SetReference(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Actor"), value);
+            this.Fields["Actor"].Value = value;
         }
 
         public ActorCodeTypes.ActorCodeType ActorCodeType()
         {
-            return (ActorCodeTypes.ActorCodeType) Shared.InstanceHolderSix.GetReference(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorCodeType"));
+            return (ActorCodeTypes.ActorCodeType) this.Fields["ActorCodeType"].Value;
         }
 
         public void SetActorCodeType(ActorCodeTypes.ActorCodeType value)
         {
-            Shared.InstanceHolderTwo.SetReference(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorCodeType"), value);
+            this.Fields["ActorCodeType"].Value = value;
         }
 
         public override void SetFieldValue(SerializationWriter writer, EntityBase entity, string name, FieldValues.FieldValue value)

@@ -29,47 +29,47 @@ namespace ActorContacts
 
         protected override EntityBase CreateCopy()
         {
-            return new ActorContact(Shared.InstanceHolderThree.GetDataName(this));
+            return new ActorContact(this.DataName);
         }
 
         public ActorRelationIdType ActorContactId()
         {
-            return (ActorRelationIdType)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorContactID");
+            return (ActorRelationIdType)this.Fields["ActorContactID"];
         }
 
         public NameValue Value()
         {
-            return (NameValue)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Value");
+            return (NameValue)this.Fields["Value"];
         }
 
         public DateValue DateBegin()
         {
-            return (DateValue)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateBegin");
+            return (DateValue)this.Fields["DateBegin"];
         }
 
         public DateValue DateEnd()
         {
-            return (DateValue)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateEnd");
+            return (DateValue)this.Fields["DateEnd"];
         }
 
         public Actors.Actor Actor()
         {
-            return (Actors.Actor) Shared.InstanceHolderSix.GetReference(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Actor"));
+            return (Actors.Actor) this.Fields["Actor"].Value;
         }
 
         public void SetActor(Actors.Actor value)
         {
-            Shared.InstanceHolderTwo.SetReference(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Actor"), value);
+            this.Fields["Actor"].Value = value;
         }
 
         public ActorContactTypes.ActorContactType ActorContactType()
         {
-            return (ActorContactTypes.ActorContactType) Shared.InstanceHolderSix.GetReference(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorContactType"));
+            return (ActorContactTypes.ActorContactType) this.Fields["ActorContactType"].Value;
         }
 
         public void SetActorContactType(ActorContactTypes.ActorContactType value)
         {
-            Shared.InstanceHolderTwo.SetReference(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorContactType"), value);
+            this.Fields["ActorContactType"].Value = value;
         }
 
         public static readonly ColumnDescriptor ActorContactIdColumn = new ColumnDescriptor("ActorContactID");

@@ -29,32 +29,32 @@ namespace ActorNames
 
         protected override EntityBase CreateCopy()
         {
-            return new ActorName(Shared.InstanceHolderThree.GetDataName(this));
+            return new ActorName(this.DataName);
         }
 
         public ActorRelationIdType ActorNameId()
         {
-            return (ActorRelationIdType)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "ActorNameID");
+            return (ActorRelationIdType)this.Fields["ActorNameID"];
         }
 
         public DateValue DateBegin()
         {
-            return (DateValue)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateBegin");
+            return (DateValue)this.Fields["DateBegin"];
         }
 
         public DateValue DateEnd()
         {
-            return (DateValue)(object) Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "DateEnd");
+            return (DateValue)this.Fields["DateEnd"];
         }
 
         public Actors.Actor Actor()
         {
-            return (Actors.Actor) Shared.InstanceHolderSix.GetReference(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Actor"));
+            return (Actors.Actor) this.Fields["Actor"].Value;
         }
 
         public void SetActor(Actors.Actor value)
         {
-            Shared.InstanceHolderTwo.SetReference(Shared.SingletonHolder.GetField(Shared.InstanceHolderOne.GetFields(this), "Actor"), value);
+            this.Fields["Actor"].Value = value;
         }
 
         public static readonly ColumnDescriptor ActorNameIdColumn = new ColumnDescriptor("ActorNameID");

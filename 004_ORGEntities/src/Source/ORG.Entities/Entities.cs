@@ -6,25 +6,25 @@ namespace TypeRegistration
 	{
 		public static void RegisterTypes(TypeRegistry registry)
 		{
-			Shared.InstanceHolderFive.Register(registry, "ORG.ACTOR", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(Actors.Actor).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.ACTOR_ADDRESS", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(ActorAddresses.ActorAddress).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.ACTOR_ADDRESS_TYPE", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(ActorAddressType).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.ACTOR_CODE", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(ActorCode).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.ACTOR_CODE_TYPE", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(ActorCodeType).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.ACTOR_CONTACT", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(ActorContact).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.ACTOR_CONTACT_TYPE", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(ActorContactType).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.ACTOR_DOCUMENT_TYPE", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(ActorDocumentType).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.ACTOR_NAME", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(ActorName).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.ACTOR_RELATION", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(ActorRelations.ActorRelation).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.ACTOR_RELATION_TYPE", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(ActorRelations2.ActorRelationType).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.DICT_BASE", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(Dictionaries.DictBase).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.OKOPF", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(OkopfModels.Okopf).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.ORGANIZATION", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(Organizations.Organization).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.ORGANIZATION_FORM", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(OrganizationForms.OrganizationForm).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.ORGANIZATION_NAME", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(OrganizationNames.OrganizationName).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.PERSON", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(Person).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.PERSON_NAME", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(PersonName).TypeHandle));
-			Shared.InstanceHolderFive.Register(registry, "ORG.SERVICE_LOCATION", Shared.TypeHandleHolder.GetTypeFromHandle(typeof(ServiceLocation).TypeHandle));
+			registry.Register("ORG.ACTOR", typeof(Actors.Actor));
+			registry.Register("ORG.ACTOR_ADDRESS", typeof(ActorAddresses.ActorAddress));
+			registry.Register("ORG.ACTOR_ADDRESS_TYPE", typeof(ActorAddressType));
+			registry.Register("ORG.ACTOR_CODE", typeof(ActorCode));
+			registry.Register("ORG.ACTOR_CODE_TYPE", typeof(ActorCodeType));
+			registry.Register("ORG.ACTOR_CONTACT", typeof(ActorContact));
+			registry.Register("ORG.ACTOR_CONTACT_TYPE", typeof(ActorContactType));
+			registry.Register("ORG.ACTOR_DOCUMENT_TYPE", typeof(ActorDocumentType));
+			registry.Register("ORG.ACTOR_NAME", typeof(ActorName));
+			registry.Register("ORG.ACTOR_RELATION", typeof(ActorRelations.ActorRelation));
+			registry.Register("ORG.ACTOR_RELATION_TYPE", typeof(ActorRelations2.ActorRelationType));
+			registry.Register("ORG.DICT_BASE", typeof(Dictionaries.DictBase));
+			registry.Register("ORG.OKOPF", typeof(OkopfModels.Okopf));
+			registry.Register("ORG.ORGANIZATION", typeof(Organizations.Organization));
+			registry.Register("ORG.ORGANIZATION_FORM", typeof(OrganizationForms.OrganizationForm));
+			registry.Register("ORG.ORGANIZATION_NAME", typeof(OrganizationNames.OrganizationName));
+			registry.Register("ORG.PERSON", typeof(Person));
+			registry.Register("ORG.PERSON_NAME", typeof(PersonName));
+			registry.Register("ORG.SERVICE_LOCATION", typeof(ServiceLocation));
 		}
 	}
 }
@@ -59,32 +59,32 @@ namespace Dictionaries
 
 		public ActorRelationIdType DictBaseId()
 		{
-			return (ActorRelationIdType)Shared.SingletonHolder.GetItem(Shared.InstanceHolderOne.GetFields(this), "DictBaseID");
+			return (ActorRelationIdType)this.Fields["DictBaseID"];
 		}
 
 		public NameValue Code()
 		{
-			return (NameValue)Shared.SingletonHolder.GetItem(Shared.InstanceHolderOne.GetFields(this), "Code");
+			return (NameValue)this.Fields["Code"];
 		}
 
 		public NameValue Name()
 		{
-			return (NameValue)Shared.SingletonHolder.GetItem(Shared.InstanceHolderOne.GetFields(this), "Name");
+			return (NameValue)this.Fields["Name"];
 		}
 
 		public DateValue DateBegin()
 		{
-			return (DateValue)Shared.SingletonHolder.GetItem(Shared.InstanceHolderOne.GetFields(this), "DateBegin");
+			return (DateValue)this.Fields["DateBegin"];
 		}
 
 		public DateValue DateEnd()
 		{
-			return (DateValue)Shared.SingletonHolder.GetItem(Shared.InstanceHolderOne.GetFields(this), "DateEnd");
+			return (DateValue)this.Fields["DateEnd"];
 		}
 
 		public NameValue ShortName()
 		{
-			return (NameValue)Shared.SingletonHolder.GetItem(Shared.InstanceHolderOne.GetFields(this), "ShortName");
+			return (NameValue)this.Fields["ShortName"];
 		}
 
 		protected override EntityBase CreateInstance(Database database, Partition partition, object pkValue)
@@ -94,7 +94,7 @@ namespace Dictionaries
 
 		protected override EntityBase CreateCopy()
 		{
-			return new DictBase(Shared.InstanceHolderThree.GetDataName(this));
+			return new DictBase(this.DataName);
 		}
 	}
 }
@@ -124,7 +124,7 @@ namespace ActorRelations2
 
 		public NameValue Condition()
 		{
-			return (NameValue)Shared.SingletonHolder.GetItem(Shared.InstanceHolderOne.GetFields(this), "Condition");
+			return (NameValue)this.Fields["Condition"];
 		}
 
 		protected override EntityBase CreateInstance(Database database, Partition partition, object pkValue)
@@ -134,7 +134,7 @@ namespace ActorRelations2
 
 		protected override EntityBase CreateCopy()
 		{
-			return new ActorRelationType(Shared.InstanceHolderThree.GetDataName(this));
+			return new ActorRelationType(this.DataName);
 		}
 	}
 }
@@ -167,7 +167,7 @@ namespace OkopfModels
 
 		protected override EntityBase CreateCopy()
 		{
-			return new Okopf(Shared.InstanceHolderThree.GetDataName(this));
+			return new Okopf(this.DataName);
 		}
 	}
 }
@@ -197,12 +197,12 @@ namespace OrganizationForms
 
 		public OkopfModels.Okopf OkopfValue()
 		{
-			return (OkopfModels.Okopf)Shared.InstanceHolderSix.GetEntity(Shared.SingletonHolder.GetItem(Shared.InstanceHolderOne.GetFields(this), "Okopf"));
+			return (OkopfModels.Okopf)this.Fields["Okopf"].Value;
 		}
 
 		public void SetOkopfValue(OkopfModels.Okopf value)
 		{
-			Shared.InstanceHolderTwo.SetEntity(Shared.SingletonHolder.GetItem(Shared.InstanceHolderOne.GetFields(this), "Okopf"), value);
+			this.Fields["Okopf"].Value = value;
 		}
 
 		protected override EntityBase CreateInstance(Database database, Partition partition, object pkValue)
@@ -212,7 +212,7 @@ namespace OrganizationForms
 
 		protected override EntityBase CreateCopy()
 		{
-			return new OrganizationForm(Shared.InstanceHolderThree.GetDataName(this));
+			return new OrganizationForm(this.DataName);
 		}
 	}
 }

@@ -35,7 +35,7 @@ namespace ActorRelations
 
 		protected override EntityBase CreateCopy()
 		{
-			return  new ActorRelation( InstanceHolderThree.GetDataName(this));
+			return  new ActorRelation( this.DataName);
 		}
 
 
@@ -55,7 +55,7 @@ namespace ActorRelations
 		{
 			get
 			{
-				return (ActorRelationIdType) SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "ActorRelationID");
+				return (ActorRelationIdType) this.Fields["ActorRelationID"];
 			}
 		}
 		
@@ -63,7 +63,7 @@ namespace ActorRelations
 		{
 			get
 			{
-				return (DateValue) SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "DateBegin");
+				return (DateValue) this.Fields["DateBegin"];
 			}
 		}
 		
@@ -71,7 +71,7 @@ namespace ActorRelations
 		{
 			get
 			{
-				return (DateValue) SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "DateEnd");
+				return (DateValue) this.Fields["DateEnd"];
 			}
 		}
 		
@@ -83,11 +83,11 @@ namespace ActorRelations
 		{
 			get
 			{
-				return (Actors.Actor) InstanceHolderSix.GetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "ChildActor"));
+				return (Actors.Actor) this.Fields["ChildActor"].Value;
 			}
 			set
 			{
-				InstanceHolderTwo.SetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "ChildActor"), value);
+				this.Fields["ChildActor"].Value = value;
 			}
 		}
 		
@@ -95,11 +95,11 @@ namespace ActorRelations
 		{
 			get
 			{
-				return (Actors.Actor) InstanceHolderSix.GetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "ParentActor"));
+				return (Actors.Actor) this.Fields["ParentActor"].Value;
 			}
 			set
 			{
-				InstanceHolderTwo.SetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "ParentActor"), value);
+				this.Fields["ParentActor"].Value = value;
 			}
 		}
 		
@@ -107,11 +107,11 @@ namespace ActorRelations
 		{
 			get
 			{
-				return (ActorRelations2.ActorRelationType) InstanceHolderSix.GetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "ActorRelationType"));
+				return (ActorRelations2.ActorRelationType) this.Fields["ActorRelationType"].Value;
 			}
 			set
 			{
-				InstanceHolderTwo.SetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "ActorRelationType"), value);
+				this.Fields["ActorRelationType"].Value = value;
 			}
 		}
 		

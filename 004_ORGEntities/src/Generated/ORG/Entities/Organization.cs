@@ -35,7 +35,7 @@ namespace Organizations
 
 		protected override EntityBase CreateCopy()
 		{
-			return  new Organization( InstanceHolderThree.GetDataName(this));
+			return  new Organization( this.DataName);
 		}
 
 
@@ -55,7 +55,7 @@ namespace Organizations
 		{
 			get
 			{
-				return (FlagValue) SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "IsLegalEntity");
+				return (FlagValue) this.Fields["IsLegalEntity"];
 			}
 		}
 		
@@ -63,7 +63,7 @@ namespace Organizations
 		{
 			get
 			{
-				return (FlagValue) SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "UseBranchData");
+				return (FlagValue) this.Fields["UseBranchData"];
 			}
 		}
 		
@@ -71,11 +71,11 @@ namespace Organizations
 		{
 			get
 			{
-				return (global::OrganizationNames.OrganizationName) InstanceHolderSix.GetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "ActualOrganizationName"));
+				return (global::OrganizationNames.OrganizationName) this.Fields["ActualOrganizationName"].Value;
 			}
 			set
 			{
-				InstanceHolderTwo.SetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "ActualOrganizationName"), value);
+				this.Fields["ActualOrganizationName"].Value = value;
 			}
 		}
 		
@@ -87,7 +87,7 @@ namespace Organizations
 		{
 			get
 			{
-				return (Actors.Actor) InstanceHolderSix.GetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "Actor"));
+				return (Actors.Actor) this.Fields["Actor"].Value;
 			}
 		}
 		
@@ -95,7 +95,7 @@ namespace Organizations
 		{
 			set
 			{
-				InstanceHolderTwo.SetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "Actor"), value);
+				this.Fields["Actor"].Value = value;
 			}
 		}
 		
@@ -103,11 +103,11 @@ namespace Organizations
 		{
 			get
 			{
-				return (DivisionValue) InstanceHolderSix.GetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "Division"));
+				return (DivisionValue) this.Fields["Division"].Value;
 			}
 			set
 			{
-				InstanceHolderTwo.SetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "Division"), value);
+				this.Fields["Division"].Value = value;
 			}
 		}
 		
@@ -115,7 +115,7 @@ namespace Organizations
 		{
 			get
 			{
-				return (EntityCollection) SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "OrganizationNames");
+				return (EntityCollection) this.Fields["OrganizationNames"];
 			}
 		}
 		
@@ -126,9 +126,9 @@ namespace Organizations
 
 		protected override void ConfigureMappings()
 		{
-			InstanceHolderFour.AfterLoadAttributes(this);
-			FieldHolder.SetExecuted(CacheHolder.GetAfterLoadAttributesEvent(this), true);
-			FieldHolder.SetExecuted(CacheHolder.GetBeforeLoadRolesEvent(this), false);
+			this.AfterLoadAttributes();
+			this.AfterLoadAttributesEvent.Executed = true;
+			this.BeforeLoadRolesEvent.Executed = false;
 		}
         #endregion
     }

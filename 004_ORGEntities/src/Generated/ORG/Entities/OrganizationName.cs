@@ -35,7 +35,7 @@ namespace OrganizationNames
 
 		protected override EntityBase CreateCopy()
 		{
-			return  new OrganizationName( InstanceHolderThree.GetDataName(this));
+			return  new OrganizationName( this.DataName);
 		}
 
 
@@ -52,7 +52,7 @@ namespace OrganizationNames
 		{
 			get
 			{
-				return (NameValue) SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "NameFull");
+				return (NameValue) this.Fields["NameFull"];
 			}
 		}
 		
@@ -60,7 +60,7 @@ namespace OrganizationNames
 		{
 			get
 			{
-				return (NameValue) SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "NameShort");
+				return (NameValue) this.Fields["NameShort"];
 			}
 		}
 		
@@ -68,11 +68,11 @@ namespace OrganizationNames
 		{
 			get
 			{
-				return (OrganizationForms.OrganizationForm) InstanceHolderSix.GetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "OrganizationForm"));
+				return (OrganizationForms.OrganizationForm) this.Fields["OrganizationForm"].Value;
 			}
 			set
 			{
-				InstanceHolderTwo.SetEntity(SingletonHolder.GetItem(InstanceHolderOne.GetValues(this), "OrganizationForm"), value);
+				this.Fields["OrganizationForm"].Value = value;
 			}
 		}
 		
