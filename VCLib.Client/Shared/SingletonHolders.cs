@@ -21,23 +21,10 @@ namespace App.Shared
     public static partial class SingletonHolder1032
     {
         public static void RegisterBoundControl(VCLibDataForm form, Control control) => form.RegisterControl(control);
-        public static void RegisterLinkBox(VCLibDataForm form, LinkBox box) => form.RegisterControl(box);
     }
     public static partial class SingletonHolder1543
     {
         public static void Bind(LinkBox box, FieldKey key) => box.Bind(key);
-        public static void BindProperty(LinkBox box, FieldKey key) => box.Bind(key);
     }
     public static partial class SingletonHolder162 { public static void Bind(DateBox box, FieldKey key) => box.Bind(key); }
-
-    // the client start (ClientApp._App)
-    public static partial class SingletonHolder0632 { public static void SetUnhandledExceptionMode(UnhandledExceptionMode mode, bool threadScope) => Application.SetUnhandledExceptionMode(mode, threadScope); }
-    public static partial class SingletonHolder068 { public static void EnsureStarted() => Application.EnableVisualStyles(); }
-    public static partial class SingletonHolder0983 { public static void AddState(ModuleStarter starter, object module) => starter.AddState(module); }
-    public static partial class SingletonHolder152
-    {
-        public static void Run(ModuleStarter starter) => starter.Run();
-        public static void CloseDown(ModuleStarter starter) => starter.CloseDown();
-    }
-    public static partial class SingletonHolder1002 { public static void CatchException(System.Exception e) => ErrorHandler.Show(e.Message, "CatchException"); }
 }

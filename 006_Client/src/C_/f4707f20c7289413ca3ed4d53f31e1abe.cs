@@ -12,14 +12,14 @@ namespace ActivityMove { using ActivityClassifier = ActivityClassifierModels.Act
 			if (classifier == null) { return; }
 			ActivityClassifier previous = null, next = null;
 			if (mode == OperationMode.Update) {
-				previous = SingletonHolder072.GetRelated(classifier, ActivityClassifier.PrevActivityClassifierColumn) as ActivityClassifier;
-				next = SingletonHolder072.GetRelated(classifier, ActivityClassifier.NextActivityClassifierColumn) as ActivityClassifier;
+				previous = classifier.GetProperty(ActivityClassifier.PrevActivityClassifierColumn) as ActivityClassifier;
+				next = classifier.GetProperty(ActivityClassifier.NextActivityClassifierColumn) as ActivityClassifier;
 			}
 			if (mode == OperationMode.Select || previous != null) {
-				SingletonHolder0152.AddButton(node, SingletonHolder0352.CreateCommand("Вверх", "MOVE_ACTIVITY_CLASSIFIER_UP"), "VCLib.Client", "VCLib.Client.Resources.blue_up.ico", ButtonGroup.Dependence);
+				node.AddButton(SingletonHolder0352.CreateCommand("Вверх", "MOVE_ACTIVITY_CLASSIFIER_UP"), "VCLib.Client", "VCLib.Client.Resources.blue_up.ico", ButtonGroup.Dependence);
 			}
 			if (mode == OperationMode.Select || next != null) {
-				SingletonHolder0152.AddButton(node, SingletonHolder0352.CreateCommand("Вниз", "MOVE_ACTIVITY_CLASSIFIER_DOWN"), "VCLib.Client", "VCLib.Client.Resources.blue_down.ico", ButtonGroup.Dependence);
+				node.AddButton(SingletonHolder0352.CreateCommand("Вниз", "MOVE_ACTIVITY_CLASSIFIER_DOWN"), "VCLib.Client", "VCLib.Client.Resources.blue_down.ico", ButtonGroup.Dependence);
 			}
 		}
 	}

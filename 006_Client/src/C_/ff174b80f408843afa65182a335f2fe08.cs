@@ -5,6 +5,7 @@ using Drawing = System.Drawing;
 using VCLib.Common;
 using VCLib.Client;
 using App.Shared;
+using System.IO;
 namespace XmlExport {
 	/// <summary>Выполнение процесса UniversalExportProcess</summary>
 	internal class XmlExportProcess : ProcessBase, IButtonProvider {
@@ -17,37 +18,37 @@ namespace XmlExport {
 		}
 
 		public override void HandleExport(Process process, ProcessOutput output) { 
-			string processName = SingletonHolder0162.GetName(process);
-			if (SingletonHolder0472.AreEqual(processName, "EntityDataExportProcess")) {
-				SingletonHolder0014.SetCanContinue(process, false);
-				if (SingletonHolder012.GetParameter(SingletonHolder0933.GetParentProcess(process), SingletonHolder0162.GetName(process)) != null) {
+			string processName = process.ProcessDefinitionName;
+			if (string.Equals(processName, "EntityDataExportProcess")) {
+				process.IsProcessed = false;
+				if (process.Parent[process.ProcessDefinitionName] != null) {
           return;
 				}
-				SingletonHolder1592.SetParameter(SingletonHolder0933.GetParentProcess(process), SingletonHolder0162.GetName(process), true); 
+				process.Parent[process.ProcessDefinitionName] = true; 
 				using (System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog()) { 
-					SingletonHolder163.SetFileName(dialog, "Exported.xml");
-					SingletonHolder1362.SetFlag(dialog, false);
-					SingletonHolder163.SetDefaultExt(dialog, SingletonHolder1042.GetExtension(SingletonHolder0743.GetFileName(dialog)));
-					SingletonHolder163.SetFilter(dialog, SingletonHolder1394.Format("{0} файл (*.{0})|*.{0}|Все файлы (*.*)|*.*", SingletonHolder0743.GetDefaultExt(dialog)));
-					if (!(SingletonHolder033.ShowDialog(dialog) == System.Windows.Forms.DialogResult.OK)) { 
+					dialog.FileName = "Exported.xml";
+					dialog.CheckPathExists = false;
+					dialog.DefaultExt = Path.GetExtension(dialog.FileName);
+					dialog.Filter = string.Format("{0} файл (*.{0})|*.{0}|Все файлы (*.*)|*.*", dialog.DefaultExt);
+					if (!(dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)) { 
 						return; 
 					} 
-					SingletonHolder1592.SetParameter(process, "ExportSettingsPath", SingletonHolder0743.GetFileName(dialog)); SingletonHolder0014.SetCanContinue(process, true); 
+					process["ExportSettingsPath"] = dialog.FileName; process.IsProcessed = true; 
 				}
 				List<ExportItem> items = new List<ExportItem>(); 
-				foreach (ModuleDescriptor module in ProcessItems.Select<ModuleDescriptor>(process, (ProcessItems.ItemFilter<ModuleDescriptor>)null)) { ExportItem item = SingletonHolder0463.CreateExportItem(module); items.Add(item); }
-				SingletonHolder1674.SetExportItems(process, items);
+				foreach (ModuleDescriptor module in ProcessItems.Select<ModuleDescriptor>(process, (ProcessItems.ItemFilter<ModuleDescriptor>)null)) { ExportItem item = module.Record ?? CommandEntity.Load(module.EntityName, module.Key); items.Add(item); }
+				process.Value = items;
 				return;
 			} 
 			base.HandleExport(process, output);
 		}
 
 		public override void HandleExportResult(Process process, ProcessOutput output) { 
-			string processName = SingletonHolder0162.GetName(process);
-			if (SingletonHolder0472.AreEqual(processName, "EntityDataExportProcess")) { 
-				string path = (string)SingletonHolder012.GetParameter(process, "ExportSettingsPath"); 
-				if (!SingletonHolder0722.IsNullOrEmpty(path) && SingletonHolder1564.GetResult(output, process) is byte[] data) { 
-					SingletonHolder094.WriteAllBytes(path, data); 
+			string processName = process.ProcessDefinitionName;
+			if (string.Equals(processName, "EntityDataExportProcess")) { 
+				string path = (string)process["ExportSettingsPath"]; 
+				if (!string.IsNullOrEmpty(path) && output.Value is byte[] data) { 
+					File.WriteAllBytes(path, data); 
 				}
 				return; 
 			} 
@@ -55,7 +56,7 @@ namespace XmlExport {
 		}
 
 		public void AddButtons(TreeNode2 node, ModuleDescriptor module, string key, OperationMode mode) {
-			SingletonHolder113.AddButton(node, SingletonHolder0352.CreateCommand("Сохранить в xml", "EntityDataExportProcess"), "ZENDEVIA.Client", "ZENDEVIA.Client.Resources.Save.ico");
+			node.AddButton(SingletonHolder0352.CreateCommand("Сохранить в xml", "EntityDataExportProcess"), "ZENDEVIA.Client", "ZENDEVIA.Client.Resources.Save.ico");
 		}
 	}
 }

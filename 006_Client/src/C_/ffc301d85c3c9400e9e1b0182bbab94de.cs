@@ -6,20 +6,21 @@ using GEst.Common;
 using Drawing = System.Drawing;
 using VCLib.Common;
 using App.Shared;
+using VCLib.Expressions;
 namespace WebAlias { using ParameterItem = System.Object;
 	[Serializable]
 	public class WebAliasEntity : FunctionLexem {
 		public static FunctionDescriptor Instance;
 
 		public override string Name() { return "WebAlias"; }
-		static WebAliasEntity() { SingletonHolder1714.RegisterFunction("WebAlias", SingletonHolder102.GetTypeFromHandle(typeof(WebAliasEntity).TypeHandle)); }
+		static WebAliasEntity() { LexemRegistry.Register("WebAlias", typeof(WebAliasEntity)); }
 		public WebAliasEntity() {
 		}
 		protected WebAliasEntity(SerializationInfo info, StreamingContext context) : this(SingletonHolder059.ReadSerialized(info, context)) {
 		}
 		public WebAliasEntity(BinaryReader reader) : base(reader) { }
 		public WebAliasEntity(LexemList lexemList) : base(lexemList) {
-			if (!(SingletonHolder174.GetCount(lexemList) == 2)) { 
+			if (!(lexemList.Count == 2)) { 
         throw new ArgumentException("Количество параметров должно быть 2."); 
 			}
 		}
@@ -27,28 +28,28 @@ namespace WebAlias { using ParameterItem = System.Object;
 
 		protected override object Clone() { return new WebAliasEntity(this); }
 		protected override object Evaluate(object context, Hashtable parameters) {
-			object webApp = SingletonHolder1313.ToValue(SingletonHolder1584.EvaluateParameter(SingletonHolder1073.GetFirstParameter(this), context, parameters));
-			object entities = SingletonHolder0102.Unwrap(SingletonHolder1584.EvaluateParameter(SingletonHolder1073.GetSecondParameter(this), context, parameters));
+			object webApp = FunctionLexem.ToValue(FunctionLexem.EvaluateParameter(this.Parameters[0], context, parameters));
+			object entities = FunctionLexem.Unwrap(FunctionLexem.EvaluateParameter(this.Parameters[1], context, parameters));
 			if (entities is int) { int id = (int)(entities); 
-				entities = SingletonHolder0062.GetValue(SingletonHolder0334.FindRecord(id));
+				entities = FunctionLexem.FindEntity(id)["Name"].Value;
 			}
-			if (entities is LexemRecord record) { entities = SingletonHolder0554.GetRecordValue(record); }
+			if (entities is LexemRecord record) { entities = record.Name.Value; }
 
       Process request = new Process("GetWebAlias");
-			SingletonHolder1592.AddParameter(request, "WebApp", webApp);
-			SingletonHolder018.AddListParameter(request, "Entities", SingletonHolder1313.ToValue(entities));
+			request.AddParameter("WebApp", webApp);
+			SingletonHolder018.AddListParameter(request, "Entities", FunctionLexem.ToValue(entities));
 
-			return SingletonHolder1564.GetResult(SingletonHolder0173.ExecuteProcess(request), request);
+			return ServerChannel.Current.Run(request).Value;
 		}
 		public override void Accept(LexemVisitor visitor) {
-			SingletonHolder0934.WriteStartElement(SingletonHolder0154.GetWriter(visitor), "lx", "WebAlias", "lexem");
+			visitor.Writer.WriteStartElement("lx", "WebAlias", "lexem");
 			base.Accept(visitor);
-			SingletonHolder0043.WriteEndElement(SingletonHolder0154.GetWriter(visitor));
+			visitor.Writer.WriteEndElement();
 		}
 		public override string DisplayName() { return "Веб сущность"; }
 		public override DataType GetDataType(TypeContext typeContext) { return DataType.String; }
 
-		public ParameterItem FirstOperand() { return SingletonHolder1474.GetItem(SingletonHolder1153.GetParameters(this), 0); }
-		public ParameterItem SecondOperand() { return SingletonHolder1474.GetItem(SingletonHolder1153.GetParameters(this), 1); }
+		public ParameterItem FirstOperand() { return this.Parameters[0]; }
+		public ParameterItem SecondOperand() { return this.Parameters[1]; }
 	}
 }

@@ -13,7 +13,7 @@ namespace ActorIndicators
 
 		private IActorIndicator ActorIndicator
 		{
-			get { return (IActorIndicator)SingletonHolder0622.GetEntity(this); }
+			get { return (IActorIndicator)this.Entity; }
 		}
 
 		/// <summary> 
@@ -28,12 +28,12 @@ namespace ActorIndicators
 
 		protected override void InitializeDataBindings()
 		{
-			SingletonHolder1543.BindProperty(this.ActorIndicatorValueRaldaViaLinkBox, IActorIndicator.ActorIndicatorValueName);
-			SingletonHolder1032.RegisterLinkBox(this, this.ActorIndicatorValueRaldaViaLinkBox);
-			SingletonHolder1543.BindProperty(this.ActorIndicatorDetailRaldaViaLinkBox, IActorIndicator.ActorIndicatorDetailName);
-			SingletonHolder1032.RegisterLinkBox(this, this.ActorIndicatorDetailRaldaViaLinkBox);
-			SingletonHolder1543.BindProperty(this.ActivityRaldaViaLinkBox, IActorIndicator.ActivityName);
-			SingletonHolder1032.RegisterLinkBox(this, this.ActivityRaldaViaLinkBox);
+			this.ActorIndicatorValueRaldaViaLinkBox.Bind(IActorIndicator.ActorIndicatorValueName);
+			this.RegisterControl(this.ActorIndicatorValueRaldaViaLinkBox);
+			this.ActorIndicatorDetailRaldaViaLinkBox.Bind(IActorIndicator.ActorIndicatorDetailName);
+			this.RegisterControl(this.ActorIndicatorDetailRaldaViaLinkBox);
+			this.ActivityRaldaViaLinkBox.Bind(IActorIndicator.ActivityName);
+			this.RegisterControl(this.ActivityRaldaViaLinkBox);
 		}
 
 		/// <summary>
