@@ -11,13 +11,11 @@ namespace Holders
     // a process: its name, value, parameters, result and errors
     public static partial class SlotHolder071
     {
-        public static string GetProcessName(Process process) => process.ProcessDefinitionName;
         public static string GetCode(Process process) => process.ProcessDefinitionName;
     }
 
     public static partial class SlotHolder055
     {
-        public static object GetTarget(Process process) => process.Value;
         public static object GetProcessItem(Process process) => process.Value;
     }
 
@@ -37,27 +35,9 @@ namespace Holders
         public static void SetParameter(Process process, string name, object value) => process[name] = value;
     }
 
-    public static partial class StaticHolder163
-    {
-        public static void SetHandled(Process process, bool handled) => process.IsProcessed = handled;
-        public static void SetCompleted(Process process, bool completed) => process.IsProcessed = completed;
-    }
-
     public static partial class SelfHolder095
     {
         public static void SetResult(ProcessOutput output, Process process, object value) => output.SetResult(process, value);
-        public static void AddResult(ProcessOutput output, Process process, object value) => output.SetResult(process, value);
-    }
-
-    public static partial class SlotHolder130
-    {
-        public static void SetError(Process process, string message) => ProcessPipeline.OutputOf(process).AddError(message);
-    }
-
-    public static partial class StaticHolder022
-    {
-        /// <summary>Runs the child process as part of the parent (after its database step, in its transaction).</summary>
-        public static void RunChild(Process parent, Process child) => parent.AddSubProcess(child);
     }
 
     public static partial class StaticHolder137
@@ -65,20 +45,10 @@ namespace Holders
         public static string Format(string format, object[] args) => string.Format(format, args);
     }
 
-    public static partial class SlotHolder114
-    {
-        public static string Serialize(object value) => JsonConvert.SerializeObject(value);
-    }
-
     // the fields to read and the values of a record
     public static partial class SlotHolder129
     {
         public static void AddPath(ProcessInfo info, ParameterSet path) => info.AddPath(path);
-    }
-
-    public static partial class StaticHolder156
-    {
-        public static void AddField(ProcessInfo info, QueryNode field) => info.AddField(field);
     }
 
     public static partial class SelfHolder176
@@ -116,13 +86,7 @@ namespace Holders
 
     public static partial class SlotHolder023
     {
-        public static object ToParameterValue(FieldValue id) => id.Value;
         public static object ToValue(FieldValue id) => id.Value;
-    }
-
-    public static partial class StaticHolder017
-    {
-        public static int ToInt32(object value) => Convert.ToInt32(value);
     }
 
     public static partial class SelfHolder063
@@ -138,6 +102,5 @@ namespace Holders
     public static partial class SelfHolder028
     {
         public static List<DataRecord> Load(CodeTypeId query) => QueryExecutor.Find(query);
-        public static List<DataRecord> Query(CodeTypeId query) => QueryExecutor.Find(query);
     }
 }

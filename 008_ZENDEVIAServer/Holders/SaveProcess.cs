@@ -8,10 +8,6 @@ using VCLib.Server;
 namespace Holders
 {
     // the organisation lookup of SaveProcess (DaData) and its item filters
-    public static partial class SlotHolder101
-    {
-        public static Task<OrganizationResponse> FindOrganizationAsync(ApiClient client, OrganizationRequest request, string type, string branchType) => client.FindOrganizationAsync(request, type, branchType);
-    }
 
     public static partial class SelfHolder068
     {
@@ -21,11 +17,6 @@ namespace Holders
     public static partial class StaticHolder113
     {
         public static string GetKey(OrganizationRequest request) => request.Query;
-    }
-
-    public static partial class StaticHolder111
-    {
-        public static object GetFieldValue(DataRecord item, QueryNode field) => QueryExecutor.Value(item, field);
     }
 
     public static partial class SlotHolder051

@@ -14,10 +14,10 @@ namespace Processes.Delete
 
         public override void Execute(ProcessStatus status, Process process, ProcessOutput output)
         {
-            if (status == ProcessStatus.Before && Holders.SlotHolder055.GetValue(process) is ProcessItem)
+            if (status == ProcessStatus.Before && process.Value is ProcessItem)
             {
-                _ = (ProcessItem)Holders.SlotHolder055.GetValue(process);
-                Holders.StaticHolder045.AreEqual(Holders.SlotHolder071.GetName(process), "Delete");
+                _ = (ProcessItem)process.Value;
+                string.Equals(process.ProcessDefinitionName, "Delete");
             }
         }
     }

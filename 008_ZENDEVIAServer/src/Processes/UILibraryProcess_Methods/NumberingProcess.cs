@@ -2,6 +2,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Threading;
 using VCLib.Common;
+using System;
+using System.Configuration;
+using VCLib.Server;
 
 namespace Processes.Numbering
 {
@@ -18,71 +21,71 @@ namespace Processes.Numbering
         public override void ExecuteProcess(Process process, ProcessOutput output)
         {
             string value, result;
-            string name = Holders.SlotHolder071.GetName(process);
+            string name = process.ProcessDefinitionName;
 
-            if (!Holders.StaticHolder045.AreEqual(name, "GenerateNumberProcess"))
+            if (!string.Equals(name, "GenerateNumberProcess"))
             {
-                if (!Holders.StaticHolder045.AreEqual(name, "ServerConfigurationProcess"))
+                if (!string.Equals(name, "ServerConfigurationProcess"))
                 {
                     return;
                 }
             }
             else
             {
-                Holders.StaticHolder163.SetHandled(process, true);
+                process.IsProcessed = true;
                 return;
             }
-            value = Holders.SlotHolder055.GetValue(process) as string;
-            result = Holders.StaticHolder033.GetItem(Holders.SlotHolder020.GetSettings(), value);
+            value = process.Value as string;
+            result = ConfigurationManager.AppSettings[value];
 
-            if (Holders.StaticHolder045.AreEqual(value, "GetDateTime"))
+            if (string.Equals(value, "GetDateTime"))
             {
-                Holders.SelfHolder095.SetResult(output, process, Holders.StaticHolder015.GetNow());
+                output.SetResult(process, DateTime.Now);
                 return;
             }
 
-            Holders.SelfHolder095.SetResult(output, process, result);
+            output.SetResult(process, result);
         }
 
         public override void ExecuteSwapUpdate(Process process, ProcessOutput output)
         {
             CancellationToken cancellationToken = default;
-            if (Holders.StaticHolder045.AreEqual(Holders.SlotHolder071.GetName(process), "GenerateNumberProcess"))
+            if (string.Equals(process.ProcessDefinitionName, "GenerateNumberProcess"))
             {
-                int entityId = (int)Holders.StaticHolder096.GetParameter(process, "EntityID");
-                string numberName = (string)Holders.StaticHolder096.GetParameter(process, "NumberName");
-                object count = Holders.StaticHolder096.GetParameter(process, "Count");
+                int entityId = (int)process["EntityID"];
+                string numberName = (string)process["NumberName"];
+                object count = process["Count"];
                 IDbTransaction transaction = Holders.SelfHolder122.GetTransaction(ref cancellationToken);
-                IDbCommand command = Holders.SelfHolder045.CreateCommand(Holders.SelfHolder059.GetConnection());
+                IDbCommand command = DbSession.Current.Connection.CreateCommand();
 
                 try
                 {
-                    Holders.SelfHolder016.SetConnection(command, Holders.SelfHolder100.GetConnection(transaction));
-                    Holders.SelfHolder044.SetTransaction(command, transaction);
-                    Holders.StaticHolder134.SetCommandText(command, "sp_GenerateNumber");
-                    Holders.StaticHolder102.SetCommandType(command, System.Data.CommandType.StoredProcedure);
-                    Holders.StaticHolder139.Add(Holders.StaticHolder094.GetParameters(command), Holders.SelfHolder001.CreateParameter(Holders.SelfHolder059.GetConnection(), "EntityID", entityId));
-                    Holders.StaticHolder139.Add(Holders.StaticHolder094.GetParameters(command), Holders.SelfHolder001.CreateParameter(Holders.SelfHolder059.GetConnection(), "NumberName", numberName));
+                    command.Connection = transaction.Connection;
+                    command.Transaction = transaction;
+                    command.CommandText = "sp_GenerateNumber";
+                    command.CommandType = System.Data.CommandType.StoredProcedure;
+                    command.Parameters.Add(Holders.SelfHolder001.CreateParameter(DbSession.Current.Connection, "EntityID", entityId));
+                    command.Parameters.Add(Holders.SelfHolder001.CreateParameter(DbSession.Current.Connection, "NumberName", numberName));
 
                     if (count != null)
                     {
-                        Holders.StaticHolder139.Add(Holders.StaticHolder094.GetParameters(command), Holders.SelfHolder001.CreateParameter(Holders.SelfHolder059.GetConnection(), "count", (int)count));
+                        command.Parameters.Add(Holders.SelfHolder001.CreateParameter(DbSession.Current.Connection, "count", (int)count));
                     }
 
                     int number = (int)Holders.SelfHolder097.Execute(command, ExecuteScalarMode.Scalar, cancellationToken);
 
                     if (number == -1)
                     {
-                        Holders.SlotHolder130.SetError(process, "Ошибка выполнения процедуры 'sp_GenerateNumber'.");
+                        ProcessPipeline.OutputOf(process).AddError("Ошибка выполнения процедуры 'sp_GenerateNumber'.");
                     }
 
-                    Holders.SelfHolder095.SetResult(output, process, number);
+                    output.SetResult(process, number);
                 }
                 finally
                 {
                     if (command != null)
                     {
-                        Holders.StaticHolder114.Dispose(command);
+                        command.Dispose();
                     }
                 }
             }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using VCLib.Server;
 using OrganizationRequest = DaData.Models.Additional.Requests.OrganizationRequest;
 
 namespace Processes.Save
@@ -20,7 +21,7 @@ namespace Processes.Save
 
             internal async Task<DaData.Models.Additional.Responses.OrganizationResponse> GetOrganizationAsync()
             {
-                return await Holders.SlotHolder101.FindOrganizationAsync(apiClient, Holders.SelfHolder068.CreateQuery(Holders.StaticHolder113.GetKey(request)), null, null);
+                return await apiClient.FindOrganizationAsync(Holders.SelfHolder068.CreateQuery(request.Query), null, null);
             }
         }
 
@@ -28,12 +29,12 @@ namespace Processes.Save
         {
             internal bool IsNotExcluded(ProcessItem item)
             {
-                return !(bool)Holders.StaticHolder111.GetFieldValue(item, ItemFields.Excluded);
+                return !(bool)QueryExecutor.Value(item, ItemFields.Excluded);
             }
 
             internal string FormatPair(string prefix, ProcessItem item)
             {
-                return Holders.SlotHolder079.Format("{0};{1}", prefix, Holders.SlotHolder051.Evaluate(item, new ParameterSet(new QueryNode[] { ItemFields.Code, ItemFields.Name })));
+                return string.Format("{0};{1}", prefix, QueryExecutor.Value(item, new ParameterSet(new QueryNode[] { ItemFields.Code, ItemFields.Name })));
             }
 
             internal bool IsValid(ProcessItem item)

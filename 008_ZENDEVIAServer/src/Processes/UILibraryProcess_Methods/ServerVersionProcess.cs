@@ -1,6 +1,8 @@
 using System.Data;
 using System.Threading;
 using VCLib.Common;
+using System.Reflection;
+using VCLib.Server;
 
 namespace Processes.ServerVersion
 {
@@ -15,40 +17,40 @@ namespace Processes.ServerVersion
         }
         public override void ExecuteProcess(Process process, ProcessOutput output)
         {
-            if (Holders.StaticHolder045.AreEqual(Holders.SlotHolder071.GetName(process), "BLANK_PROCESS"))
+            if (string.Equals(process.ProcessDefinitionName, "BLANK_PROCESS"))
             {
                 return;
             }
-            Holders.StaticHolder163.SetHandled(process, true);
+            process.IsProcessed = true;
         }
 
         public override void ExecuteSwapUpdate(Process process, ProcessOutput output) 
         {
             CancellationToken cancellationToken = default;
             IDbTransaction transaction = Holders.SelfHolder122.GetTransaction(ref cancellationToken);
-            IDbCommand command = Holders.SelfHolder045.CreateCommand(Holders.SelfHolder059.GetConnection());       
+            IDbCommand command = DbSession.Current.Connection.CreateCommand();       
 
             try
             {                
-                Holders.SelfHolder044.SetTransaction(command, transaction);
-                Holders.SelfHolder016.SetConnection(command, Holders.SelfHolder100.GetConnection(transaction));
-                Holders.StaticHolder134.SetCommandText(command, "select \"version\" from t_version;");
+                command.Transaction = transaction;
+                command.Connection = transaction.Connection;
+                command.CommandText = "select \"version\" from t_version;";
                 IDataReader reader = (IDataReader)Holders.SelfHolder097.Execute(command, ExecuteScalarMode.Reader, cancellationToken);
 
                 try
                 {
-                    string version = Holders.SelfHolder035.Concat(Holders.StaticHolder086.GetVersionPart(Holders.SelfHolder163.GetVersion(Holders.SelfHolder143.GetAssemblyName(Holders.SelfHolder089.GetAssembly()))).ToString(), ".");
-                    if (Holders.SelfHolder086.Read(reader))
+                    string version = string.Concat(Assembly.GetExecutingAssembly().GetName().Version.Major.ToString(), ".");
+                    if (reader.Read())
                     {
-                        version = Holders.SelfHolder035.Concat(version, Holders.StaticHolder006.GetString(reader, 0));
+                        version = string.Concat(version, reader.GetString(0));
                     }
-                    Holders.SelfHolder095.SetResult(output, process, version);
+                    output.SetResult(process, version);
                 }
                 finally
                 {
                     if (reader != null)
                     {
-                        Holders.StaticHolder114.Dispose(reader);
+                        reader.Dispose();
                     }
                 }
             }
@@ -56,7 +58,7 @@ namespace Processes.ServerVersion
             {
                 if (command != null)
                 {
-                    Holders.StaticHolder114.Dispose(command);
+                    command.Dispose();
                 }
             }
         }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using VCLib.Common;
 using Holders;
+using VCLib.Server;
 using ActorIndicatorValue = App.ActorIndicators2.ActorIndicatorValue;
 using ActorIndicatorValueGroup = Indicators.ValueGroup.ActorIndicatorValueGroup;
 using ActorProperty = Indicators.ValueDetail.ActorIndicatorValueDetail;
@@ -19,46 +20,46 @@ namespace ZendeviaActorIndicators {
             if(status!=ProcessStatus.Starting) {
                 return;
             }
-            string name = SlotHolder071.GetProcessName(process);
-            if(StaticHolder045.Matches(name, "WebCreateObjectProcess")) {
-                ActorIndicatorValue value = SlotHolder055.GetTarget(process) as ActorIndicatorValue;
+            string name = process.ProcessDefinitionName;
+            if(string.Equals(name, "WebCreateObjectProcess")) {
+                ActorIndicatorValue value = process.Value as ActorIndicatorValue;
                 if(value==null) {
                     return;
                 }
                 ProcessInfo info = new ProcessInfo();
-                SlotHolder129.AddPath(info, new ParameterSet(new QueryNode[] { ActorIndicatorValue.ActorIndicatorValueDetailField, ActorProperty.ActorIndicatorDetailName, PropertyValue.IndicatorProperty }));
-                SlotHolder129.AddPath(info, new ParameterSet(new QueryNode[] { ActorIndicatorValue.ActorIndicatorValueDetailField, ActorProperty.ActorIndicatorDetailName, PropertyValue.IndicatorProperty }));
-                SelfHolder176.Load(value, info);
+                info.AddPath(new ParameterSet(new QueryNode[] { ActorIndicatorValue.ActorIndicatorValueDetailField, ActorProperty.ActorIndicatorDetailName, PropertyValue.IndicatorProperty }));
+                info.AddPath(new ParameterSet(new QueryNode[] { ActorIndicatorValue.ActorIndicatorValueDetailField, ActorProperty.ActorIndicatorDetailName, PropertyValue.IndicatorProperty }));
+                QueryExecutor.Load(value, info.Nodes);
                 SlotHolder136.SetModified(value, false);
-                if(SlotHolder081.GetIndicatorGroup(value)!=null||StaticHolder034.GetParent(value)==null) {
+                if(value.ActorIndicator!=null||(value.Parent as ActorIndicatorValueGroup)==null) {
                     return;
                 }
-                StaticHolder141.SetIndicatorGroup(value, (IndicatorGroup)SlotHolder051.GetValue(value, new ParameterSet(new QueryNode[] { ActorIndicatorValue.ActorIndicatorValueDetailField, ActorProperty.ActorIndicatorDetailName, PropertyValue.IndicatorProperty })));
-                StaticHolder160.SetIndicator(StaticHolder034.GetParent(value), (Indicator)SlotHolder051.GetValue(value, new ParameterSet(new QueryNode[] { ActorIndicatorValue.ActorIndicatorValueDetailField, ActorProperty.ActorIndicatorDetailName, PropertyValue.IndicatorProperty })));
+                value.ActorIndicator = (IndicatorGroup)QueryExecutor.Value(value, new ParameterSet(new QueryNode[] { ActorIndicatorValue.ActorIndicatorValueDetailField, ActorProperty.ActorIndicatorDetailName, PropertyValue.IndicatorProperty }));
+                (value.Parent as ActorIndicatorValueGroup).Indicator = (Indicator)QueryExecutor.Value(value, new ParameterSet(new QueryNode[] { ActorIndicatorValue.ActorIndicatorValueDetailField, ActorProperty.ActorIndicatorDetailName, PropertyValue.IndicatorProperty }));
                 return;
             }
-            if(!StaticHolder045.Matches(name, "Delete")) {
+            if(!string.Equals(name, "Delete")) {
                 return;
             }
-            ActorIndicatorValueGroup group = SlotHolder055.GetTarget(process) as ActorIndicatorValueGroup;
+            ActorIndicatorValueGroup group = process.Value as ActorIndicatorValueGroup;
             if(group==null) {
                 return;
             }
             ProcessInfo groupInfo = new ProcessInfo();
-            StaticHolder156.AddField(groupInfo, ActorIndicatorValueGroup.ValueGroupIdName);
-            StaticHolder156.AddField(groupInfo, ActorIndicatorValueGroup.ActorName);
-            StaticHolder156.AddField(groupInfo, ActorIndicatorValueGroup.IndicatorName);
-            SelfHolder176.Load(group, groupInfo);
+            groupInfo.AddField(ActorIndicatorValueGroup.ValueGroupIdName);
+            groupInfo.AddField(ActorIndicatorValueGroup.ActorName);
+            groupInfo.AddField(ActorIndicatorValueGroup.IndicatorName);
+            QueryExecutor.Load(group, groupInfo.Nodes);
             SlotHolder136.SetModified(group, false);
-            if(SlotHolder034.GetValueItem(group)!=null) {
-                StaticHolder022.AddItem(process, SelfHolder004.GetKey(SlotHolder034.GetValueItem(group)));
+            if(group.IndicatorValue!=null) {
+                StaticHolder022.AddItem(process, group.IndicatorValue.Definition.CreateRecord(group.IndicatorValue.Session, group.IndicatorValue.Key));
                 return;
             }
             QueryCondition condition = new QueryCondition();
-            SelfHolder063.Add(condition, new ConstantNode((QueryNode)ActorIndicatorValue.ActorField, (QueryNode)new BooleanConstant((object)SlotHolder023.ToValue(StaticHolder010.GetId(SelfHolder066.GetActorProperty(group))))));
-            SelfHolder063.Add(condition, new ConstantNode((QueryNode)ActorIndicatorValue.ActorIndicatorField, (QueryNode)new BooleanConstant((object)SlotHolder023.ToValue(SlotHolder117.GetId(SlotHolder005.GetIndicatorGroup(group))))));
-            foreach(ProcessItem row in SelfHolder028.Query(new CodeTypeId("ZENDEVIA.ACTOR_INDICATOR_VALUE", (QueryNode)condition))) {
-                StaticHolder022.AddItem(process, SelfHolder004.GetKey(row));
+            SelfHolder063.Add(condition, new ConstantNode((QueryNode)ActorIndicatorValue.ActorField, (QueryNode)new BooleanConstant((object)group.Actor.KeyField.Value)));
+            SelfHolder063.Add(condition, new ConstantNode((QueryNode)ActorIndicatorValue.ActorIndicatorField, (QueryNode)new BooleanConstant((object)group.Indicator.KeyField.Value)));
+            foreach(ProcessItem row in QueryExecutor.Find(new CodeTypeId("ZENDEVIA.ACTOR_INDICATOR_VALUE", (QueryNode)condition))) {
+                StaticHolder022.AddItem(process, row.Definition.CreateRecord(row.Session, row.Key));
             }
         }
     }
