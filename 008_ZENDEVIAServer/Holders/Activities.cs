@@ -9,32 +9,7 @@ using VCLib.Entities;
 
 namespace Holders
 {
-    // activity classifiers: the key and the order
-    public static partial class SlotHolder030
-    {
-        public static IdField GetId(ActivityClassifierModels.ActivityClassifierEntity classifier) => classifier.ActivityClassifierId();
-    }
-
     // actor indicator values and their groups
-    public static partial class SlotHolder081
-    {
-        public static ActorIndicator GetIndicatorGroup(ActorIndicatorValue value) => value.ActorIndicator;
-    }
-
-    public static partial class SlotHolder005
-    {
-        public static ActorIndicator GetIndicatorGroup(ActorIndicatorValueGroup group) => group.Indicator;
-    }
-
-    public static partial class StaticHolder010
-    {
-        public static FieldValue GetId(DataRecord record) => record.KeyField;
-    }
-
-    public static partial class SlotHolder117
-    {
-        public static FieldValue GetId(DataRecord record) => record.KeyField;
-    }
 
     public static partial class StaticHolder022
     {

@@ -19,41 +19,16 @@ namespace Holders
         public static object GetProcessItem(Process process) => process.Value;
     }
 
-    public static partial class StaticHolder045
-    {
-        public static bool Matches(string a, string b) => string.Equals(a, b);
-    }
-
     public static partial class StaticHolder096
     {
         public static object GetParameter(Process process, string name) => process[name];
         public static object GetParameterValue(Process process, string name) => process[name];
     }
 
-    public static partial class StaticHolder040
-    {
-        public static void SetParameter(Process process, string name, object value) => process[name] = value;
-    }
-
-    public static partial class SelfHolder095
-    {
-        public static void SetResult(ProcessOutput output, Process process, object value) => output.SetResult(process, value);
-    }
-
-    public static partial class StaticHolder137
-    {
-        public static string Format(string format, object[] args) => string.Format(format, args);
-    }
-
     // the fields to read and the values of a record
     public static partial class SlotHolder129
     {
         public static void AddPath(ProcessInfo info, ParameterSet path) => info.AddPath(path);
-    }
-
-    public static partial class SelfHolder176
-    {
-        public static void Load(DataRecord item, ProcessInfo info) => QueryExecutor.Load(item, info.Nodes);
     }
 
     public static partial class SlotHolder136
@@ -68,25 +43,10 @@ namespace Holders
         }
     }
 
-    public static partial class StaticHolder111
-    {
-        public static object GetValue(DataRecord item, QueryNode field) => QueryExecutor.Value(item, field);
-    }
-
-    public static partial class SlotHolder051
-    {
-        public static object GetValue(DataRecord item, ParameterSet path) => QueryExecutor.Value(item, path);
-    }
-
     public static partial class SelfHolder004
     {
         /// <summary>The key of the item: the stored record known by its key only.</summary>
         public static DataRecord GetKey(DataRecord item) => item.Definition.CreateRecord(item.Session, item.Key);
-    }
-
-    public static partial class SlotHolder023
-    {
-        public static object ToValue(FieldValue id) => id.Value;
     }
 
     public static partial class SelfHolder063

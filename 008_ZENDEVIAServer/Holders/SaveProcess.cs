@@ -14,21 +14,6 @@ namespace Holders
         public static OrganizationRequest CreateQuery(string key) => new OrganizationRequest(key);
     }
 
-    public static partial class StaticHolder113
-    {
-        public static string GetKey(OrganizationRequest request) => request.Query;
-    }
-
-    public static partial class SlotHolder051
-    {
-        public static object Evaluate(DataRecord item, ParameterSet path) => QueryExecutor.Value(item, path);
-    }
-
-    public static partial class SlotHolder079
-    {
-        public static string Format(string format, object a, object b) => string.Format(format, a, b);
-    }
-
     public static partial class SelfHolder007
     {
         public static bool Check(DataRecord item) => item.Check(new SettingEntity()).ErrorCount == 0;

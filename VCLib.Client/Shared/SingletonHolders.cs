@@ -15,7 +15,6 @@ namespace App.Shared
         public static void SetCheckable(DateBox box, bool value) => box.AllowNull = value;
     }
     public static partial class SingletonHolder0233 { public static void Bind(DbcCheckBox box, FieldKey key) => box.Bind(key); }
-    public static partial class SingletonHolder0622 { public static DataRecord GetEntity(VCLibDataForm form) => form.Entity; }
     public static partial class SingletonHolder0742 { public static void SetNullValue(DbcCheckBox box, object value) => box.NullValue = value; }
     public static partial class SingletonHolder0812 { public static void SetEditValue(DateBox box, object value) => box.Value = (System.DateTime?)value; }
     public static partial class SingletonHolder1032

@@ -114,19 +114,23 @@ namespace VCLib.Entities
                 items[index] = value;
                 if (old != value && !old.IsNew && !items.Contains(old))
                     Removed.Add(old);
-                value.Parent = Owner;
-                Removed.Remove(value);
-                Changed();
+                Adopt(value);
             }
         }
 
         public int Add(DataRecord record)
         {
             items.Add(record);
+            Adopt(record);
+            return items.Count - 1;
+        }
+
+        /// <summary>The record now stands in the collection: its owner's child, not to be deleted.</summary>
+        private void Adopt(DataRecord record)
+        {
             record.Parent = Owner;
             Removed.Remove(record);
             Changed();
-            return items.Count - 1;
         }
 
         /// <summary>A new record of the collection's child table, linked back to the owner, added to it (none when there is no child table).</summary>
@@ -181,7 +185,7 @@ namespace VCLib.Entities
         int IList.Add(object value) => Add((DataRecord)value);
         bool IList.Contains(object value) => items.Contains(value as DataRecord);
         int IList.IndexOf(object value) => items.IndexOf(value as DataRecord);
-        void IList.Insert(int index, object value) { DataRecord record = (DataRecord)value; items.Insert(index, record); record.Parent = Owner; Removed.Remove(record); Changed(); }
+        void IList.Insert(int index, object value) { items.Insert(index, (DataRecord)value); Adopt((DataRecord)value); }
         void IList.Remove(object value) => Remove((DataRecord)value);
         void IList.RemoveAt(int index) => Remove(items[index]);
         bool IList.IsReadOnly => false;
