@@ -348,8 +348,6 @@ namespace FormLayoutBuilder
                     inputData = "";
                 }
                 // --
-                startStrStW = startStrStW + controlCreated.Width;
-                // --
                 if (wightActual < startStrStW)
                 {
                     // --
