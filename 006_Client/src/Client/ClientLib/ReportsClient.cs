@@ -50,7 +50,11 @@ namespace Reports
 
         static internal void DisplayReport(object o, string templateName)
         {
-            PrintAllReports(o, templateName, true, false, false, false);
+            ReportResults reports = CreateDocument(o, templateName, true, false);
+            foreach (ReportResult report in reports)
+            {
+                ShowReport(report, false, false, null);
+            }
         }
 
         static internal void DisplayReportWithFlag(object o, string templateName, bool saveIt)
